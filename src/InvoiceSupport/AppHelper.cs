@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using ValdaLor.Code;
 using static ValdaLor.Code.Utils;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Controls;
 using PersianDateUtilities;
 using SwaeoA7x5FVaEiLqbf;

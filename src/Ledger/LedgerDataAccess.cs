@@ -184,11 +184,11 @@ namespace Ledger
 			AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(120896));
 			// The edition guards here follow the same pattern as in ResetPeriodRecords, so the
 			// statements sent stay consistent with the period tables that get reset.
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Coin)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Coin)
 			{
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(120946));
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Bourse && SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Coin)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Bourse && SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Coin)
 			{
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(120994));
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(121038));
@@ -196,7 +196,7 @@ namespace Ledger
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(121132));
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(121184));
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				AccessDatabase.ExecuteNonQuery2(StringTable.StringTable.GetText(121232));
 			}
@@ -237,14 +237,14 @@ namespace Ledger
 			oleDbCommand = new OleDbCommand(cmdText, AccessDatabase.connection);
 			oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetText(72210), date);
 			oleDbCommand.ExecuteNonQuery();
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Coin)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Coin)
 			{
 				cmdText = StringTable.StringTable.GetText(121644);
 				oleDbCommand = new OleDbCommand(cmdText, AccessDatabase.connection);
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetText(72210), date);
 				oleDbCommand.ExecuteNonQuery();
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Bourse && SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware != Softwares.Coin)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Bourse && SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware != Softwares.Coin)
 			{
 				cmdText = StringTable.StringTable.GetText(121744);
 				oleDbCommand = new OleDbCommand(cmdText, AccessDatabase.connection);
@@ -267,7 +267,7 @@ namespace Ledger
 				oleDbCommand.Parameters.AddWithValue(StringTable.StringTable.GetText(72210), date);
 				oleDbCommand.ExecuteNonQuery();
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText = StringTable.StringTable.GetText(122240);
 				oleDbCommand = new OleDbCommand(cmdText, AccessDatabase.connection);
@@ -368,15 +368,15 @@ namespace Ledger
 			// Edition-specific fragments are appended in a fixed order between the head text and
 			// the tail added at the end. The Finance fragment comes first, then the Accounting
 			// group, then AS. Changing the order changes the SQL that gets built.
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Finance || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Finance || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(126488);
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(127172);
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(128514);
 			}
@@ -454,21 +454,21 @@ namespace Ledger
 			string cmdText = StringTable.StringTable.GetText(131108);
 			// The clause sets depend on the edition. Check only gets the first fragment, Finance
 			// and Loan only get the second, and AS gets every fragment.
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Check || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Check || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(131978);
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Finance || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Loan || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Accounting || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AccountingPlus || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Finance || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Loan || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(132770);
 			}
 			// This compares against a fresh GetText(66412) rather than a flag, so it is true
 			// exactly when the -1 branch above did not run.
-			if ((SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.Loan || SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS) && text == StringTable.StringTable.GetText(66412))
+			if ((SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.Loan || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS) && text == StringTable.StringTable.GetText(66412))
 			{
 				cmdText += StringTable.StringTable.GetText(134336);
 			}
-			if (SwaeoA7x5FVaEiLqbf.dynseaLSBbapOHW3qR.SelectedSoftware == Softwares.AS)
+			if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == Softwares.AS)
 			{
 				cmdText += StringTable.StringTable.GetText(134998);
 			}

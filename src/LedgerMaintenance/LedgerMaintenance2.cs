@@ -1,6 +1,6 @@
 using ValdaLor.Code;
 using Common;
-using AppSession;
+using SwaeoA7x5FVaEiLqbf;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -4,7 +4,7 @@ namespace ReceiptPrinting2 {
     using System.Drawing;
     using System.Text;
     using ValdaLor.Code;
-    using CDqYqJsitqgDsr58TYD;
+    using StringTable;
     using PersianDateUtilities;
 
 

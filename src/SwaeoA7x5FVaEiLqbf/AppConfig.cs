@@ -6,7 +6,7 @@ using EasyDateTime;
 
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.MdiTabStrip;
 using ValdaLor.ControlEx;
 using ValdaLor.SettingsUC;
@@ -16,7 +16,7 @@ namespace SwaeoA7x5FVaEiLqbf {
     /// Holds process-wide settings as static fields. Every form in the program reads and writes the
     /// same values.
     /// </summary>
-    static class AppConfig {
+    static partial class AppSession {
         public static string ExecutableDirectory, InstallDirectory, ApplicationName, WalletFilePath, LogFilePath, BackupFolder, ServerAddress, ProxyAddress, ApiKeyPrefix, UserAgent, ConfigName, DefaultLanguage, TitleText, NoteText, LabelText, PrefixText, FooterText, HeaderText, PlaceholderText, StatusText, HelpUrl, AboutText;
 
         public static Bitmap LogoImage;
@@ -206,7 +206,7 @@ namespace SwaeoA7x5FVaEiLqbf {
         /// tables below therefore exist even if InitializeSettings is never called, and they are
         /// never rebuilt by it.
         /// </summary>
-        static AppConfig() {
+        static AppSession() {
             IsPatternLoaded = false;
             IsSmsSectionLoaded = false;
             IsScanning = false;

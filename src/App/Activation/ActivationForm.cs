@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using CDqYqJsitqgDsr58TYD;
+using CDqYqJsitqgDsr58TYD = StringTable;
 using Common;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -17,11 +17,13 @@ using ValdaLor.Forms;
 using PersianDateUtilities;
 using SnW0GCcCAWlmKpCFWR;
 using SwaeoA7x5FVaEiLqbf;
+using AppSettings = SwaeoA7x5FVaEiLqbf.AppSession;
 using t6orBgOrHOgT1iEeLU6;
 using XXeDvm30cSyS2HoDFQ;
 
 namespace App.Activation
 {
+    using StringTable = global::StringTable.StringTable;
 	internal class ActivationForm : LocalForm
 	{
 		private OleDbConnection connection;

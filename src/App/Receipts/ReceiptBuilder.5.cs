@@ -1,5 +1,5 @@
 using System;
-using CDqYqJsitqgDsr58TYD;
+using CDqYqJsitqgDsr58TYD = StringTable;
 using ValdaLor.Code;
 using ReceiptPrinting;
 using System.Collections.Generic;
@@ -11,6 +11,7 @@ using SwaeoA7x5FVaEiLqbf;
 
 namespace App.Receipts
 {
+    using StringTable = global::StringTable.StringTable;
     class ReceiptBuilder : PrintTemplates
     {
         public static string BuildPrintDocument(string title, List<string> columns, List<string[]> rows, List<string> labels, List<string> values)

@@ -1,4 +1,4 @@
-using CDqYqJsitqgDsr58TYD;
+using CDqYqJsitqgDsr58TYD = StringTable;
 using ValdaLor.Code;
 using PersianDateUtilities;
 using ReceiptPrinting;
@@ -11,6 +11,7 @@ using System.Text;
 
 namespace App.Receipts
 {
+    using StringTable = global::StringTable.StringTable;
     internal partial class ReceiptBuilder : PrintTemplates
     {
         /// <summary>

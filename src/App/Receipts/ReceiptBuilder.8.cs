@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Drawing;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Chart;
+using static ValdaLor.Classes.Chart;
 using ValdaLor.Code;
 using ReceiptPrinting;
 using PersianDateUtilities;

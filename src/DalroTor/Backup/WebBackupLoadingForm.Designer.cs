@@ -25,7 +25,7 @@ namespace DalroTor.Backup
             // 
             this.progressBar1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.progressBar1.Location = new System.Drawing.Point(0, 0);
-            this.progressBar1.Name = CDqYqJsitqgDsr58TYD.StringTable.GetText(668112);
+            this.progressBar1.Name = StringTable.StringTable.GetText(668112);
             this.progressBar1.Size = new System.Drawing.Size(384, 41);
             this.progressBar1.Step = 1;
             this.progressBar1.TabIndex = 2;
@@ -43,11 +43,11 @@ namespace DalroTor.Backup
             this.ControlBox = false;
             this.Controls.Add(this.progressBar1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject(CDqYqJsitqgDsr58TYD.StringTable.GetText(27296))));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.StringTable.GetText(27296))));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = CDqYqJsitqgDsr58TYD.StringTable.GetText(668132);
-            this.Text = CDqYqJsitqgDsr58TYD.StringTable.GetText(668176);
+            this.Name = StringTable.StringTable.GetText(668132);
+            this.Text = StringTable.StringTable.GetText(668176);
             this.Load += new System.EventHandler(this.WebBackupLoadingForm_Load);
             this.ResumeLayout(false);
         }

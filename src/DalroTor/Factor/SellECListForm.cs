@@ -1,4 +1,4 @@
-using CDqYqJsitqgDsr58TYD;
+using CDqYqJsitqgDsr58TYD = StringTable;
 using Common;
 using DalroTor.Setting;
 using DalroTor.Tools;
@@ -19,6 +19,7 @@ using System.Windows.Forms;
 
 namespace DalroTor.Factor
 {
+    using StringTable = global::StringTable.StringTable;
     public class SellECListForm : LocalForm
     {
         #region Private fields

@@ -10,6 +10,7 @@ using PersianDateUtilities;
 
 namespace DalroTor.Factor
 {
+    using StringTable = global::StringTable.StringTable;
     public class StatusECListForm : ValdaLor.Forms.LocalSoftForm
     {
         // Fields

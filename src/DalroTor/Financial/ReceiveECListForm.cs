@@ -9,6 +9,7 @@ using PersianDateUtilities;
 
 namespace DalroTor.Financial
 {
+    using StringTable = global::StringTable.StringTable;
 	public class ReceiveECListForm : ValdaLor.Forms.LocalForm
 	{
 		private System.Collections.Generic.List<ListViewItem> ListItems;
@@ -333,7 +334,7 @@ namespace DalroTor.Financial
 		{
 			// The template is the SMS section whose ID is 2. Its placeholders are filled once per
 			// joined row, so each customer gets their own text.
-			SMSSection SS = Array.Find(SwaeoA7x5FVaEiLqbf.DisplayData.SmsSections, (SMSSection U) => U.ID == 2);
+			SMSSection SS = Array.Find(SwaeoA7x5FVaEiLqbf.AppSession.SmsSections, (SMSSection U) => U.ID == 2);
 			SMSList.Clear();
 			string str = "";
 			// Each selected row adds its integer ID from Tag, so the query covers every selected

@@ -50,7 +50,7 @@ namespace DalroTor.Framework
                 OleDbDataReader reader = command.ExecuteReader();
                 reader.Read();
                 this.txtUnit.Text = reader["a02"].ToString();
-                this.cbType.SelectedIndex = int.Parse(reader[CDqYqJsitqgDsr58TYD.StringTable.GetText(593718)].ToString()) - 1;
+                this.cbType.SelectedIndex = int.Parse(reader[StringTable.StringTable.GetText(593718)].ToString()) - 1;
                 reader.Close();
                 AccessDatabase.connection.Close();
                 if (((AppSession.SelectedSoftware == Constants.Softwares.Guard) || (AppSession.SelectedSoftware == Constants.Softwares.AS)) && (this.groupId < 3))

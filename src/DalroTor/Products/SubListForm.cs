@@ -29,7 +29,7 @@ namespace DalroTor.Products
                 ControlTools.SetToolStripImage(ToolsMain);
 
             // Bourse and Coin use a title that refers to the sub-codes of all accounts.
-            if(SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+            if(SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 this.Text = "کدهای فرعی تمام حسابها";                
             }
@@ -51,7 +51,7 @@ namespace DalroTor.Products
             string query = "SELECT CodeGroup,Title FROM Products ORDER BY CodeGroup ASC";
             // Order keeps its groups and sub-codes in the Food table, and every other software
             // uses Products.
-            if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 query = "SELECT CodeGroup,Title FROM Food ORDER BY CodeGroup ASC";
             }
@@ -90,14 +90,14 @@ namespace DalroTor.Products
             if (Level != 0)
             {
                 filter = " WHERE CodeGroup = " + Level.ToString() ;
-                if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+                if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
                 {
                     filter = " WHERE CodeGroup = " + Level.ToString() ;
                 }
             }
 
             string query = "SELECT Code, Title, CodeGroup FROM  Products " + filter;
-            if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 query = "SELECT Code, Title, CodeGroup FROM  Food " + filter;
             }
@@ -170,7 +170,7 @@ namespace DalroTor.Products
         {
             int code = (int)MainList.SelectedItems[0].Tag;
 
-            if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 // In Bourse and Coin, codes below 1001 are base accounts and cannot be deleted.
                 // 1000 is blocked and 1001 is allowed. The same bound blocks editing in
@@ -192,7 +192,7 @@ namespace DalroTor.Products
             // A code referenced by any Details row cannot be deleted. Order links Details through
             // CodeFood and the other softwares through CodeProduct. These checks run before the
             // confirmation, so a blocked code never shows the confirmation prompt.
-            if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 if (AccessDatabase.HasDuplicate("Details", "CodeFood", code))
                 {
@@ -206,9 +206,9 @@ namespace DalroTor.Products
                 // rest.
                 if (AccessDatabase.HasDuplicate("Details", "CodeProduct", code))
                 {
-                    if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)
+                    if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)
                         MessageBoxFa.Show("این حساب در معاملات استفاده شده و قابل حذف نمی باشد", "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    else if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+                    else if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
                         MessageBoxFa.Show("این حساب در اسناد استفاده شده و قابل حذف نمی باشد", "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     else
                         MessageBoxFa.Show("این کد در اسناد استفاده شده و قابل حذف نمی باشد", "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -222,7 +222,7 @@ namespace DalroTor.Products
             {
                 Utils.OpenConnection();
                 string query = "DELETE FROM Products WHERE Code = " + code.ToString();
-                if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+                if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
                 {
                     query = "DELETE FROM Food WHERE Code = " + code.ToString();
                 }
@@ -248,7 +248,7 @@ namespace DalroTor.Products
             // deletion.
             int code = (int)MainList.SelectedItems[0].Tag;
 
-            if (SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.Info.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse || SwaeoA7x5FVaEiLqbf.AppSession.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 if (code < 1001)
                 {

@@ -9,7 +9,7 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Classes.Chart;
+using static ValdaLor.Classes.Chart;
 using Common;
 using App.Receipts;
 

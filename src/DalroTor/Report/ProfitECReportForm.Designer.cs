@@ -1,5 +1,6 @@
 namespace DalroTor.Report
 {
+    using StringTable = global::StringTable.StringTable;
     partial class ProfitECReportForm
     {
         private System.ComponentModel.IContainer components = null;

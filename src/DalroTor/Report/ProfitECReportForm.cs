@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using App.Receipts;
 using Common;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Chart;
+using static ValdaLor.Classes.Chart;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -13,6 +13,7 @@ using ReceiptPrinting;
 
 namespace DalroTor.Report
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class ProfitECReportForm : LocalForm
     {
         private List<string> ChartTitle_1;

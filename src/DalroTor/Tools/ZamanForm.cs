@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace DalroTor.Tools
 {
+    using StringTable = global::StringTable.StringTable;
     public class ZamanForm : LocalProForm
     {
         private IContainer components = null;

@@ -352,7 +352,7 @@ namespace ValdaLor.Code {
 
 
                 try {
-                    result = LicenseManager.Decrypt(aCode, SwaeoA7x5FVaEiLqbf.ActivationSettings.Key);
+                    result = LicenseManager.Decrypt(aCode, SwaeoA7x5FVaEiLqbf.AppSession.ActivationSettings.Key);
 
                 } catch {
                     Controls.MessageBoxFa.Show(StringTable.StringTable.GetText(388228), StringTable.StringTable.GetText(2208), Controls.MessageBoxFaButtons.OK, Controls.MessageBoxFaIcon.Information);

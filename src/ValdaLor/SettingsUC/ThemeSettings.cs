@@ -76,7 +76,7 @@ namespace ValdaLor.SettingsUC
       ClearMainBackground();
       try
       {
-        System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19280), SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
+        System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19280), SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
       }
       catch
       {
@@ -121,7 +121,7 @@ namespace ValdaLor.SettingsUC
         // Image.FromFile keeps the file locked while the image lives, which is why Init and
         // browseButton_Click copy to and from this working file instead of loading the shared one
         // directly.
-        previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314));
+        previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314));
         previewPictureBox.BackgroundImageLayout = (ImageLayout)layoutComboBox.SelectedIndex;
       }
       else
@@ -165,9 +165,9 @@ namespace ValdaLor.SettingsUC
         }
         try
         {
-          System.IO.File.Copy(openFileDialog.FileName, SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19336), true);
-          previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19336));
-          System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19336), SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
+          System.IO.File.Copy(openFileDialog.FileName, SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19336), true);
+          previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19336));
+          System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19336), SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
         }
         catch
         {
@@ -176,8 +176,8 @@ namespace ValdaLor.SettingsUC
           // preview stays empty.
           try
           {
-            System.IO.File.Copy(openFileDialog.FileName, SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
-            previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314));
+            System.IO.File.Copy(openFileDialog.FileName, SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314), true);
+            previewPictureBox.BackgroundImage = Image.FromFile(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314));
           }
           catch
           {
@@ -236,11 +236,11 @@ namespace ValdaLor.SettingsUC
         {
           if (backgroundComboBox.SelectedIndex == 1)
           {
-            System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19314), SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19280), true);
+            System.IO.File.Copy(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19314), SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19280), true);
           }
           else if (backgroundComboBox.SelectedIndex > 1)
           {
-            ((Image)DisplayInfo.Backgrounds[backgroundComboBox.SelectedIndex - 2]).Save(SwaeoA7x5FVaEiLqbf.AppPaths.ExecutableDirectory + StringTable.StringTable.GetText(19280));
+            ((Image)DisplayInfo.Backgrounds[backgroundComboBox.SelectedIndex - 2]).Save(SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(19280));
           }
         }
       }
