@@ -60,7 +60,7 @@ namespace DalroTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<Coin> GetCoins(List<string> ids)
         {
-            string url = "https://api.coingecko.com/api/v3/coins/markets?vs_currency=usd&include_market_cap=true&order=market_cap_desc&ids=";
+            string url = Properties.Settings.Default.CoinMarketsUrl;
             string strid = "";
             string ret = "";
             List<Coin> retlst = new List<Coin>();
@@ -89,7 +89,7 @@ namespace DalroTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<Coin> GetCurrencies()
         {
-            string url = "https://api.coingecko.com/api/v3/coins/list";
+            string url = Properties.Settings.Default.CoinListUrl;
             string ret = Utils.GetUrlData(url);
             return JsonConvert.DeserializeObject<List<Coin>>(ret);
         }
@@ -97,7 +97,7 @@ namespace DalroTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<Coin> GetCurrencies(List<string> ids)
         {
-            string url = "https://api.coingecko.com/api/v3/coins/markets?vs_currency=usd&include_market_cap=true&order=market_cap_desc&ids=";
+            string url = Properties.Settings.Default.CoinMarketsUrl;
             string strid = "";
             string ret = "";
             List<Coin> retlst = new List<Coin>();
@@ -136,7 +136,7 @@ namespace DalroTor
 
             try
             {
-                ret = GetUsdtPriceByReadBaiduHtml("https://www.baidu.com/s?ie=UTF-8&wd=USDT", "人民币");
+                ret = GetUsdtPriceByReadBaiduHtml(Properties.Settings.Default.UsdtSearchUrl, "人民币");
             }
             catch { }
 
@@ -187,7 +187,7 @@ namespace DalroTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static double GetUsdtPriceByReadAgent()
         {
-            string html = ValdaLor.Code.Utils.GetUrlData("https://api.ppfeed.com/api/public/merchant?coin=USDT&fiat=CNY&payMethodCode=bankCard&hideWork=true&headMerchantOnly=true&subMerchantOnly=false&levelCode=51&sortRule=totalPrice&pageNo=1&pageSize=30&isOrder=0&haveOrderInfo=1");
+            string html = ValdaLor.Code.Utils.GetUrlData(Properties.Settings.Default.UsdtMerchantUrl);
             // The list arrives as a JSON string embedded in the response, so it is cut out by text
             // markers rather than deserialized. A missing marker makes Substring throw, which
             // GetUsdtPrice catches.

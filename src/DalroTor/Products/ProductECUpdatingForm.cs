@@ -252,7 +252,7 @@ namespace DalroTor.Products
 
         private List<Coin> GetCoins()
         {
-            string url = "http://www.pricefeed.example?Page=";
+            string url = Properties.Settings.Default.PriceFeedUrl;
             string result = "";
             List<Coin> cns = new List<Coin>();
 

@@ -1,0 +1,227 @@
+// Jobs that talk to outside servers, run through the program's own client code against the
+// stand-ins in stubs/servers/ (each started here on 127.0.0.1).
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using App.Updates;
+using DalroTor.Backup;
+using DalroTor.Products;
+using Ionic.Zip;
+using StandIns;
+using SwaeoA7x5FVaEiLqbf;
+using ValdaLor.Code;
+using Xunit;
+using Settings = DalroTor.Properties.Settings;
+
+namespace DalroTor.Tests
+{
+    public class ServersTests
+    {
+        public ServersTests()
+        {
+            // The steps the start takes after the licence check that these jobs need: the
+            // session's settings and a signed-in user (the database is the one the build makes).
+            AppSession.InitializeSettings();
+            ValdaLor.Classes.User.CurrentUser.ID = 1;
+        }
+
+        private static void Exec(string sql, params object[] values)
+        {
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand(sql, Common.AccessDatabase.Connection);
+            foreach (object value in values)
+                cmd.Parameters.AddWithValue("p", value);
+            cmd.ExecuteNonQuery();
+            Common.AccessDatabase.Connection.Close();
+        }
+
+        private static object Scalar(string sql, params object[] values)
+        {
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand(sql, Common.AccessDatabase.Connection);
+            foreach (object value in values)
+                cmd.Parameters.AddWithValue("p", value);
+            object result = cmd.ExecuteScalar();
+            Common.AccessDatabase.Connection.Close();
+            return result;
+        }
+
+        /// <summary>
+        /// Runs the UI until done() holds (at most a minute), closing each message box the job
+        /// shows, from whatever thread, as a user pressing its default button would.
+        /// </summary>
+        private static void RunUntil(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddMinutes(1);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxFaForm").ToList())
+                    box.BeginInvoke(new MethodInvoker(box.Close));
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void PriceUpdateTakesTheFeedsPrices()
+        {
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, "{\"usdt\": 8, \"coins\": [" +
+                "{\"id\": \"ethereum\", \"symbol\": \"eth\", \"name\": \"Ethereum\", \"current_price\": 3125.5, \"price_change_percentage_24h\": -2.5}," +
+                "{\"id\": \"bitcoin\", \"symbol\": \"btc\", \"name\": \"Bitcoin\", \"current_price\": 61000, \"price_change_percentage_24h\": 1}]}");
+            Settings settings = Settings.Default;
+            string[] names = { "CoinMarketsUrl", "UsdtMerchantUrl", "UsdtSearchUrl" };
+            Dictionary<string, object> saved = names.ToDictionary(n => n, n => settings[n]);
+            try
+            {
+                PriceFeed.Start(data);
+                foreach (string name in names)
+                    settings[name] = PriceFeed.Local((string)settings[name]);
+                Exec("DELETE FROM TBL_Users");
+                Exec("INSERT INTO TBL_Users (EC_ID, IsActive) VALUES (?, ?)", "ethereum", 1);
+                Exec("DELETE FROM TBL_Coins WHERE Code IN (?, ?)", "ETH", "USDT");
+                string insert = "INSERT INTO TBL_Coins (ID, Code, Name, Price, User, GeckoID) VALUES (?, ?, ?, ?, ?, ?)";
+                Exec(insert, 9001, "ETH", "Ethereum", 1.0, 1, "ethereum");
+                Exec(insert, 9002, "USDT", "Tether", 1.0, 1, "tether");
+
+                ProductECUpdatingForm form = new ProductECUpdatingForm(1);
+                form.Show();
+                RunUntil(() => form.IsDisposed || !form.Visible);
+
+                Assert.Equal(3125.5, Convert.ToDouble(Scalar("SELECT Price FROM TBL_Coins WHERE Code = ?", "ETH")));
+                Assert.Equal(-2.5, Convert.ToDouble(Scalar("SELECT TF1D FROM TBL_Coins WHERE Code = ?", "ETH")));
+                // The merchant quotes have no stand-in, so the rate comes from the search page.
+                Assert.Equal(1 / 8.0, Convert.ToDouble(Scalar("SELECT Price FROM TBL_Coins WHERE Code = ?", "USDT")));
+                // Only the active user's coin was asked for.
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT count(ID) FROM TBL_Coins WHERE Code = ?", "BTC")));
+            }
+            finally
+            {
+                foreach (string name in names)
+                    settings[name] = saved[name];
+                PriceFeed.Stop();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void SmsReachesTheGatewayWithNumberAndText()
+        {
+            string gateway = SmsGateway.Start();
+            try
+            {
+                // The panel, as stored in the database: the gateway's address template and the
+                // reply function the panel supplies.
+                SMS.Panels.Clear();
+                SMS.Panels.Add(new SMSPanel
+                {
+                    ID = 1, Provider = "درگاه آزمایشی", RegisterLink = gateway, LogoLink = "", Separator = ",", Type = 1,
+                    SendPattern = gateway + "/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}",
+                    ResultFunction = "public class SMSPanel { public static string Reply(string r) { return r.StartsWith(\"OK\") ? \"1@sent\" : \"__Error\"; } }"
+                });
+                SMS.PanelID = 1;
+                SMS.TelNumber = "3000123";
+                SMS.UserName = "office";
+                SMS.Password = "secret";
+                SMS.Enable = true;
+                SMS.SaveDB();
+                SMS.Panels.Clear();
+                SMS.PanelID = -1;
+                SMS.ReadDB();
+
+                string result;
+                SMS.SendSMS("09121234567", "مانده حساب شما: ۱۲۰۰۰ ریال", out result);
+
+                // SendSMS itself then reports a failure: SMS.CreateFunction looks up a method named
+                // like its class (SMSPanel.SMSPanel), which C# cannot compile (first commit).
+                Assert.Equal(new KeyValuePair<string, string>("09121234567", "مانده حساب شما: ۱۲۰۰۰ ریال"), Assert.Single(SmsGateway.Received));
+            }
+            finally
+            {
+                SmsGateway.Stop();
+            }
+        }
+
+        private static DialogResult FtpBackup(string site, string user, string pass)
+        {
+            using (WebBackupLoadingForm form = new WebBackupLoadingForm(site, user, pass, false))
+                return form.ShowDialog();
+        }
+
+        [Fact]
+        public void WebBackupByFtpArrivesWhole()
+        {
+            string site = FtpReceiver.Start("backup", "secret");
+            try
+            {
+                Assert.Equal(DialogResult.OK, FtpBackup(site, "backup", "secret"));
+
+                KeyValuePair<string, byte[]> file = Assert.Single(FtpReceiver.Files);
+                Assert.Equal(File.ReadAllBytes(Generic.Smart.TempFolder + file.Key), file.Value);
+                string database = Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".accdb");
+                using (ZipFile zip = ZipFile.Read(new MemoryStream(file.Value)))
+                using (MemoryStream entry = new MemoryStream())
+                {
+                    zip[Path.GetFileName(database)].Extract(entry);
+                    Assert.Equal(File.ReadAllBytes(database), entry.ToArray());
+                }
+            }
+            finally
+            {
+                FtpReceiver.Stop();
+            }
+        }
+
+        [Fact]
+        public void WebBackupRefusedByTheServerEndsCancelled()
+        {
+            string site = FtpReceiver.Start("backup", "secret");
+            try
+            {
+                Assert.Equal(DialogResult.Cancel, FtpBackup(site, "backup", "wrong"));
+                Assert.Empty(FtpReceiver.Files);
+            }
+            finally
+            {
+                FtpReceiver.Stop();
+            }
+        }
+
+        [Fact]
+        public void UpdateCheckReportsTheNewerVersion()
+        {
+            Version current = typeof(UpdateChecker).Assembly.GetName().Version;
+            string installer = Path.GetTempFileName();
+            File.WriteAllBytes(installer, new byte[10000]);
+            FieldInfo primaryUrl = typeof(UpdateChecker).GetField("primaryUrl", BindingFlags.NonPublic | BindingFlags.Static);
+            object hidden = primaryUrl.GetValue(null);
+            try
+            {
+                // The checker's own addresses are hidden strings, so as built it finds no server.
+                Assert.False(UpdateChecker.IsUpdateAvailable(current));
+
+                // The test hands the checker the stand-in's address in their place.
+                primaryUrl.SetValue(null, UpdateServer.Start("99.1.0.0", installer));
+                Assert.True(UpdateChecker.IsUpdateAvailable(current));
+                DownloadedVersionInfo info = UpdateChecker.GetLatestVersionInfo();
+                Assert.Equal(new Version(99, 1, 0, 0), info.LatestVersion);
+                Assert.Equal(10000, info.Size);
+
+                primaryUrl.SetValue(null, UpdateServer.Start(current.ToString(), installer));
+                Assert.False(UpdateChecker.IsUpdateAvailable(current));
+            }
+            finally
+            {
+                primaryUrl.SetValue(null, hidden);
+                UpdateServer.Stop();
+                File.Delete(installer);
+            }
+        }
+    }
+}
