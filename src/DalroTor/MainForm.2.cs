@@ -12,7 +12,7 @@ namespace DalroTor
     {
         #region Events
 
-        private void BackupClick(object sender, EventArgs e)
+        private void OpenToolbox(object sender, EventArgs e)
         {
             // The form is built only when ActivateChildIfOpen returns true. When it returns false
             // for this title, nothing new is opened. Every list and dialog handler below that
@@ -43,7 +43,7 @@ namespace DalroTor
             form.Show();
         }
 
-        private void ProductClick(object sender, EventArgs e)
+        private void OpenLedger(object sender, EventArgs e)
         {
             if (!ActivateChildIfOpen(StringTable.StringTable.GetText(409704)))
                 return;
@@ -320,7 +320,7 @@ namespace DalroTor
             form.ShowDialog();
         }
 
-        private void InterfaceSettingClick(object sender, EventArgs e)
+        private void OpenPageSetup(object sender, EventArgs e)
         {
             // Shares title 32894 with OpenMainSettings. Only the constructor argument differs (7
             // here, 0 there).
@@ -352,7 +352,7 @@ namespace DalroTor
             form.ShowDialog();
         }
 
-        private void PersonGroupClick(object sender, EventArgs e)
+        private void OpenConverter(object sender, EventArgs e)
         {
             if (!ActivateChildIfOpen(StringTable.StringTable.GetText(410254)))
                 return;
@@ -439,7 +439,7 @@ namespace DalroTor
             // gone. Any other close keeps the strip visible.
             if (mdiTabStrip.Tabs.Count == 0)
             {
-                mdiClient.ContextMenuStrip = c9episRMvw;
+                mdiClient.ContextMenuStrip = listContextMenu;
                 mdiTabStrip.Visible = false;
             }
             else

@@ -44,14 +44,14 @@ namespace DalroTor
             // were added before.
             menuStrip1.Items.Remove(this.factorChartItem);
             menuStrip1.Items.Remove(this.financeChartItem);
-            menuStrip1.Items.Remove(this.mtspg7sanc);
+            menuStrip1.Items.Remove(this.profileToolItem);
             menuStrip1.Items.Remove(this.logMenuItem);
             // Flow wraps left to right, so the four items are added in reverse compared with the
             // one-row layout, where they are appended in the opposite order.
             if (menuStrip1.LayoutStyle == ToolStripLayoutStyle.Flow)
             {
                 menuStrip1.Items.Add(this.logMenuItem);
-                menuStrip1.Items.Add(this.mtspg7sanc);
+                menuStrip1.Items.Add(this.profileToolItem);
                 menuStrip1.Items.Add(this.financeChartItem);
                 menuStrip1.Items.Add(this.factorChartItem);
             }
@@ -59,7 +59,7 @@ namespace DalroTor
             {
                 menuStrip1.Items.Add(this.factorChartItem);
                 menuStrip1.Items.Add(this.financeChartItem);
-                menuStrip1.Items.Add(this.mtspg7sanc);
+                menuStrip1.Items.Add(this.profileToolItem);
                 menuStrip1.Items.Add(this.logMenuItem);
             }
         }

@@ -168,7 +168,7 @@ namespace DalroTor
             SetToolbarImageSize();
             SetBackground();
 
-            mdiClient.ContextMenuStrip = mdiContextMenu;
+            mdiClient.ContextMenuStrip = listContextMenu;
             // This uses += so the day and date are appended to the label's designer text.
             // ChangeDate replaces the whole text instead.
             dateLabel.Text += DateFormatter.PersianDayOfWeekName(DateTime.Today) +
@@ -180,7 +180,7 @@ namespace DalroTor
             // expiry gives zero or a negative number.
             var expiry = new TimeSpan(Identity.AppBootstrap.License.ExpiryDate.Ticks);
             var daysLeft = expiry.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
-            if (Identity.AppBootstrap.License.IsRegistered)
+            if (Identity.AppBootstrap.License.IsPermanent)
             {
                 trialMenuItem.Visible = false;
                 expiryToolButton.Visible = false;
@@ -228,7 +228,7 @@ namespace DalroTor
             if (reader.HasRows)
             {
                 reader.Read();
-                reminderLabel.Text = reader["Description"].ToString();
+                springLabel.Text = reader["Description"].ToString();
             }
 
             reader.Close();
@@ -395,7 +395,7 @@ namespace DalroTor
                 if (!AccessDatabase.isLocalMode)
                 {
                     // Outside local mode, users other than ID 1 lose both database entries.
-                    databaseMenuItem.Enabled = databaseMenuItem.Visible = dataMenuItem.Enabled = dataMenuItem.Visible = false;
+                    profileToolItem.Enabled = profileToolItem.Visible = dataMenuItem.Enabled = dataMenuItem.Visible = false;
                 }
 
                 historyMenuItem.Enabled = historyMenuItem.Visible = false;
@@ -433,7 +433,7 @@ namespace DalroTor
                         break;
                     }
 
-                    foreach (ToolStripItem item in mdiContextMenu.Items)
+                    foreach (ToolStripItem item in listContextMenu.Items)
                     {
                         var item2 = (ToolStripMenuItem)item;
                         if (item2.Tag.ToString() != reader["MenuItemId"].ToString()) continue;

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 namespace InvoicePrinting
 {
-    class InvoiceBuilder : ReceiptPrinting.PrintTemplates
+    partial class InvoiceBuilder : ReceiptPrinting.PrintTemplates
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string BuildInvoiceHtml2(string Product, List<string> HeaderCoulomnsHeader, List<string[]> HeaderCoulomnsValue, bool Preview, List<string> FooterLabel, List<string> FooterText, string FactorKeshideKala)

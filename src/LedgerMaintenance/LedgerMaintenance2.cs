@@ -1,6 +1,6 @@
 using ValdaLor.Code;
 using Common;
-using SwaeoA7x5FVaEiLqbf;
+using Session = SwaeoA7x5FVaEiLqbf.AppSession;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -534,7 +534,7 @@ namespace ReceiptPrinting
             StringBuilder footer = new StringBuilder();
             // The footer is produced only for an unregistered copy. A registered copy gets an
             // empty string, so callers can always append the result.
-            if (!Identity.AppBootstrap.License.IsRegistered)
+            if (!Identity.AppBootstrap.License.IsPermanent)
             {
                 footer.Append(Strings.GetText(220318) + 纸张 + Strings.GetText(220464));
                 footer.Append(Strings.GetText(220514));

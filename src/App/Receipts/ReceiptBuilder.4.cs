@@ -2,7 +2,7 @@
 
 namespace App.Receipts
 {
-	internal class ReceiptBuilder : ReceiptPrinting.PrintTemplates
+	internal partial class ReceiptBuilder : ReceiptPrinting.PrintTemplates
 	{
 		
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ using SwaeoA7x5FVaEiLqbf;
 namespace App.Receipts
 {
     using StringTable = global::StringTable.StringTable;
-    class ReceiptBuilder : PrintTemplates
+    partial class ReceiptBuilder : PrintTemplates
     {
         public static string BuildPrintDocument(string title, List<string> columns, List<string[]> rows, List<string> labels, List<string> values)
         {

@@ -11,7 +11,7 @@ using PersianDateUtilities;
 
 namespace App.Receipts
 {
-    internal class ReceiptBuilder : PrintTemplates
+    internal partial class ReceiptBuilder : PrintTemplates
     {
         /// <summary>
         /// 创建表格的HTML源码

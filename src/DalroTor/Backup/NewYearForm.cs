@@ -77,7 +77,7 @@ namespace DalroTor.Backup
             RecordCopier.CopyDetailedRecords(prevDate);
             LedgerDataAccess.ResetPeriodRecords(prevDate);
             AppHelper.ArchiveDailyData(prevDate);
-            LedgerMaintenance2.MoveToNextYear(prevDate);
+            LedgerMaintenance2.RecalculateBalances(prevDate);
             AccessDatabase.connection.Close();
 
             MessageBoxFa.Show("عملیات ایجاد سال جدید با موفقیت به پایان رسید.", "ایجاد سال جدید", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);

@@ -316,7 +316,7 @@ namespace DalroTor.Charting
                 else
                 {
                     browser.Refresh();
-                    browser.DocumentText = ReceiptBuilder.BuildChartHtml(title.Replace(StringTable.StringTable.GetText(426504), ""), lst, chartData, isA4, chartModel, tsmiDrawType.SelectedIndex + 1);
+                    browser.DocumentText = ReceiptBuilder.BuildChartReport(title.Replace(StringTable.StringTable.GetText(426504), ""), lst, chartData, isA4, chartModel, tsmiDrawType.SelectedIndex + 1);
                 }
             }
             else

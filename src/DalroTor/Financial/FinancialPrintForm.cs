@@ -483,7 +483,7 @@ namespace DalroTor.Financial
 
             var body = PrintMode == PrintTypes.Thermal
                 ? ReceiptBuilder.BuildNarrowReceipt("رسید " + viewName, Content, Items, lblSum, prtItems)
-                : ReceiptBuilder.BuildReceipt("رسید " + viewName, a, Content, Items, lblSum, prtItems);
+                : ReceiptBuilder.BuildReceiptPage("رسید " + viewName, a, Content, Items, lblSum, prtItems);
             // For the Exchange group the direction words are swapped in both the form captions and
             // the generated HTML, so a "Pay" voucher prints as a receipt and a "Received" one as a
             // payment. The longer word is replaced first because the shorter one is part of it;

@@ -34,7 +34,7 @@ namespace DalroTor.Framework
             NationalityCombo.SelectedIndex = 0;
             BloodTypeCombo.SelectedIndex = 0;
             RankCombo.SelectedIndex = 0;
-            gISiypetHMO.SelectedIndex = 1;
+            CategoryCombo.SelectedIndex = 1;
             EducationCombo.SelectedIndex = 0;
             ContractTypeCombo.SelectedIndex = 0;
             MaritalStatusCombo.SelectedIndex = 12;
@@ -47,9 +47,9 @@ namespace DalroTor.Framework
             string _Where = "";
             // A positive value limits the list to that single group. Zero or less lists every
             // group.
-            if (vdritHu99lO > 0)
+            if (m_AreaId > 0)
             {
-                _Where = " Where(`Group`.`Id`=" + vdritHu99lO.ToString() + ")";
+                _Where = " Where(`Group`.`Id`=" + m_AreaId.ToString() + ")";
             }
             ValdaLor.Code.Utils.OpenConnection();
             string _StrSql = "Select `Group`.`Id`,`Group`.`Name`,(Select Count(*) From `Person` Where (`Person`.`IDBG` = `Group`.`Id`)) As C From `Group`" + _Where + " Order By `Group`.`Name`";
@@ -57,20 +57,20 @@ namespace DalroTor.Framework
             OleDbDataReader Reader = Cmd.ExecuteReader();
             while (Reader.Read())
             {
-                G93JP80XR5YuHtQWq9T entry = new G93JP80XR5YuHtQWq9T();
+                PersonEntry entry = new PersonEntry();
                 entry.Id = (int)Reader["Id"];
                 entry.Name = Reader["Name"].ToString();
                 // The count comes back as a provider-specific numeric type, so it is parsed from
                 // text rather than cast.
                 entry.Rank = Int32.Parse(Reader["C"].ToString());
                 Persons.Add(entry);
-                M21iWO0tsul.Items.Add(Reader["Name"].ToString());
+                PersonTypeCombo.Items.Add(Reader["Name"].ToString());
             }
             // The reader must be closed before the next command runs on the same connection, since
             // an OLE DB connection allows only one open reader.
             Reader.Close();
             // At least one group must exist, or selecting index 0 in an empty list throws.
-            M21iWO0tsul.SelectedIndex = 0;
+            PersonTypeCombo.SelectedIndex = 0;
             bool _InsertF = false;
 
             // Only these editions load the contact list into ContactCombo.
@@ -88,7 +88,7 @@ namespace DalroTor.Framework
                 Reader = Cmd.ExecuteReader();
                 while (Reader.Read())
                 {
-                    G93JP80XR5YuHtQWq9T entry = new G93JP80XR5YuHtQWq9T();
+                    PersonEntry entry = new PersonEntry();
                     entry.Id = (int)Reader["Id"];
                     entry.Name = Reader["Factor"].ToString();
                     Contacts.Add(entry);
@@ -151,7 +151,7 @@ namespace DalroTor.Framework
                 ContactCombo.Text = Reader["Factor"].ToString();
                 BloodTypeCombo.Text = Reader["Grade"].ToString();
                 RankCombo.Text = Reader["Education"].ToString();
-                gISiypetHMO.Text = Reader["Insurance"].ToString();
+                CategoryCombo.Text = Reader["Insurance"].ToString();
                 LicenseBox.Text = Reader["Job"].ToString();
                 EducationCombo.Text = Reader["ArmyWork"].ToString();
                 ContractTypeCombo.Text = Reader["DoService"].ToString();
@@ -178,7 +178,7 @@ namespace DalroTor.Framework
                 }
                 // The stored group id must be among the groups loaded above. With a group filter
                 // active, a person from another group finds nothing and has no Name to read.
-                M21iWO0tsul.Text = Persons.Find(item => item.Id == Int32.Parse(Reader["IdBG"].ToString())).Name;
+                PersonTypeCombo.Text = Persons.Find(item => item.Id == Int32.Parse(Reader["IdBG"].ToString())).Name;
                 Reader.Close();
                 //تصویر شخص
                 if (File.Exists(AppSession.ExecutableDirectory + @"\image\" + PersonId.ToString() + @".png"))

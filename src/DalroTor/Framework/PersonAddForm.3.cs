@@ -18,7 +18,7 @@ namespace DalroTor.Framework
             {
                 // The type key comes from Persons at the combo's selected index. This assumes the
                 // combo rows line up one-to-one with Persons and that an item is selected.
-                int TypeID = Persons[TypeCombo.SelectedIndex].Id;
+                int TypeID = Persons[PersonTypeCombo.SelectedIndex].Id;
                 // The connection stays open across both branches and is closed only after the row
                 // and photo are written.
                 ValdaLor.Code.Utils.OpenConnection();
@@ -98,7 +98,7 @@ namespace DalroTor.Framework
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170864), RankCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170902), BloodTypeCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170944), ContractTypeCombo.Text.Trim());
-                    cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170990), ExtraDetailBox.Text.Trim());
+                    cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170990), CategoryCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(171022), LicenseBox.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(171054), HeightBox.Text.Trim());
                     if (HireDatePicker.Value == null)
@@ -195,7 +195,7 @@ namespace DalroTor.Framework
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170864), RankCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170902), BloodTypeCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170944), ContractTypeCombo.Text.Trim());
-                    cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170990), ExtraDetailBox.Text.Trim());
+                    cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(170990), CategoryCombo.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(171022), LicenseBox.Text.Trim());
                     cmd.Parameters.AddWithValue(StringTable.StringTable.GetText(171054), HeightBox.Text.Trim());
                     if (HireDatePicker.Value == null)

@@ -320,7 +320,7 @@ namespace DalroTor.Framework
 			// Tabs are removed first, then added again only for rank 2. Removing a page that is
 			// not present does nothing, so repeated changes never add a tab twice. For rank 2 the
 			// two tabs are appended after the existing ones.
-			int id=Persons[cboRole.SelectedIndex].Rank;
+			int id=Persons[PersonTypeCombo.SelectedIndex].Rank;
 			detailTabs.TabPages.Remove(bankTab);
 			detailTabs.TabPages.Remove(employmentTab);
 			SalaryBox.Enabled=false;
@@ -354,7 +354,7 @@ namespace DalroTor.Framework
 				PhotoPath="";
 			}
 		}
-		void PersonAddFormLoad(object sender, EventArgs e) 
+		void OnPickPhotoClick(object sender, EventArgs e) 
 		{
 		}
 	}

@@ -426,7 +426,7 @@ namespace DalroTor.Report
             {
                 webBrowser.Refresh();
                 webBrowser.DocumentText =
-                    ReceiptBuilder.Html(title, TableName, TableValue, summery, bol, result,
+                    ReceiptBuilder.BuildTableReport(title, TableName, TableValue, summery, bol, result,
                         ValdaLor.Classes.Chart.ChartModel.Pie, 5);
             }
             else

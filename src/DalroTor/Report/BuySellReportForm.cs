@@ -476,7 +476,7 @@ namespace DalroTor.Report
                 else if (!columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 1))
                     cccg = null;
                 reportBrowser.Refresh();
-                reportBrowser.DocumentText = ReceiptBuilder.BuildBuySell(repTitr, columnHeaders, reportRows, c, rtl, null, cccg);
+                reportBrowser.DocumentText = ReceiptBuilder.BuildPrintableReport(repTitr, columnHeaders, reportRows, c, rtl, null, cccg);
             }
             else
             {

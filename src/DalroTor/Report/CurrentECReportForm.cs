@@ -601,13 +601,13 @@ namespace DalroTor.Report
             if (hasColor && this.chbColorChart.Checked)
             {
                 this.wblEcReport.Refresh();
-                this.wblEcReport.DocumentText = ReceiptBuilder.FormChartResult(
+                this.wblEcReport.DocumentText = ReceiptBuilder.BuildTableReport(
                 tableName, listColumn, listRows, footer, enDigit, list_cd, ChartModel.Pie, 5);
             }
             else
             {
                 this.wblEcReport.Refresh();
-                this.wblEcReport.DocumentText = ReceiptBuilder.FormResult(
+                this.wblEcReport.DocumentText = ReceiptBuilder.BuildPrintableReport(
                 tableName, listColumn, listRows, footer, enDigit, null, null);
             }
         }

@@ -325,7 +325,7 @@ namespace DalroTor.Report
             RptResult.Refresh();
             // HeaderName and RowsValue are kept in fields after rendering so that Excel export
             // writes the same columns and rows that were shown.
-            RptResult.DocumentText = App.Receipts.ReceiptBuilder.RRRptGeneral(Abbreviation, HeaderName,
+            RptResult.DocumentText = App.Receipts.ReceiptBuilder.BuildPrintableReport(Abbreviation, HeaderName,
                 RowsValue, null, IsDescending, null, null);
         }
 

@@ -698,12 +698,12 @@ namespace DalroTor.Report
             if (chartLast && chkShowChart.Checked)
             {
                 wbc.Refresh();
-                wbc.DocumentText = ReceiptBuilder.RenderChartReport(header, ChartTitle_1, ChartData_1, footer, han, chartList, ChartModel.Pie, 5);
+                wbc.DocumentText = ReceiptBuilder.BuildTableReport(header, ChartTitle_1, ChartData_1, footer, han, chartList, ChartModel.Pie, 5);
             }
             else
             {
                 wbc.Refresh();
-                wbc.DocumentText = ReceiptBuilder.RenderReport(header, ChartTitle_1, ChartData_1, footer, han, null, footerSum);
+                wbc.DocumentText = ReceiptBuilder.BuildPrintableReport(header, ChartTitle_1, ChartData_1, footer, han, null, footerSum);
             }
         }
 

@@ -489,7 +489,7 @@ namespace Database.Maintenance
                 DetailedSubscriptionField field = new DetailedSubscriptionField()
                 {
                     SubID = (int)r[StringTable.StringTable.GetText(78590)],
-                    Text = r[StringTable.StringTable.GetText(153076)].ToString().Trim(),
+                    ExtraText1 = r[StringTable.StringTable.GetText(153076)].ToString().Trim(),
                     SubName = r[StringTable.StringTable.GetText(153076)].ToString().Trim(),
                     ExtraText4 = r[StringTable.StringTable.GetText(120442)].ToString(),
                     ExtraText5 = kind

@@ -480,7 +480,7 @@ namespace ValdaLor.SettingsUC
                     webBrowser.DocumentText = InvoiceBuilder.BuildReceipt(file, labels, rows,
                         rights, labels2, "");
                 else if (cmbRoll.SelectedIndex == 3 || cmbRoll.SelectedIndex == 4 || cmbRoll.SelectedIndex == 5)
-                    webBrowser.DocumentText = InvoiceBuilder.BuildInvoiceHtml(file, labels, rows,
+                    webBrowser.DocumentText = InvoiceBuilder.BuildReceipt(file, labels, rows,
                        rights, labels2, "");
             }
             else if (rdoRasmi.Checked)
