@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace XXeDvm30cSyS2HoDFQ
 {
-    class UiHelper
+    static class UiHelper
     {
         private delegate void SetTextHandler(System.Windows.Forms.Control ctrl, string text);
         private delegate void SetEnabledHandler(System.Windows.Forms.Control ctrl, bool en);
@@ -28,7 +28,7 @@ namespace XXeDvm30cSyS2HoDFQ
         private delegate void ShowToolTipHandler(System.Windows.Forms.Form frm, ValdaLor.Controls.EasyToolTip tool, string text, System.Windows.Forms.Control ctrl);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetControlText(System.Windows.Forms.Control control, string text)
+        public static void SetControlText(this System.Windows.Forms.Control control, string text)
         {
             if (control.InvokeRequired)
             {
@@ -44,7 +44,7 @@ namespace XXeDvm30cSyS2HoDFQ
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetControlEnabled(System.Windows.Forms.Control control, bool enabled)
+        public static void SetControlEnabled(this System.Windows.Forms.Control control, bool enabled)
         {
             if (control.InvokeRequired)
             {
@@ -60,7 +60,7 @@ namespace XXeDvm30cSyS2HoDFQ
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetControlVisible(System.Windows.Forms.Control control, bool visible)
+        public static void SetControlVisible(this System.Windows.Forms.Control control, bool visible)
         {
             if (control.InvokeRequired)
             {

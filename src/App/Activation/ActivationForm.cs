@@ -18,7 +18,7 @@ using PersianDateUtilities;
 using SnW0GCcCAWlmKpCFWR;
 using SwaeoA7x5FVaEiLqbf;
 using AppSettings = SwaeoA7x5FVaEiLqbf.AppSession;
-using t6orBgOrHOgT1iEeLU6;
+using Identity;
 using XXeDvm30cSyS2HoDFQ;
 
 namespace App.Activation
