@@ -8,6 +8,7 @@ using static ValdaLor.Classes.Chart;
 using ValdaLor.Code;
 using ReceiptPrinting;
 using PersianDateUtilities;
+using SwaeoA7x5FVaEiLqbf;
 
 namespace App.Receipts
 {

@@ -15,6 +15,7 @@ using SwaeoA7x5FVaEiLqbf;
 
 namespace DalroTor.Financial
 {
+    using App = SwaeoA7x5FVaEiLqbf.AppSession;
     public class FinancialPrintForm : LocalForm
     {
         /// <summary>

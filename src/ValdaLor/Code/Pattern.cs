@@ -3,6 +3,7 @@ namespace ValdaLor.Code
     using Common;
     using ValdaLor.Classes;
     using SwaeoA7x5FVaEiLqbf;
+    using Globals = SwaeoA7x5FVaEiLqbf.AppSession;
     using System;
     using System.Data.OleDb;
     using System.Globalization;

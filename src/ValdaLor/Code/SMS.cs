@@ -9,6 +9,7 @@ using System.CodeDom.Compiler;
 using System.Data.OleDb;
 using Common;
 using SwaeoA7x5FVaEiLqbf;
+using Config = SwaeoA7x5FVaEiLqbf.AppSession;
 using UiHelpers;
 using PersianDateUtilities;
 
