@@ -15,6 +15,7 @@ using SwaeoA7x5FVaEiLqbf;
 
 namespace DalroTor.Financial
 {
+    using App = SwaeoA7x5FVaEiLqbf.AppSession;
     public class FinancialPrintForm : LocalForm
     {
         /// <summary>
@@ -483,7 +484,7 @@ namespace DalroTor.Financial
 
             var body = PrintMode == PrintTypes.Thermal
                 ? ReceiptBuilder.BuildNarrowReceipt("رسید " + viewName, Content, Items, lblSum, prtItems)
-                : ReceiptBuilder.BuildReceipt("رسید " + viewName, a, Content, Items, lblSum, prtItems);
+                : ReceiptBuilder.BuildReceiptPage("رسید " + viewName, a, Content, Items, lblSum, prtItems);
             // For the Exchange group the direction words are swapped in both the form captions and
             // the generated HTML, so a "Pay" voucher prints as a receipt and a "Received" one as a
             // payment. The longer word is replaced first because the shorter one is part of it;
