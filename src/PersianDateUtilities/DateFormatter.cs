@@ -2,7 +2,7 @@ namespace PersianDateUtilities
 {
     using System;
     using System.Globalization;
-    using ValdaLor.Code.Utils;
+    using static ValdaLor.Code.Utils;
 
     internal class DateFormatter
     {

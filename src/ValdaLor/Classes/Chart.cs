@@ -1,4 +1,4 @@
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -77,8 +77,8 @@ namespace ValdaLor.Classes
                 dt2 = data.Max(a => a.date);
 
             List<ChartData> result = new List<ChartData>();
-            int ym1 = DateFormatter.ToYyyymm(dt1.Value);
-            int ym2 = DateFormatter.ToYyyymm(dt2.Value);
+            int ym1 = DateFormatter.GetPersianYearMonthKey(dt1.Value);
+            int ym2 = DateFormatter.GetPersianYearMonthKey(dt2.Value);
             // Keys are year*100+month, so stepping by one passes through values like
             // 202213..202299 and 202200; those are skipped below. Example: 202211, 202212, then
             // 202301 is the next kept key.

@@ -1,5 +1,5 @@
 using System;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace ValdaLor.Classes
 {
@@ -37,7 +37,7 @@ namespace ValdaLor.Classes
             {
                 // Any DateLanguage other than 1 uses Persian calendar keys, so month, season and
                 // year are never mixed between calendars for one setting.
-                month = PersianDateUtilities.DateFormatter.GetPersianMonthKey(date);
+                month = PersianDateUtilities.DateFormatter.GetPersianYearMonthKey(date);
                 season = PersianDateUtilities.DateFormatter.GetPersianSeasonKey(date);
                 year = PersianDateUtilities.DateFormatter.GetPersianYear(date);
             }

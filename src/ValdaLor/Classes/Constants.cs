@@ -6,7 +6,7 @@ namespace ValdaLor.Classes
     /// Shared numeric constants; enum values are explicit, so existing numbers must stay fixed when
     /// members are added.
     /// </summary>
-    public static class Constants
+    public static partial class Constants
     {
         #region "Softwares"
 

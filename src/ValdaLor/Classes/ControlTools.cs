@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace ValdaLor.Classes
 {

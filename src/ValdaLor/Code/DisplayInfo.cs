@@ -15,7 +15,7 @@ namespace ValdaLor.Code
     /// Holds all program settings in memory. Read loads them from the Setting table, and
     /// Save/SaveValues write the display and print flags back as one '#'-separated row named Show.
     /// </summary>
-    public class DisplayInfo
+    public partial class DisplayInfo
     {
         public string[] ShowValues;
         public int SearchCount;

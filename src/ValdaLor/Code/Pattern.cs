@@ -1,3 +1,4 @@
+using Globals = SwaeoA7x5FVaEiLqbf.AppSession;
 namespace ValdaLor.Code
 {
     using Common;

@@ -11,6 +11,7 @@ using Common;
 using SwaeoA7x5FVaEiLqbf;
 using UiHelpers;
 using PersianDateUtilities;
+using Config = SwaeoA7x5FVaEiLqbf.AppSession;
 
 namespace ValdaLor.Code
 {
