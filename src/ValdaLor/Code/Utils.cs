@@ -28,10 +28,10 @@ namespace ValdaLor.Code
 
         /// <summary>
         /// Separators of the rows and of the fields inside one row of the multi-value texts kept
-        /// in the Setting and SMS tables (record and unit separator characters).
+        /// in the Setting and SMS tables: the ones Pattern.SaveDB writes.
         /// </summary>
-        public static readonly string[] SepRows = { "\u001e" };
-        public static readonly string[] SepCols = { "\u001f" };
+        public static readonly string[] SepRows = { ";" };
+        public static readonly string[] SepCols = { "=" };
 
         /// <summary>
         /// Set when the program closes itself, so the main window closes without its backup
