@@ -1,4 +1,4 @@
-namespace Resources
+namespace ValdaLor.Classes.Resources
 {
     /// <summary>
     /// Table, column and SQL texts of ValdaLor.Classes.User: the program's users are the rows of
