@@ -179,7 +179,6 @@ namespace DalroTor.About
             this.LWCmmntList.Location = new System.Drawing.Point(0, 0);
             this.LWCmmntList.MultiSelect = false;
             this.LWCmmntList.Name = StringTable.StringTable.GetText(425502);
-            this.LWCmmntList.RightToLeftLayout = true;
             this.LWCmmntList.Size = new System.Drawing.Size(450, 329);
             this.LWCmmntList.SmallImageList = this.imageList;
             this.LWCmmntList.TabIndex = 4;
