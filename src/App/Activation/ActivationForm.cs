@@ -721,7 +721,7 @@ namespace App.Activation
 			string text2 = StringTable.GetText(51266);
 			string text3 = StringTable.GetText(51454);
 			string text4 = StringTable.GetText(51632);
-			switch (licenseManager.ValidateActivationKey(keyTextBox.Text, keyCustomerCodeTextBox.Text))
+			switch (licenseManager.ValidateLicense(keyTextBox.Text, keyCustomerCodeTextBox.Text))
 			{
 			case ActivationResult.InvalidKey:
 			case ActivationResult.InvalidFormat:

@@ -8,6 +8,7 @@ using ValdaLor.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Interfaces;
+using Resources = DalroTor.Financial.ValidatorTexts;
 
 namespace DalroTor.Financial
 {
