@@ -51,9 +51,14 @@ namespace DalroTor.About
                 }
                 catch
                 {
-                    // The form may have been closed meanwhile.
-                    if (!IsDisposed)
+                    try
+                    {
                         lblStatus.SetControlText("دریافت مشخصات از سرور ممکن نشد.");
+                    }
+                    catch
+                    {
+                        // The form was closed meanwhile.
+                    }
                 }
             }) { IsBackground = true }.Start();
         }
