@@ -29,7 +29,9 @@ namespace Common
             Restore,
             UpdateCancelled,
             Upgrade,
-            addToDB
+            addToDB,
+            Manual,
+            Reset
         }
 
         /// <summary>
@@ -455,8 +457,8 @@ namespace Common
 
         /// <summary>
         /// Copies the database file to folder/&lt;name&gt;_&lt;date_time&gt;.mdb, writes a backup Log row
-        /// (named after the kind, the copy's path as its description) and, for an automatic
-        /// backup, the date of the last backup.
+        /// (named after the kind, the copy's path as its description) and, for an automatic or
+        /// manual backup, the date of the last backup.
         /// </summary>
         private static string CopyDatabase(LogKind kind, string folder)
         {
@@ -465,7 +467,7 @@ namespace Common
             string copy = Path.Combine(folder, Path.GetFileNameWithoutExtension(live) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".mdb");
             File.Copy(live, copy, true);
             Log.Insert(new Log { Name = KindText(kind), Type = (int)LogTypes.Backup, Desc = copy });
-            if (kind == LogKind.Automatic)
+            if (kind == LogKind.Automatic || kind == LogKind.Manual)
             {
                 bool opened = EnsureConnectionOpen();
                 try
@@ -498,6 +500,10 @@ namespace Common
                     return "لغو به روز رسانی";
                 case LogKind.Upgrade:
                     return "ارتقای بانک اطلاعات";
+                case LogKind.Manual:
+                    return "پشتیبان گیری دستی";
+                case LogKind.Reset:
+                    return "پاک کردن بانک اطلاعات";
                 default:
                     return "ورود اطلاعات از اکسل";
             }
