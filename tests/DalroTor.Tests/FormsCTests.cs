@@ -1,5 +1,6 @@
 extern alias dalrotor;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,11 +35,11 @@ namespace DalroTor.Tests
             AccessDatabase.connection.Close();
             AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
             User.CurrentUser.ID = 1;
-            // A message box the job shows is answered with its default button (OK, or Yes).
+            // A message box the job shows is closed, as a user closing its window would.
             answer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxFaForm").ToList())
-                    box.Controls.OfType<Button>().OrderBy(b => b.TabIndex).First().PerformClick();
+                    box.Close();
             };
             answer.Start();
         }
@@ -202,7 +203,11 @@ namespace DalroTor.Tests
             int settings = Count("SELECT Count(*) FROM Setting");
             AccessDatabase.SaveSetting("Backup", "False#1#" + backups);
 
-            Call(Open(new DatabaseResetForm()), "btnReset_Click");
+            var form = Open(new DatabaseResetForm());
+            Field<Button>(form, "btnReset").PerformClick();
+            Assert.Equal(1, Count("SELECT Count(*) FROM Person"));
+            Field<CheckBox>(form, "chkConfirm").Checked = true;
+            Field<Button>(form, "btnReset").PerformClick();
 
             Assert.Equal(0, Count("SELECT Count(*) FROM Person"));
             Assert.Equal(1, Count("SELECT Count(*) FROM SystemUser"));
@@ -246,6 +251,29 @@ namespace DalroTor.Tests
             Field<TextBox>(form, "txtPass").Text = "1";
             Call(form, "btnOk_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        [Fact]
+        public void SMSGroupSendFormHandsTheTextForTheGroupsMobilesToSMSSendingForm()
+        {
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO [Group] (Id, Name) VALUES (3, 'مشتریان')");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO Person (ID, Title, Mobile, IDBG) VALUES (1, 'علی', '09121110000', 3), (2, 'مینا', '09122220000', 4), (3, 'رضا', '', 3)");
+            var form = Open(new SMSGroupSendForm());
+            Field<ComboBox>(form, "cboGroup").SelectedIndex = 1;
+            Field<TextBox>(form, "txtText").Text = "جلسه فردا ساعت ۱۰";
+            var shown = new List<string>();
+            answer.Tick += delegate
+            {
+                foreach (SMSSendingForm sending in Application.OpenForms.OfType<SMSSendingForm>().ToList())
+                {
+                    foreach (ListViewItem item in Field<ListView>(sending, "lvwMessages").Items)
+                        shown.Add(item.SubItems[0].Text + "|" + item.SubItems[1].Text + "|" + item.SubItems[2].Text);
+                    sending.Close();
+                }
+            };
+            Call(form, "btnSend_Click");
+
+            Assert.Equal("علی|09121110000|جلسه فردا ساعت ۱۰", Assert.Single(shown));
         }
     }
 }

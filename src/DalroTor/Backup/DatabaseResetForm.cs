@@ -9,8 +9,8 @@ namespace DalroTor.Backup
 {
     /// <summary>
     /// Empties the database for a fresh start: every table loses its rows except the settings,
-    /// the users and their access, the registration and the log. A backup is made first unless
-    /// the user turns it off.
+    /// the users and their access, the registration and the log. The user confirms with a check
+    /// box (not a message box); a backup is made first unless the user turns it off.
     /// </summary>
     public class DatabaseResetForm : LocalForm
     {
@@ -23,6 +23,7 @@ namespace DalroTor.Backup
 
         private Label lblWarning;
         private CheckBox chkBackup;
+        private CheckBox chkConfirm;
         private Button btnReset;
         private Button btnClose;
 
@@ -33,8 +34,6 @@ namespace DalroTor.Backup
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            if (MessageBoxFa.Show("همه اطلاعات ثبت شده پاک می شود. آیا مطمئن هستید؟", "پاک کردن بانک اطلاعات", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Warning) != MBFDialogResult.Yes)
-                return;
             try
             {
                 if (chkBackup.Checked)
@@ -55,6 +54,11 @@ namespace DalroTor.Backup
             Close();
         }
 
+        private void chkConfirm_CheckedChanged(object sender, EventArgs e)
+        {
+            btnReset.Enabled = chkConfirm.Checked;
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
@@ -65,13 +69,15 @@ namespace DalroTor.Backup
         {
             lblWarning = new Label { Text = "با این کار همه اطلاعات ثبت شده (اشخاص، کالاها، فاکتورها، دریافت و پرداخت ها، یادآوری ها و ...) پاک می شود. تنظیمات و کاربران باقی می مانند.", ForeColor = Color.DarkRed, Location = new Point(12, 12), Size = new Size(356, 48) };
             chkBackup = new CheckBox { Name = "chkBackup", Text = "پیش از پاک کردن، پشتیبان گرفته شود", AutoSize = true, Checked = true, Location = new Point(150, 66) };
-            btnReset = new Button { Name = "btnReset", Text = "پاک کردن", Location = new Point(268, 98), Size = new Size(100, 26) };
-            btnClose = new Button { Name = "btnClose", Text = "بستن", Location = new Point(162, 98), Size = new Size(100, 26) };
+            chkConfirm = new CheckBox { Name = "chkConfirm", Text = "پاک شدن همه اطلاعات را تأیید می کنم", AutoSize = true, Location = new Point(150, 90) };
+            btnReset = new Button { Name = "btnReset", Text = "پاک کردن", Enabled = false, Location = new Point(268, 122), Size = new Size(100, 26) };
+            btnClose = new Button { Name = "btnClose", Text = "بستن", Location = new Point(162, 122), Size = new Size(100, 26) };
+            chkConfirm.CheckedChanged += new EventHandler(chkConfirm_CheckedChanged);
             btnReset.Click += new EventHandler(btnReset_Click);
             btnClose.Click += new EventHandler(btnClose_Click);
-            Controls.AddRange(new Control[] { lblWarning, chkBackup, btnReset, btnClose });
+            Controls.AddRange(new Control[] { lblWarning, chkBackup, chkConfirm, btnReset, btnClose });
             CancelButton = btnClose;
-            ClientSize = new Size(380, 136);
+            ClientSize = new Size(380, 160);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
