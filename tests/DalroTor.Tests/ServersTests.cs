@@ -1,8 +1,8 @@
 // Jobs that talk to outside servers, run through the program's own client code against the
 // stand-ins in stubs/servers/ (each started here on 127.0.0.1).
+extern alias dalrotor;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -16,6 +16,7 @@ using StandIns;
 using SwaeoA7x5FVaEiLqbf;
 using ValdaLor.Code;
 using Xunit;
+using OleDbCommand = dalrotor::System.Data.OleDb.OleDbCommand;
 using Settings = DalroTor.Properties.Settings;
 
 namespace DalroTor.Tests
@@ -133,10 +134,14 @@ namespace DalroTor.Tests
                 SMS.SaveDB();
                 SMS.Panels.Clear();
                 SMS.PanelID = -1;
-                SMS.ReadDB();
 
-                string result;
-                SMS.SendSMS("09121234567", "مانده حساب شما: ۱۲۰۰۰ ریال", out result);
+                // The prepared message is sent from SMSSendingForm, which reads the panel back
+                // from the database when it opens.
+                using (var form = new DalroTor.Tools.SMSSendingForm(new List<SMSMessage> { new SMSMessage("مشتری", "09121234567", "مانده حساب شما: ۱۲۰۰۰ ریال") }))
+                {
+                    form.Show();
+                    form.GetType().GetMethod("btnSend_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
 
                 // SendSMS itself then reports a failure: SMS.CreateFunction looks up a method named
                 // like its class (SMSPanel.SMSPanel), which C# cannot compile (first commit).
