@@ -618,7 +618,7 @@ namespace DalroTor.Factor
             lst.Items.Clear();
             _items.Clear();
             Utils.OpenConnection();
-            string WhereDate = "ViewFactorBuyEC.DocDate";
+            string WhereDate = "SELECT * FROM ViewFactorBuyEC";
             OleDbCommand cmd = Utils.GetDateCmd(WhereDate, "DocDate", dtFrom, dtTo);
             OleDbDataReader reader = cmd.ExecuteReader();
             while (reader.Read())

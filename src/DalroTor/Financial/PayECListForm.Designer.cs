@@ -91,7 +91,7 @@ namespace DalroTor.Financial
             allItems.Clear();
 
             Utils.OpenConnection();
-            string query = "SELECT dbo_Tbl_Pay.ID, dbo_Tbl_Pay.GroupName, dbo_Tbl_Pay.Date, dbo_Tbl_Pay.Sum, dbo_Tbl_Pay.Remarks, dbo_Tbl_Pay.PName, dbo_Tbl_Pay.PDetails ";
+            string query = "SELECT dbo_Tbl_Pay.ID, dbo_Tbl_Pay.GroupName, dbo_Tbl_Pay.Date, dbo_Tbl_Pay.Sum, dbo_Tbl_Pay.Remarks, dbo_Tbl_Pay.PName, dbo_Tbl_Pay.PDetails FROM dbo_Tbl_Pay";
 
             OleDbCommand command = Utils.GetDateCmd(query, "تاریخ", startDate, endDate);
             OleDbDataReader reader = command.ExecuteReader();

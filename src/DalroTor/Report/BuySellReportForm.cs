@@ -124,7 +124,7 @@ namespace DalroTor.Report
                 exchangerComboBox.Items.Add(exchangerItem);
             }
             dr.Close();
-            cmdText = "thk = SELECT POFAKER.CreateID, POFAKER.CreateNameFa FROM POFAKER GROUP BY POFAKER.CreateID, POFAKER.CreateNameFa ORDER BY POFAKER.CreateNameFa";
+            cmdText = "SELECT POFAKER.CreateID, POFAKER.CreateNameFa FROM POFAKER GROUP BY POFAKER.CreateID, POFAKER.CreateNameFa ORDER BY POFAKER.CreateNameFa";
             dbcmd = new OleDbCommand(cmdText, AccessDatabase.connection);
             dr = dbcmd.ExecuteReader();
             while (dr.Read())
