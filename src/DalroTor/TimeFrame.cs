@@ -9,7 +9,7 @@ using System.Management;
 using Microsoft.Win32;
 using System.Diagnostics.Tracing;
 using System.Data.Common;
-using EasyDateTime;
+using EasyDateTime = ValdaLor.EasyDateTime;
 using ValdaLor.EasyExcel;
 using ValdaLor.EasyMaskedTextBox;
 using ValdaLor.MdiTabStrip;

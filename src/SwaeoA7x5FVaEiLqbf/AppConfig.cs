@@ -2,7 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 
-using EasyDateTime;
+using EasyDateTime = ValdaLor.EasyDateTime;
 
 using ValdaLor.Code;
 using ValdaLor.Classes;

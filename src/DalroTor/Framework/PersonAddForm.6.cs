@@ -1,6 +1,6 @@
 namespace DalroTor.Framework
 {
-    using EasyDateTime;
+    using EasyDateTime = ValdaLor.EasyDateTime;
     using ValdaLor.Classes;
     using ValdaLor.Code;
     using ValdaLor.Controls;

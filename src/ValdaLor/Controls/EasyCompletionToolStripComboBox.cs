@@ -1,0 +1,46 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace ValdaLor.Controls
+{
+    /// <summary>
+    /// A tool strip combo box that lists the items matching the typed text under itself while
+    /// the user types (see ComboCompletion).
+    /// </summary>
+    public class EasyCompletionToolStripComboBox : ToolStripComboBox
+    {
+        private readonly ComboCompletion completion;
+
+        public EasyCompletionToolStripComboBox()
+        {
+            completion = new ComboCompletion(ComboBox, (dropDown, size) => dropDown.ShowAtComboBox(this, size));
+        }
+
+        /// <summary>
+        /// Shows the matched parts of the listed items in bold.
+        /// </summary>
+        [DefaultValue(true)]
+        public bool HighlightMatches
+        {
+            get { return completion.HighlightMatches; }
+            set { completion.HighlightMatches = value; }
+        }
+
+        /// <summary>
+        /// How the typed text is matched against the items.
+        /// </summary>
+        [DefaultValue(StringMatchingMethod.NoWildcards)]
+        public StringMatchingMethod MatchingMethod
+        {
+            get { return completion.MatchingMethod; }
+            set { completion.MatchingMethod = value; }
+        }
+    }
+
+    /// <summary>
+    /// The same combo box for forms that derive from the form holding it.
+    /// </summary>
+    public class InheritableEasyCompletionToolStripComboBox : EasyCompletionToolStripComboBox
+    {
+    }
+}
