@@ -41,7 +41,7 @@ namespace ValdaLor.Controls
             list.MouseClick += (sender, e) => Choose();
             dropDown = new ControlDropDown(list);
             combo.KeyPress += (sender, e) => typing = true;
-            combo.KeyDown += OnKeyDown;
+            combo.KeyDown += (sender, e) => ProcessKey(e);
             combo.PreviewKeyDown += (sender, e) =>
             {
                 if (e.KeyCode == Keys.Tab && dropDown.Visible)
@@ -120,7 +120,11 @@ namespace ValdaLor.Controls
             get { return list.SelectedIndex < 0 ? -1 : itemIndexes[list.SelectedIndex]; }
         }
 
-        private void OnKeyDown(object sender, KeyEventArgs e)
+        /// <summary>
+        /// The keys of the open list: Up and Down move in it, Enter picks, Escape closes. Returns
+        /// true when the key was taken (the combo box must then not act on it).
+        /// </summary>
+        internal bool ProcessKey(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete || (e.Control && e.KeyCode == Keys.V))
             {
@@ -128,7 +132,7 @@ namespace ValdaLor.Controls
             }
             if (!dropDown.Visible)
             {
-                return;
+                return false;
             }
             switch (e.KeyCode)
             {
@@ -144,10 +148,11 @@ namespace ValdaLor.Controls
                     dropDown.Close();
                     break;
                 default:
-                    return;
+                    return false;
             }
             e.Handled = true;
             e.SuppressKeyPress = true;
+            return true;
         }
 
         private void Choose()

@@ -36,6 +36,18 @@ namespace ValdaLor.Controls
             set { completion.MatchingMethod = value; }
         }
 
+        /// <summary>
+        /// The keys of the open list go to it before the combo box can act on them (Mono's combo
+        /// box would otherwise move its own selection on Up and Down first).
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (!completion.ProcessKey(e))
+            {
+                base.OnKeyDown(e);
+            }
+        }
+
         internal ComboCompletion Completion
         {
             get { return completion; }
