@@ -1,0 +1,76 @@
+using System;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Common;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+
+namespace DalroTor.Products
+{
+    /// <summary>
+    /// Edits the amount of a base product (ProductECListForm, ids below 100001 other than 1 and 2)
+    /// or of the product of a holding row (CurrentECListForm, StatusECListForm): the caller shows
+    /// the name and the amount it lists, and the amount is stored as the product's ToToman, the
+    /// value ProductECListForm lists in its last column.
+    /// </summary>
+    public class ProductECEditForm : ValdaLor.Forms.LocalForm
+    {
+        private readonly int productId;
+        private TextBox txtAmount;
+        private Button btnOK;
+        private Button btnCancel;
+
+        public ProductECEditForm(int id, string name, double amount)
+        {
+            InitializeComponent(name);
+            productId = id;
+            txtAmount.Text = amount.ToString();
+        }
+
+        private void OKClick(object sender, EventArgs e)
+        {
+            double amount;
+            if (!double.TryParse(txtAmount.Text, out amount))
+            {
+                MessageBoxFa.Show("مقدار را به صورت عدد وارد نمایید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                return;
+            }
+            Utils.OpenConnection();
+            OleDbCommand command = new OleDbCommand("UPDATE Product SET ToToman = @ToToman, ModifyUser = @ModifyUser, ModifyDate = @ModifyDate WHERE ID = @ID", AccessDatabase.connection);
+            command.Parameters.AddWithValue("@ToToman", amount);
+            command.Parameters.AddWithValue("@ModifyUser", User.CurrentUser.ID);
+            command.Parameters.AddWithValue("@ModifyDate", DateTime.Now);
+            command.Parameters.AddWithValue("@ID", productId);
+            command.ExecuteNonQuery();
+            AccessDatabase.connection.Close();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void InitializeComponent(string name)
+        {
+            txtAmount = new TextBox { Name = "txtAmount", Location = new System.Drawing.Point(12, 45), Width = 200 };
+            btnOK = new Button { Text = "تایید", Location = new System.Drawing.Point(12, 82) };
+            btnCancel = new Button { Text = "انصراف", DialogResult = DialogResult.Cancel, Location = new System.Drawing.Point(97, 82) };
+            btnOK.Click += OKClick;
+            SuspendLayout();
+            Controls.AddRange(new Control[]
+            {
+                txtAmount, btnOK, btnCancel,
+                new Label { Text = "کالا: " + name, AutoSize = true, Location = new System.Drawing.Point(12, 15) },
+                new Label { Text = "مقدار", AutoSize = true, Location = new System.Drawing.Point(225, 48) }
+            });
+            AcceptButton = btnOK;
+            CancelButton = btnCancel;
+            ClientSize = new System.Drawing.Size(300, 118);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Name = "ProductECEditForm";
+            Text = "ویرایش کالا";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}
