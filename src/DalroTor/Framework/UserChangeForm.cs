@@ -42,6 +42,8 @@ namespace DalroTor.Framework
             AccessDatabase.connection.Close();
 
             MainForm main = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
+            // Without the main window there are no entries to show, and OK would clear the rows.
+            btnOK.Enabled = main != null;
             if (main == null)
                 return;
             // The same range as ApplyMenuPermissions: every top-level menu but the last six.
