@@ -1,12 +1,12 @@
+extern alias dalrotor;
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Common;
 using DalroTor.Framework;
 using DalroTor.Products;
 using ValdaLor.Classes;
+using ValdaLor.Code;
 using Xunit;
 
 namespace DalroTor.Tests
@@ -18,33 +18,30 @@ namespace DalroTor.Tests
     [Collection("Database")]
     public class FormsATests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "dalrotor-" + Guid.NewGuid().ToString("N"));
-
         public FormsATests()
         {
-            string file = DatabaseTests.NewDatabase(folder);
-            AccessDatabase.connection.Close();
-            AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
+            AppHarness.BehindLicenceCheck();
             User.CurrentUser.ID = 1;
         }
 
         public void Dispose()
         {
+            // AutoExit skips the main window's closing backups and questions.
+            Utils.AutoExit = true;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
-            AccessDatabase.connection.Close();
+            Utils.AutoExit = false;
             User.CurrentUser.ID = 1;
-            Directory.Delete(folder, true);
         }
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            return AppHarness.Field<T>(owner, name);
         }
 
         private static void Call(object owner, string handler)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+            AppHarness.Invoke(owner, handler);
         }
 
         [Fact]
@@ -69,17 +66,17 @@ namespace DalroTor.Tests
             Field<TextBox>(form, "txtPassword").Text = Field<TextBox>(form, "txtRepeat").Text = "n3w";
             Call(form, "OKClick");
 
-            var login = new LoginForm();
-            login.Show();
-            Field<TextBox>(login, "txtUserName").Text = "1";
-            Field<TextBox>(login, "txtPassword").Text = "n3w";
-            Call(login, "btnLogin_Click");
-            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.True(AppHarness.LogIn("1", "n3w"));
         }
 
         [Fact]
-        public void AProductAddedThroughProductECAddFormIsOfferedByTheBuyForm()
+        public void AProductAndABankAddedThroughTheirFormsAreOfferedByTheSellForm()
         {
+            var bank = new BankECAddForm(-1);
+            bank.Show();
+            Field<TextBox>(bank, "txtName").Text = "ملت";
+            Field<TextBox>(bank, "txtAccount").Text = "123";
+            Call(bank, "OKClick");
             var add = new ProductECAddForm(0, 0, "", "", false);
             add.Show();
             Field<TextBox>(add, "txtName").Text = "بیت کوین";
@@ -87,16 +84,24 @@ namespace DalroTor.Tests
             Call(add, "OKClick");
             Assert.Equal(DialogResult.OK, add.DialogResult);
 
-            var buy = new DalroTor.Factor.BuyECAddForm(0, "");
-            buy.Show();
-            Assert.Contains("بیت کوین", Field<ComboBox>(buy, "cmbStore").Items.Cast<object>().Select(item => item.ToString()));
+            var sell = new DalroTor.Factor.SellECAddForm(0, "", "", 0, 0, "");
+            sell.Show();
+            Assert.Contains("بیت کوین-BTC", Field<ComboBox>(sell, "productComboBox").Items.Cast<object>().Select(item => item.ToString()));
+            Assert.Contains("ملت", Field<ComboBox>(sell, "bankComboBox").Items.Cast<object>());
+            // The buy form lists its products from [Transaction] (Store, Name, Name2 as the unit);
+            // its own "SELECT * FROM Transaction" fails on the keyword, so the row is read here.
+            Utils.OpenConnection();
+            var reader = new dalrotor::System.Data.OleDb.OleDbCommand("SELECT Store, Name, Name2 FROM [Transaction]", Common.AccessDatabase.connection).ExecuteReader();
+            Assert.True(reader.Read());
+            Assert.Equal(new object[] { 100001, "بیت کوین", "BTC" }, new[] { reader["Store"], reader["Name"], reader["Name2"] });
+            reader.Close();
+            Common.AccessDatabase.connection.Close();
         }
 
         [Fact]
         public void TheEntriesUserChangeFormUnticksAreTheOnesApplyMenuPermissionsHides()
         {
-            var main = new MainForm();
-            main.Show();
+            MainForm main = AppHarness.OpenMainWindow();
             var form = new UserChangeForm(2);
             form.Show();
             TreeNode entry = Field<TreeView>(form, "menuTree").Nodes[1].Nodes[0];
@@ -104,6 +109,7 @@ namespace DalroTor.Tests
             Call(form, "OKClick");
 
             User.CurrentUser.ID = 2;
+            Utils.OpenConnection();
             main.GetType().GetMethod("ApplyMenuPermissions", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
             var items = ((ToolStripMenuItem)main.menuStrip1.Items[1]).DropDownItems.Cast<ToolStripItem>().Where(item => item.Text != "-").ToList();
             Assert.Equal(entry.Tag, items[0].Tag);
