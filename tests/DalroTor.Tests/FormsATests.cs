@@ -1,0 +1,120 @@
+extern alias dalrotor;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DalroTor.Framework;
+using DalroTor.Products;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace DalroTor.Tests
+{
+    /// <summary>
+    /// The jobs of the person, user and product forms, each through the forms' own handlers on a
+    /// fresh database.
+    /// </summary>
+    [Collection("Database")]
+    public class FormsATests : IDisposable
+    {
+        public FormsATests()
+        {
+            AppHarness.BehindLicenceCheck();
+            User.CurrentUser.ID = 1;
+        }
+
+        public void Dispose()
+        {
+            // AutoExit skips the main window's closing backups and questions.
+            Utils.AutoExit = true;
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Utils.AutoExit = false;
+            User.CurrentUser.ID = 1;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return AppHarness.Field<T>(owner, name);
+        }
+
+        private static void Call(object owner, string handler)
+        {
+            AppHarness.Invoke(owner, handler);
+        }
+
+        [Fact]
+        public void AGroupAddedThroughPersonGroupAddFormShowsInPersonGroupList()
+        {
+            var add = new PersonGroupAddForm(0);
+            add.Show();
+            Field<TextBox>(add, "txtUnit").Text = "همکاران";
+            Call(add, "btnAdd_Click");
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+
+            var list = new PersonGroupListForm();
+            list.Show();
+            Assert.Contains(Field<ListView>(list, "groupList").Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "همکاران");
+        }
+
+        [Fact]
+        public void APasswordChangedThroughUserPassFormLogsIn()
+        {
+            var form = new UserPassForm(1);
+            form.Show();
+            Field<TextBox>(form, "txtPassword").Text = Field<TextBox>(form, "txtRepeat").Text = "n3w";
+            Call(form, "OKClick");
+
+            Assert.True(AppHarness.LogIn("1", "n3w"));
+        }
+
+        [Fact]
+        public void AProductAndABankAddedThroughTheirFormsAreOfferedByTheSellForm()
+        {
+            var bank = new BankECAddForm(-1);
+            bank.Show();
+            Field<TextBox>(bank, "txtName").Text = "ملت";
+            Field<TextBox>(bank, "txtAccount").Text = "123";
+            Call(bank, "OKClick");
+            var add = new ProductECAddForm(0, 0, "", "", false);
+            add.Show();
+            Field<TextBox>(add, "txtName").Text = "بیت کوین";
+            Field<TextBox>(add, "txtUnit").Text = "BTC";
+            Call(add, "OKClick");
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+
+            var sell = new DalroTor.Factor.SellECAddForm(0, "", "", 0, 0, "");
+            sell.Show();
+            Assert.Contains("بیت کوین-BTC", Field<ComboBox>(sell, "productComboBox").Items.Cast<object>().Select(item => item.ToString()));
+            Assert.Contains("ملت", Field<ComboBox>(sell, "bankComboBox").Items.Cast<object>());
+            // The buy form lists its products from [Transaction] (Store, Name, Name2 as the unit);
+            // its own "SELECT * FROM Transaction" fails on the keyword, so the row is read here.
+            Utils.OpenConnection();
+            var reader = new dalrotor::System.Data.OleDb.OleDbCommand("SELECT Store, Name, Name2 FROM [Transaction]", Common.AccessDatabase.connection).ExecuteReader();
+            Assert.True(reader.Read());
+            Assert.Equal(new object[] { 100001, "بیت کوین", "BTC" }, new[] { reader["Store"], reader["Name"], reader["Name2"] });
+            reader.Close();
+            Common.AccessDatabase.connection.Close();
+        }
+
+        [Fact]
+        public void TheEntriesUserChangeFormUnticksAreTheOnesApplyMenuPermissionsHides()
+        {
+            MainForm main = AppHarness.OpenMainWindow();
+            var form = new UserChangeForm(2);
+            form.Show();
+            TreeNode entry = Field<TreeView>(form, "menuTree").Nodes[1].Nodes[0];
+            entry.Checked = false;
+            Call(form, "OKClick");
+
+            User.CurrentUser.ID = 2;
+            Utils.OpenConnection();
+            main.GetType().GetMethod("ApplyMenuPermissions", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+            var items = ((ToolStripMenuItem)main.menuStrip1.Items[1]).DropDownItems.Cast<ToolStripItem>().Where(item => item.Text != "-").ToList();
+            Assert.Equal(entry.Tag, items[0].Tag);
+            Assert.False(items[0].Enabled);
+            Assert.True(items.Skip(1).All(item => item.Enabled));
+        }
+    }
+}
