@@ -26,6 +26,7 @@ namespace Common
             Automatic,
             NewYear,
             ReceiveGroup,
+            PayGroup,
             Restore,
             UpdateCancelled,
             Upgrade,
@@ -492,6 +493,8 @@ namespace Common
                     return "ایجاد سال جدید";
                 case LogKind.ReceiveGroup:
                     return "دریافت گروهی";
+                case LogKind.PayGroup:
+                    return "پرداخت گروهی";
                 case LogKind.Restore:
                     return "بازیابی اطلاعات";
                 case LogKind.UpdateCancelled:

@@ -117,7 +117,6 @@ CREATE TABLE IF NOT EXISTS ProductECView (ID INT, Person TEXT COLLATE NOCASE, Am
 CREATE TABLE IF NOT EXISTS dlDetailFull (id INTEGER PRIMARY KEY, Code TEXT COLLATE NOCASE, Comment TEXT COLLATE NOCASE, Act INT);
 CREATE TABLE IF NOT EXISTS hsbAccess (id INTEGER PRIMARY KEY, Code TEXT COLLATE NOCASE, Description TEXT COLLATE NOCASE, Act INT, withoutSep TEXT COLLATE NOCASE);
 CREATE TABLE IF NOT EXISTS TError (ErrorName TEXT COLLATE NOCASE);
-CREATE TABLE IF NOT EXISTS qrReportTell (ErrorName TEXT COLLATE NOCASE);
 CREATE TABLE IF NOT EXISTS Generalekh (Price DOUBLE, Amount DOUBLE, MondReceived DOUBLE, CommissionRate DOUBLE);
 
 -- seed: the rows the start, the login and the main window read
@@ -151,3 +150,9 @@ INSERT INTO DataVersion (Version) VALUES ('1.0.0.0');
 INSERT INTO CompanyInformation (CompanyName, CompanyPhone) VALUES ('', '');
 INSERT INTO Project (CompanyName, CompanyEndDate) VALUES ('', ''), ('', ''), ('', ''), ('', ''), ('', '');
 INSERT INTO بانک_پیامک (ID, DATA, DER) VALUES (1, '', NULL), (2, '', 'False'), (4, '', NULL), (5, '', NULL);
+
+-- forms-b: the tell records Tools.TellListForm keeps, and qrReportTell, the query over them that
+-- Report.TellReportForm reads (its columns DistDate, iSack, iNumber, iBookID, iError, ErrorName,
+-- iCount; ErrorName is the error type, which its filter compares with TError.ErrorName).
+CREATE TABLE IF NOT EXISTS Tell (ID INTEGER PRIMARY KEY, DistDate DATETIME, iSack INT, iNumber INT, iBookID TEXT COLLATE NOCASE, iError TEXT COLLATE NOCASE, iCount INT);
+CREATE VIEW IF NOT EXISTS qrReportTell AS SELECT ID, DistDate, iSack, iNumber, iBookID, iError, iError AS ErrorName, iCount FROM Tell;

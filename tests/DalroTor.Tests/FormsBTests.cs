@@ -1,0 +1,163 @@
+extern alias dalrotor;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+using OleDbCommand = dalrotor::System.Data.OleDb.OleDbCommand;
+
+namespace DalroTor.Tests
+{
+    /// <summary>
+    /// The jobs of the transfer list, the person and user-log reports and the group payment, each
+    /// through the form's own handlers on a fresh database.
+    /// </summary>
+    [Collection("Database")]
+    public class FormsBTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "dalrotor-" + Guid.NewGuid().ToString("N"));
+
+        public FormsBTests()
+        {
+            string file = DatabaseTests.NewDatabase(folder);
+            AccessDatabase.connection.Close();
+            AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
+        }
+
+        public void Dispose()
+        {
+            AccessDatabase.connection.Close();
+            Directory.Delete(folder, true);
+        }
+
+        private static void Execute(string sql, params object[] values)
+        {
+            Utils.OpenConnection();
+            var command = new OleDbCommand(sql, AccessDatabase.connection);
+            foreach (object value in values)
+                command.Parameters.AddWithValue("?", value);
+            command.ExecuteNonQuery();
+            AccessDatabase.connection.Close();
+        }
+
+        private static T Get<T>(object form, string field)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (info != null)
+                    return (T)info.GetValue(form);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        private static void Call(object form, string method)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static string Report(Form form)
+        {
+            form.Show();
+            Application.DoEvents();
+            form.GetType().BaseType.GetMethod("ShowReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            return Get<WebBrowser>(form, "reportBrowser").DocumentText;
+        }
+
+        [Fact]
+        public void TransferListShowsTheTransfersOfItsDatesWithPersonAndCoinNames()
+        {
+            Execute("INSERT INTO Person (ID, FactorNamn1, PName, Status) VALUES (1, 11, 'حسن', TRUE)");
+            Execute("INSERT INTO Product (ID, FactorNamn, PName, Status) VALUES (1, 21, 'طلا', TRUE), (2, 22, 'نقره', TRUE)");
+            // The columns TransferECAddForm's INSERT writes.
+            string insert = "INSERT INTO Transfer (ID, tType, CoinName, tDate, tDesc, FromBankCPI, ToBankCPI, CoinMagh, ECMagh, FromBankCPIValue, FromBankCPIMagh, ToBankCPIValue, ToBankCPIMagh, Tuser) VALUES (?, 0, 11, ?, ?, 21, 22, 3000, 4500, 0, 1500, 0, 0, 1)";
+            Execute(insert, 1, DateTime.Today, "امروز");
+            Execute(insert, 2, DateTime.Today.AddDays(-30), "قدیمی");
+            using (var form = new Factor.TransferECListForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                ListView list = Get<ListView>(form, "listView");
+                Assert.Equal(1, list.Items.Count);
+                ListViewItem item = list.Items[0];
+                Assert.Equal(new[] { "1", "حسن", "طلا", "نقره", "امروز" }, new[] { 0, 2, 3, 4, 7 }.Select(i => item.SubItems[i].Text));
+
+                // A wider range brings the older row in when the list reloads.
+                Get<ValdaLor.ToolStripEasyDateTime>(form, "fromDatePicker").Value = DateTime.Today.AddDays(-60);
+                form.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void PersonReportHoldsThePersonsOfTheChosenGroup()
+        {
+            Execute("INSERT INTO [Group] (Id, Name) VALUES (1, 'مشتریان'), (2, 'همکاران')");
+            Execute("INSERT INTO Person (ID, PName, Mobile, IDBG, Status) VALUES (1, 'علی رضایی', '09120000001', 1, TRUE), (2, 'مریم احمدی', '09120000002', 2, FALSE)");
+            using (var form = new Report.PersonReportForm())
+            {
+                string all = Report(form);
+                Assert.Contains("علی رضایی", all);
+                Assert.Contains("09120000001", all);
+                Assert.Contains("مریم احمدی", all);
+                Assert.Contains("غیرفعال", all);
+
+                Get<ToolStripComboBox>(form, "groupComboBox").SelectedIndex = 2;
+                string one = Report(form);
+                Assert.Contains("مریم احمدی", one);
+                Assert.DoesNotContain("علی رضایی", one);
+            }
+        }
+
+        [Fact]
+        public void UserLogReportShowsTheLogRows()
+        {
+            Log.Insert(new Log { Name = "پشتیبان گیری خودکار", Type = (int)LogTypes.Backup, Desc = "backup-copy.mdb" });
+            using (var form = new Report.UserLogReportForm())
+            {
+                string document = Report(form);
+                Assert.Contains("backup-copy.mdb", document);
+                Assert.Contains("پشتیبان گیری خودکار", document);
+            }
+        }
+
+        [Fact]
+        public void GroupPaymentWritesOneRowPerTickedPersonOfTheGroup()
+        {
+            Execute("INSERT INTO [Group] (Id, Name) VALUES (1, 'کارکنان')");
+            Execute("INSERT INTO Person (ID, PName, IDBG, Status) VALUES (1, 'رضا', 1, TRUE), (2, 'سارا', 1, TRUE), (3, 'بیرونی', 0, TRUE)");
+            Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (1, 'صندوق', '123-456')");
+            using (var form = new Financial.PayECAddGroupForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ComboBox>(form, "cmbGroupsPerson").SelectedIndex = 1;
+                CheckedListBox persons = Get<ValdaLor.Controls.EasyListCheckedBox>(form, "lstPersons").CheckedList;
+                Assert.Equal(2, persons.Items.Count);
+                persons.SetItemChecked(1, true);
+                Get<TextBox>(form, "txtAmount").Text = "250000";
+                Get<TextBox>(form, "txtDesc").Text = "حقوق";
+                Call(form, "btnOK_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            // The columns PayECListForm.LoadData reads, over its date filter.
+            Utils.OpenConnection();
+            var reader = Utils.GetDateCmd("SELECT * FROM dbo_Tbl_Pay", "تاریخ", DateTime.Today.AddDays(-7), DateTime.Today).ExecuteReader();
+            Assert.True(reader.Read());
+            Assert.Equal(1, (int)reader["شماره ثبت"]);
+            Assert.Equal("کارکنان", reader["نام گروه"]);
+            Assert.Equal(250000.0, double.Parse(reader["مبلغ کل"].ToString()));
+            Assert.Equal("حقوق", reader["توضیحات"]);
+            Assert.Equal("123-456", reader["جزئیات"]);
+            Assert.Equal("سارا", reader["نام طرف حساب"]);
+            Assert.False(reader.Read());
+            reader.Close();
+            AccessDatabase.connection.Close();
+        }
+    }
+}
