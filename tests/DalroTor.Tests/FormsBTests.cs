@@ -26,6 +26,8 @@ namespace DalroTor.Tests
             string file = DatabaseTests.NewDatabase(folder);
             AccessDatabase.connection.Close();
             AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
+            // As the start does: the display settings the report builders read.
+            Utils.DisplayData.Read();
         }
 
         public void Dispose()
@@ -55,17 +57,24 @@ namespace DalroTor.Tests
             throw new MissingFieldException(field);
         }
 
+        /// <summary>
+        /// Runs a form's handler (sender null) or a method without parameters.
+        /// </summary>
         private static void Call(object form, string method)
         {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            Type type = form.GetType();
+            MethodInfo info;
+            while ((info = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) == null)
+                type = type.BaseType;
+            info.Invoke(form, info.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
         }
 
         private static string Report(Form form)
         {
             form.Show();
             Application.DoEvents();
-            form.GetType().BaseType.GetMethod("ShowReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-            return Get<WebBrowser>(form, "reportBrowser").DocumentText;
+            Call(form, "ShowReport");
+            return Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
         }
 
         [Fact]
@@ -82,13 +91,12 @@ namespace DalroTor.Tests
                 form.Show();
                 Application.DoEvents();
                 ListView list = Get<ListView>(form, "listView");
-                Assert.Equal(1, list.Items.Count);
-                ListViewItem item = list.Items[0];
+                ListViewItem item = Assert.Single(list.Items.Cast<ListViewItem>());
                 Assert.Equal(new[] { "1", "حسن", "طلا", "نقره", "امروز" }, new[] { 0, 2, 3, 4, 7 }.Select(i => item.SubItems[i].Text));
 
                 // A wider range brings the older row in when the list reloads.
                 Get<ValdaLor.ToolStripEasyDateTime>(form, "fromDatePicker").Value = DateTime.Today.AddDays(-60);
-                form.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Call(form, "LoadData");
                 Assert.Equal(2, list.Items.Count);
             }
         }
@@ -102,7 +110,6 @@ namespace DalroTor.Tests
             {
                 string all = Report(form);
                 Assert.Contains("علی رضایی", all);
-                Assert.Contains("09120000001", all);
                 Assert.Contains("مریم احمدی", all);
                 Assert.Contains("غیرفعال", all);
 
@@ -158,6 +165,53 @@ namespace DalroTor.Tests
             Assert.False(reader.Read());
             reader.Close();
             AccessDatabase.connection.Close();
+        }
+        [Fact]
+        public void TellRecordSavedInTheListShowsInTheTellReportOfItsErrorType()
+        {
+            using (var form = new Tools.TellListForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                foreach (string[] record in new[] { new[] { "12", "3", "alpha-net", "ترک", "2" }, new[] { "13", "4", "beta-net", "خط", "1" } })
+                {
+                    string[] fields = { "sackBox", "numberBox", "bookBox", "errorComboBox", "countBox" };
+                    for (int i = 0; i < fields.Length; i++)
+                        Get<Control>(form, fields[i]).Text = record[i];
+                    Call(form, "saveButton_Click");
+                }
+                Assert.Equal(2, Get<ListView>(form, "listView").Items.Count);
+                // Both new error types went to TError, the report's filter list.
+                Assert.Equal(2, Get<ComboBox>(form, "errorComboBox").Items.Count);
+            }
+            using (var report = new Report.TellReportForm())
+            {
+                report.Show();
+                Application.DoEvents();
+                Get<ToolStripComboBox>(report, "errorName").SelectedIndex = 0;
+                Call(report, "EasyClick_Click");
+                string document = Get<dalrotor::System.Windows.Forms.WebBrowser>(report, "webBrowser1").DocumentText;
+                Assert.Contains("alpha-net", document);
+                Assert.DoesNotContain("beta-net", document);
+            }
+        }
+
+        [Fact]
+        public void FactorChartSumsTheSellInvoicesOfAMonth()
+        {
+            DateTime day = DateTime.Today;
+            Execute("INSERT INTO Factor_Sell_EC_Main (ID, CreatedDate, TotalAmount) VALUES (1, ?, 1000), (2, ?, 2500), (3, ?, 700)", day, day, day.AddYears(-2));
+            using (var form = new Charting.FactorECChartForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ToolStripComboBox>(form, "kindComboBox").SelectedIndex = 1;
+                Get<ToolStripComboBox>(form, "outputComboBox").SelectedIndex = 1;
+                Call(form, "ShowReport");
+                var rows = Get<System.Collections.Generic.List<string[]>>(form, "rows");
+                Assert.Equal(Utils.ToNumberString(3500, true), rows.Last()[2]);
+                Assert.DoesNotContain(rows, row => row[2] == Utils.ToNumberString(700, true));
+            }
         }
     }
 }

@@ -219,8 +219,8 @@ namespace DalroTor.Charting
             outputComboBox.SelectedIndexChanged += (s, e) => modelComboBox.Enabled = outputComboBox.SelectedIndex == 0;
             periodComboBox = NewCombo("دستی", "امروز", "دیروز", "این هفته", "هفته قبل", "این ماه", "ماه قبل", "امسال");
             periodComboBox.SelectedIndexChanged += periodComboBox_SelectedIndexChanged;
-            fromDate = new ToolStripEasyDateTime { Size = new Size(110, 22) };
-            toDate = new ToolStripEasyDateTime { Size = new Size(110, 22) };
+            fromDate = new ToolStripEasyDateTime { Size = new Size(125, 22) };
+            toDate = new ToolStripEasyDateTime { Size = new Size(125, 22) };
             filterToolStrip = new ToolStrip();
             filterToolStrip.Items.AddRange(new ToolStripItem[]
             {

@@ -228,8 +228,8 @@ namespace DalroTor.Factor
 
             searchTextBox = new ToolStripTextBox { Size = new Size(150, 25) };
             searchTextBox.TextChanged += (s, e) => FilterItems();
-            fromDatePicker = new ToolStripEasyDateTime { Size = new Size(110, 22) };
-            toDatePicker = new ToolStripEasyDateTime { Size = new Size(110, 22) };
+            fromDatePicker = new ToolStripEasyDateTime { Size = new Size(125, 22) };
+            toDatePicker = new ToolStripEasyDateTime { Size = new Size(125, 22) };
             periodComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             periodComboBox.Items.AddRange(new object[] { "دستی", "امروز", "دیروز", "این هفته", "هفته قبل", "این ماه", "ماه قبل", "امسال" });
             periodComboBox.SelectedIndexChanged += periodComboBox_SelectedIndexChanged;

@@ -24,8 +24,8 @@ namespace DalroTor.Report
             new[] { "شرح", "Desc", "[Desc]" }
         };
 
-        private readonly ToolStripEasyDateTime fromDate = new ToolStripEasyDateTime { Size = new Size(110, 22) };
-        private readonly ToolStripEasyDateTime toDate = new ToolStripEasyDateTime { Size = new Size(110, 22) };
+        private readonly ToolStripEasyDateTime fromDate = new ToolStripEasyDateTime { Size = new Size(125, 22) };
+        private readonly ToolStripEasyDateTime toDate = new ToolStripEasyDateTime { Size = new Size(125, 22) };
         private readonly ToolStripComboBox periodComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 
         public UserLogReportForm()

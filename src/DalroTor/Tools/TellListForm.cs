@@ -182,7 +182,7 @@ namespace DalroTor.Tools
 
         private void InitializeComponent()
         {
-            fieldPanel = new Panel { Dock = DockStyle.Top, Height = 100 };
+            fieldPanel = new Panel { Dock = DockStyle.Top, Height = 55 };
             dateBox = (EasyDateTime)Field("تاریخ", new EasyDateTime(), 840, 5);
             sackBox = (NumericTextBox)Field("شماره کیف", new NumericTextBox(), 700, 5);
             numberBox = (NumericTextBox)Field("شماره نمونه", new NumericTextBox(), 560, 5);
