@@ -26,7 +26,9 @@ namespace DalroTor.Tests
             string file = DatabaseTests.NewDatabase(folder);
             AccessDatabase.connection.Close();
             AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
-            // As the start does: the display settings the report builders read.
+            // As the start does after its licence check: the licence (unchecked) and the display
+            // settings the report builders read.
+            Identity.AppBootstrap.License = new Licensing.LicenseManager(SwaeoA7x5FVaEiLqbf.AppSession.ActivationSettings.Key);
             Utils.DisplayData.Read();
         }
 
@@ -82,7 +84,9 @@ namespace DalroTor.Tests
         {
             Execute("INSERT INTO Person (ID, FactorNamn1, PName, Status) VALUES (1, 11, 'حسن', TRUE)");
             Execute("INSERT INTO Product (ID, FactorNamn, PName, Status) VALUES (1, 21, 'طلا', TRUE), (2, 22, 'نقره', TRUE)");
-            // The columns TransferECAddForm's INSERT writes.
+            // TransferECAddForm cannot save: its Load reads setting.ECValue, which its own SELECT
+            // leaves out (TransferECAddForm.cs:194). So the rows are written with the values its
+            // INSERT writes.
             string insert = "INSERT INTO Transfer (ID, tType, CoinName, tDate, tDesc, FromBankCPI, ToBankCPI, CoinMagh, ECMagh, FromBankCPIValue, FromBankCPIMagh, ToBankCPIValue, ToBankCPIMagh, Tuser) VALUES (?, 0, 11, ?, ?, 21, 22, 3000, 4500, 0, 1500, 0, 0, 1)";
             Execute(insert, 1, DateTime.Today, "امروز");
             Execute(insert, 2, DateTime.Today.AddDays(-30), "قدیمی");
