@@ -19,23 +19,15 @@ namespace DalroTor.Tests
     [Collection("Database")]
     public class FormsBTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "dalrotor-" + Guid.NewGuid().ToString("N"));
-
         public FormsBTests()
         {
-            string file = DatabaseTests.NewDatabase(folder);
-            AccessDatabase.connection.Close();
-            AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
-            // As the start does after its licence check: the licence (unchecked) and the display
-            // settings the report builders read.
-            Identity.AppBootstrap.License = new Licensing.LicenseManager(SwaeoA7x5FVaEiLqbf.AppSession.ActivationSettings.Key);
-            Utils.DisplayData.Read();
+            AppHarness.BehindLicenceCheck();
         }
 
         public void Dispose()
         {
             AccessDatabase.connection.Close();
-            Directory.Delete(folder, true);
+            Directory.Delete(AppHarness.Folder, true);
         }
 
         private static void Execute(string sql, params object[] values)
