@@ -151,3 +151,6 @@ INSERT INTO DataVersion (Version) VALUES ('1.0.0.0');
 INSERT INTO CompanyInformation (CompanyName, CompanyPhone) VALUES ('', '');
 INSERT INTO Project (CompanyName, CompanyEndDate) VALUES ('', ''), ('', ''), ('', ''), ('', ''), ('', '');
 INSERT INTO بانک_پیامک (ID, DATA, DER) VALUES (1, '', NULL), (2, '', 'False'), (4, '', NULL), (5, '', NULL);
+-- settings:
+-- The holdings list (CurrentECListForm) reads its calculation options from row 1, which CalcSettingForm edits: colouring off, limits 0, first-in cost.
+INSERT OR IGNORE INTO tbl_EC_Options (opt_ID, opt_PercentData) VALUES (1, '0$0$0$0');
