@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Common;
@@ -22,25 +20,20 @@ namespace DalroTor.Tests
     [Collection("Database")]
     public class SettingsTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "dalrotor-" + Guid.NewGuid().ToString("N"));
-
         public SettingsTests()
         {
-            string file = DatabaseTests.NewDatabase(folder);
-            AccessDatabase.connection.Close();
-            AccessDatabase.connection.ConnectionString = DatabaseTests.JetConnection(file);
-            Utils.DisplayData.Read();
+            AppHarness.BehindLicenceCheck();
         }
 
         public void Dispose()
         {
             AccessDatabase.connection.Close();
-            Directory.Delete(folder, true);
+            AccessDatabase.localConnection.Close();
         }
 
         private static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return AppHarness.Field<T>(owner, name);
         }
 
         /// <summary>
@@ -48,21 +41,9 @@ namespace DalroTor.Tests
         /// </summary>
         private static void Run(object owner, string handler)
         {
-            using (var timer = new Timer { Interval = 50 })
+            using (new DialogWatcher())
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open.GetType().Name == "MessageBoxFaForm")
-                        {
-                            open.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, EventArgs.Empty });
+                AppHarness.Invoke(owner, handler);
             }
         }
 
@@ -243,12 +224,30 @@ namespace DalroTor.Tests
                 Field<ComboBox>(form, "cmbCostMode").SelectedIndex = 2;
                 Run(form, "btnOK_Click");
             }
-            // CurrentECListForm.cs:206-210 reads the row so.
-            string[] data = AccessDatabase.ExecuteScalarQuery("SELECT opt_PercentData FROM tbl_EC_Options WHERE opt_ID=1").ToString().Split('$');
-            Assert.Equal("1", data[0]);
-            Assert.Equal(25.5, double.Parse(data[1]));
-            Assert.Equal(-10, double.Parse(data[2]));
-            Assert.Equal(2, int.Parse(data[3]));
+            // One holding, so that the list's sums have something to add.
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Indices (ind_ID, ind_Title) VALUES (1, 'سکه')");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Categories (ecat_ID, ecat_Title, ecat_IndexID) VALUES (1, 'تمام', 1)");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_DistributionCenter (dc_ID, dc_Name) VALUES (1, 'صندوق')");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Factors (ecfct_FactorID, ecfct_ParentID, ecfct_Date, ecfct_Value, ecfct_Price, ecfct_DC_ID, ecfct_CategoryID, ecfct_IndexID, ecfct_FactorTypeID) VALUES (1, 1, '2024-01-01', 10, 1000, 1, 1, 1, 9)");
+            Assert.True(AppHarness.LogIn("1", "1"));
+            MainForm main = AppHarness.OpenMainWindow();
+            try
+            {
+                var list = new DalroTor.Factor.CurrentECListForm { MdiParent = main };
+                AppHarness.Invoke(list, "CurrentECListForm_Load");
+                Assert.True(Field<bool>(list, "ECDiagramState"));
+                Assert.Equal(25.5, Field<double>(list, "FirstLimitPercentValue"));
+                Assert.Equal(-10, Field<double>(list, "SecoundLimitPercentValue"));
+                Assert.Equal(2, Field<int>(list, "DisplayModeFactorIndex"));
+            }
+            finally
+            {
+                // AutoExit skips the closing backups and questions, as when the program ends itself.
+                Utils.AutoExit = true;
+                main.Close();
+                main.Dispose();
+                Utils.AutoExit = false;
+            }
         }
 
         [Fact]
@@ -258,7 +257,7 @@ namespace DalroTor.Tests
             Utils.CheckUpdates();
             Assert.Equal(DateTime.Today, Stored().LastCheckUpdate);
 
-            DisplayInfo.SaveSetting("LastCheckUpdate", "01/01/2020");
+            AccessDatabase.SaveSetting("LastCheckUpdate", "01/01/2020");
             Utils.DisplayData.AutoUpdate = 1;
             Utils.DisplayData.LastCheckUpdate = new DateTime(2020, 1, 1);
             Utils.CheckUpdates();

@@ -1,31 +1,14 @@
-using System.Data.OleDb;
 using System.Drawing;
 using System.Globalization;
 using Common;
-using UiHelpers;
 
 namespace ValdaLor.Code
 {
     /// <summary>
-    /// Writing the Setting rows that Read takes by position, for the settings pages. The rows are
-    /// found by their Name.
+    /// Writing the print fonts back to the Setting rows Read takes them from.
     /// </summary>
     public partial class DisplayInfo
     {
-        /// <summary>
-        /// Stores the value of the Setting row with the given name. A connection that was open
-        /// stays open.
-        /// </summary>
-        public static void SaveSetting(string name, string value)
-        {
-            bool opened = ComboAndLookupHelpers.EnsureConnectionOpen();
-            OleDbCommand command = new OleDbCommand("UPDATE Setting SET [Value] = ? WHERE Name = ?", AccessDatabase.connection);
-            command.Parameters.AddWithValue("Value", value);
-            command.Parameters.AddWithValue("Name", name);
-            command.ExecuteNonQuery();
-            ComboAndLookupHelpers.CloseConnectionIfOpened(opened);
-        }
-
         /// <summary>
         /// Stores the fifteen print fonts with the logo sizes and the receipt width (the Font row)
         /// and the extra fonts (the ExtraFont row), in the '#' layout Read parses.
@@ -40,7 +23,7 @@ namespace ValdaLor.Code
             }
 
             FontText = text + LogoSizeA4 + "#" + LogoSizeA5 + "#" + LogoSizeFish + "#" + FishWidth;
-            SaveSetting("Font", FontText);
+            AccessDatabase.SaveSetting("Font", FontText);
 
             string[] extra = new string[ExtraFonts.Length];
             for (int i = 0; i < extra.Length; i++)
@@ -49,7 +32,7 @@ namespace ValdaLor.Code
             }
 
             ExtraFontText = string.Join("#", extra);
-            SaveSetting("ExtraFont", ExtraFontText);
+            AccessDatabase.SaveSetting("ExtraFont", ExtraFontText);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Common;
 using App.Updates;
 using DalroTor.About;
 using PersianDateUtilities;
@@ -25,7 +26,7 @@ namespace ValdaLor.Code
             }
 
             DisplayData.LastCheckUpdate = DateTime.Today;
-            DisplayInfo.SaveSetting("LastCheckUpdate", DateFormatter.FormatDateNumeric(DateTime.Today));
+            AccessDatabase.SaveSetting("LastCheckUpdate", DateFormatter.FormatDateNumeric(DateTime.Today));
             if (UpdateChecker.IsUpdateAvailable(Assembly.GetExecutingAssembly().GetName().Version))
             {
                 using (UpdateForm form = new UpdateForm(true))

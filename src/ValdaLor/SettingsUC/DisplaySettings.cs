@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Common;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -122,9 +123,9 @@ namespace ValdaLor.SettingsUC
         private void btnSave_Click(object sender, EventArgs e)
         {
             Field_Changed(sender, e);
-            DisplayInfo.SaveSetting("Currency", Info.Currency);
-            DisplayInfo.SaveSetting("Round", Info.FormatMoney + "#" + Info.FormatValue);
-            DisplayInfo.SaveSetting("Colors", Info.Line + " " + string.Join(" ", GetColorsHtml()));
+            AccessDatabase.SaveSetting("Currency", Info.Currency);
+            AccessDatabase.SaveSetting("Round", Info.FormatMoney + "#" + Info.FormatValue);
+            AccessDatabase.SaveSetting("Colors", Info.Line + " " + string.Join(" ", GetColorsHtml()));
             Utils.DisplayData.ShowValues[8] = Info.PrintDate.ToString();
             Utils.DisplayData.ShowValues[65] = Info.NumberLanguage.ToString();
             Utils.DisplayData.ShowValues[66] = Info.DateLanguage.ToString();

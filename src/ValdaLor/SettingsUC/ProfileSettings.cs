@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Common;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
@@ -74,10 +75,10 @@ namespace ValdaLor.SettingsUC
         private void btnSave_Click(object sender, EventArgs e)
         {
             Field_Changed(sender, e);
-            DisplayInfo.SaveSetting("Name", Info.NameText);
-            DisplayInfo.SaveSetting("Tel", Info.TelText);
-            DisplayInfo.SaveSetting("Address", Info.AddressText);
-            DisplayInfo.SaveSetting("OtherDesc", string.Join(Utils.SepRows[0], new string[]
+            AccessDatabase.SaveSetting("Name", Info.NameText);
+            AccessDatabase.SaveSetting("Tel", Info.TelText);
+            AccessDatabase.SaveSetting("Address", Info.AddressText);
+            AccessDatabase.SaveSetting("OtherDesc", string.Join(Utils.SepRows[0], new string[]
             {
                 Info.PostalCodeText, Info.NationalCodeText, Info.ShShText, Info.EconomicalCodeText, Info.SellerText, Info.CompanyType, Info.YektaTax
             }));
