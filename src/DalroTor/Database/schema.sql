@@ -156,3 +156,7 @@ INSERT INTO بانک_پیامک (ID, DATA, DER) VALUES (1, '', NULL), (2, '', 'F
 -- iCount; ErrorName is the error type, which its filter compares with TError.ErrorName).
 CREATE TABLE IF NOT EXISTS Tell (ID INTEGER PRIMARY KEY, DistDate DATETIME, iSack INT, iNumber INT, iBookID TEXT COLLATE NOCASE, iError TEXT COLLATE NOCASE, iCount INT);
 CREATE VIEW IF NOT EXISTS qrReportTell AS SELECT ID, DistDate, iSack, iNumber, iBookID, iError, iError AS ErrorName, iCount FROM Tell;
+
+-- settings:
+-- The holdings list (CurrentECListForm) reads its calculation options from row 1, which CalcSettingForm edits: colouring off, limits 0, first-in cost.
+INSERT OR IGNORE INTO tbl_EC_Options (opt_ID, opt_PercentData) VALUES (1, '0$0$0$0');
