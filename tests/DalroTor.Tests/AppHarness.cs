@@ -9,6 +9,10 @@ using Identity;
 using Licensing;
 using SwaeoA7x5FVaEiLqbf;
 using ValdaLor.Code;
+using Xunit;
+
+// WinForms under Mono runs on one thread: the test classes take turns.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DalroTor.Tests
 {
