@@ -109,7 +109,7 @@ namespace DalroTor.Products
             {
                 string[] str = new string[MainList.Columns.Count];
                 str[0] = red[0].ToString();
-                str[1] = red[5].ToString();
+                str[1] = red[2].ToString();
                 str[2] = red[1].ToString();
 
                 ListViewItem item = new ListViewItem(str);
