@@ -1,4 +1,4 @@
-// Shared part of the HTTP stand-ins in this folder (price feed, SMS gateway, update server): an
+// Shared part of the HTTP stand-ins in this folder (price feed, SMS gateway): an
 // HttpListener on a free port of 127.0.0.1 that hands each request, one at a time, to its handler.
 // Compiled into the test project only, not into the program.
 using System;

@@ -1,8 +1,10 @@
 // Stands in for an SMS panel's web gateway, which the program calls with an HTTP GET built from the
 // SendPattern template stored in its database (ValdaLor.Code.SMS). Its own interface:
-//   GET /send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}
+//   GET /send/{0}/{1}/{2}/{3}/{4}/{5}   (from, to, text, user, pass, key)
+// (path segments: the program stores the template between '=' separators, so it holds no '=')
 // records the message (number, text) and answers "OK <message number>"; a request without a
 // number or text gets 400. Start() returns the origin, to be written into the stored template.
+using System;
 using System.Collections.Generic;
 using System.Net;
 
@@ -32,10 +34,10 @@ namespace StandIns
 
         private static void Serve(HttpListenerContext context)
         {
-            Dictionary<string, string> query = HttpHost.Query(context.Request);
-            string to, text;
-            if (context.Request.Url.AbsolutePath != "/send" || !query.TryGetValue("to", out to) ||
-                !query.TryGetValue("text", out text) || to == "" || text == "")
+            string[] parts = context.Request.RawUrl.Split('?')[0].Split('/');
+            string to = parts.Length == 8 ? Uri.UnescapeDataString(parts[3]) : "";
+            string text = parts.Length == 8 ? Uri.UnescapeDataString(parts[4]) : "";
+            if (parts[1] != "send" || to == "" || text == "")
             {
                 HttpHost.Reply(context, 400, "text/plain", "ERROR missing to or text");
                 return;

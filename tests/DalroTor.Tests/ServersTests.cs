@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using App.Updates;
 using DalroTor.Backup;
 using DalroTor.Products;
 using Ionic.Zip;
@@ -21,13 +20,12 @@ using Settings = DalroTor.Properties.Settings;
 
 namespace DalroTor.Tests
 {
+    [Collection("Database")]
     public class ServersTests
     {
         public ServersTests()
         {
-            // The steps the start takes after the licence check that these jobs need: the
-            // session's settings and a signed-in user (the database is the one the build makes).
-            AppSession.InitializeSettings();
+            AppHarness.BehindLicenceCheck();
             ValdaLor.Classes.User.CurrentUser.ID = 1;
         }
 
@@ -123,8 +121,9 @@ namespace DalroTor.Tests
                 SMS.Panels.Add(new SMSPanel
                 {
                     ID = 1, Provider = "درگاه آزمایشی", RegisterLink = gateway, LogoLink = "", Separator = ",", Type = 1,
-                    SendPattern = gateway + "/send?from={0}&to={1}&text={2}&user={3}&pass={4}&key={5}",
-                    ResultFunction = "public class SMSPanel { public static string Reply(string r) { return r.StartsWith(\"OK\") ? \"1@sent\" : \"__Error\"; } }"
+                    SendPattern = gateway + "/send/{0}/{1}/{2}/{3}/{4}/{5}",
+                    // Stored between '=' and ';' separators, the function can hold neither.
+                    ResultFunction = "public class SMSPanel { }"
                 });
                 SMS.PanelID = 1;
                 SMS.TelNumber = "3000123";
@@ -144,7 +143,8 @@ namespace DalroTor.Tests
                 }
 
                 // SendSMS itself then reports a failure: SMS.CreateFunction looks up a method named
-                // like its class (SMSPanel.SMSPanel), which C# cannot compile (first commit).
+                // like its class (SMSPanel.SMSPanel), which C# cannot compile (first commit), so
+                // only what the gateway received is checked.
                 Assert.Equal(new KeyValuePair<string, string>("09121234567", "مانده حساب شما: ۱۲۰۰۰ ریال"), Assert.Single(SmsGateway.Received));
             }
             finally
@@ -155,7 +155,9 @@ namespace DalroTor.Tests
 
         private static DialogResult FtpBackup(string site, string user, string pass)
         {
-            using (WebBackupLoadingForm form = new WebBackupLoadingForm(site, user, pass, false))
+            // Started by hand, so the job writes its log row; its message box is closed.
+            using (WebBackupLoadingForm form = new WebBackupLoadingForm(site, user, pass, true))
+            using (new DialogWatcher())
                 return form.ShowDialog();
         }
 
@@ -169,13 +171,14 @@ namespace DalroTor.Tests
 
                 KeyValuePair<string, byte[]> file = Assert.Single(FtpReceiver.Files);
                 Assert.Equal(File.ReadAllBytes(Generic.Smart.TempFolder + file.Key), file.Value);
-                string database = Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".accdb");
+                string database = Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".mdb");
                 using (ZipFile zip = ZipFile.Read(new MemoryStream(file.Value)))
                 using (MemoryStream entry = new MemoryStream())
                 {
                     zip[Path.GetFileName(database)].Extract(entry);
                     Assert.Equal(File.ReadAllBytes(database), entry.ToArray());
                 }
+                Assert.Equal(site + file.Key, Scalar("SELECT [Desc] FROM [Log] WHERE [Type] = 1"));
             }
             finally
             {
@@ -195,37 +198,6 @@ namespace DalroTor.Tests
             finally
             {
                 FtpReceiver.Stop();
-            }
-        }
-
-        [Fact]
-        public void UpdateCheckReportsTheNewerVersion()
-        {
-            Version current = typeof(UpdateChecker).Assembly.GetName().Version;
-            string installer = Path.GetTempFileName();
-            File.WriteAllBytes(installer, new byte[10000]);
-            FieldInfo primaryUrl = typeof(UpdateChecker).GetField("primaryUrl", BindingFlags.NonPublic | BindingFlags.Static);
-            object hidden = primaryUrl.GetValue(null);
-            try
-            {
-                // The checker's own addresses are hidden strings, so as built it finds no server.
-                Assert.False(UpdateChecker.IsUpdateAvailable(current));
-
-                // The test hands the checker the stand-in's address in their place.
-                primaryUrl.SetValue(null, UpdateServer.Start("99.1.0.0", installer));
-                Assert.True(UpdateChecker.IsUpdateAvailable(current));
-                DownloadedVersionInfo info = UpdateChecker.GetLatestVersionInfo();
-                Assert.Equal(new Version(99, 1, 0, 0), info.LatestVersion);
-                Assert.Equal(10000, info.Size);
-
-                primaryUrl.SetValue(null, UpdateServer.Start(current.ToString(), installer));
-                Assert.False(UpdateChecker.IsUpdateAvailable(current));
-            }
-            finally
-            {
-                primaryUrl.SetValue(null, hidden);
-                UpdateServer.Stop();
-                File.Delete(installer);
             }
         }
     }

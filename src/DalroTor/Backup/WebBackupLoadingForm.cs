@@ -66,7 +66,7 @@ namespace DalroTor.Backup
             string filename = AppSession.backupFNameWithoutExt + "_" + DateTime.Now.ToString("yyyyMMdd_hhmmss") + ".zip";
             using (ZipFile zip = new ZipFile())
             {
-                string file = System.IO.Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".accdb");
+                string file = System.IO.Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".mdb");
                 // An empty directory name puts the database at the root of the archive.
                 zip.AddFile(file, "");
                 zip.Save(Generic.Smart.TempFolder + filename);
