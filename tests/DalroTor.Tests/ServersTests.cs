@@ -157,28 +157,38 @@ namespace DalroTor.Tests
         {
             // Started by hand, so the job writes its log row; its message box is closed.
             using (WebBackupLoadingForm form = new WebBackupLoadingForm(site, user, pass, true))
-            using (new DialogWatcher())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxFaForm").ToList())
+                        box.Close();
+                };
+                timer.Start();
                 return form.ShowDialog();
+            }
         }
 
         [Fact]
         public void WebBackupByFtpArrivesWhole()
         {
             string site = FtpReceiver.Start("backup", "secret");
+            string database = Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".mdb");
+            // The database as zipped: the log row the job writes afterwards changes it.
+            byte[] zipped = File.ReadAllBytes(database);
             try
             {
                 Assert.Equal(DialogResult.OK, FtpBackup(site, "backup", "secret"));
 
                 KeyValuePair<string, byte[]> file = Assert.Single(FtpReceiver.Files);
                 Assert.Equal(File.ReadAllBytes(Generic.Smart.TempFolder + file.Key), file.Value);
-                string database = Path.Combine(AppSession.ExecutableDirectory, AppSession.ServerAddress + ".mdb");
                 using (ZipFile zip = ZipFile.Read(new MemoryStream(file.Value)))
                 using (MemoryStream entry = new MemoryStream())
                 {
                     zip[Path.GetFileName(database)].Extract(entry);
-                    Assert.Equal(File.ReadAllBytes(database), entry.ToArray());
+                    Assert.Equal(zipped, entry.ToArray());
                 }
-                Assert.Equal(site + file.Key, Scalar("SELECT [Desc] FROM [Log] WHERE [Type] = 1"));
+                Assert.Equal("ftp://" + site + "/" + file.Key, Scalar("SELECT [Desc] FROM [Log] WHERE [Type] = 1"));
             }
             finally
             {
