@@ -1,7 +1,8 @@
 // Part of the System.Data.OleDb stand-in: turns the Jet SQL the program writes into SQLite's.
 // Only what the program's readable SQL needs: every ? and @name placeholder becomes a positional
 // ?, & (Jet's string concatenation) becomes ||, SELECT TOP n becomes LIMIT n, DELETE * FROM
-// becomes DELETE FROM. Quoted text, [bracketed], `quoted` or "quoted" names and -- comments are
+// becomes DELETE FROM, a bare Transaction after FROM/JOIN/INTO/UPDATE (a table name to Jet, a
+// keyword to SQLite) becomes [Transaction]. Quoted text, [bracketed], `quoted` or "quoted" names and -- comments are
 // left alone.
 using System.Collections.Generic;
 using System.Text;
@@ -17,6 +18,7 @@ namespace System.Data.OleDb
             var pendingTops = new List<KeyValuePair<int, string>>();
             int depth = 0;
             int i = 0;
+            string lastWord = "";
             while (i < sql.Length)
             {
                 char c = sql[i];
@@ -66,7 +68,11 @@ namespace System.Data.OleDb
                     while (i < sql.Length && IsWordChar(sql[i]))
                         i++;
                     string word = sql.Substring(start, i - start);
-                    output.Append(word);
+                    if (word.Equals("Transaction", StringComparison.OrdinalIgnoreCase) && IsTableKeyword(lastWord))
+                        output.Append('[').Append(word).Append(']');
+                    else
+                        output.Append(word);
+                    lastWord = word;
                     if (word.Equals("SELECT", StringComparison.OrdinalIgnoreCase))
                         i = SkipTop(sql, i, output, pendingTops, depth);
                     else if (word.Equals("DELETE", StringComparison.OrdinalIgnoreCase))
@@ -131,6 +137,14 @@ namespace System.Data.OleDb
                 output.Append(" LIMIT ").Append(pendingTops[t].Value);
                 pendingTops.RemoveAt(t);
             }
+        }
+
+        private static bool IsTableKeyword(string word)
+        {
+            foreach (string keyword in new[] { "FROM", "JOIN", "INTO", "UPDATE" })
+                if (word.Equals(keyword, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            return false;
         }
 
         private static int SkipSpace(string sql, int i)
