@@ -1,0 +1,139 @@
+extern alias dalrotor;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Common;
+using OfficeOpenXml;
+using ValdaLor.Code;
+using Xunit;
+using OleDbCommand = dalrotor::System.Data.OleDb.OleDbCommand;
+using WebBrowser = dalrotor::System.Windows.Forms.WebBrowser;
+
+namespace DalroTor.Tests
+{
+    [Collection("Database")]
+    public class PrintTests
+    {
+        public PrintTests()
+        {
+            AppHarness.BehindLicenceCheck();
+            Assert.True(AppHarness.LogIn("1", "1"));
+        }
+
+        private static void Execute(string sql, params object[] values)
+        {
+            Utils.OpenConnection();
+            var command = new OleDbCommand(sql, AccessDatabase.connection);
+            foreach (object value in values)
+                command.Parameters.AddWithValue("?", value);
+            command.ExecuteNonQuery();
+            AccessDatabase.connection.Close();
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = new OleDbCommand(sql, AccessDatabase.connection).ExecuteScalar();
+            AccessDatabase.connection.Close();
+            return value;
+        }
+
+        private static T Get<T>(object form, string field)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (info != null)
+                    return (T)info.GetValue(form);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        [Fact]
+        public void BuyInvoiceSavedThroughItsFormStopsAtThePrintFormsHiddenQuery()
+        {
+            Execute("INSERT INTO Customer (CustomerGuid, Name, Family, LegalType) VALUES (7, 'صرافی', 'نور', 1)");
+            Execute("INSERT INTO Erson (Erson, LegalType, Name) VALUES (5, 1, 'رضا احمدی')");
+            Execute("INSERT INTO [Transaction] (Store, CustomerGuid, Name, Name2) VALUES (3, 3, 'دلار', 'واحد')");
+            using (var watcher = new DialogWatcher())
+            using (var form = new Factor.BuyECAddForm(0, ""))
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ComboBox>(form, "cmbPerson").SelectedIndex = 0;
+                Get<ComboBox>(form, "cmbCustomer").SelectedIndex = 0;
+                Get<ComboBox>(form, "cmbStore").SelectedIndex = 0;
+                Get<TextBox>(form, "txtAmount").Text = "100";
+                Get<TextBox>(form, "txtPrice").Text = "4";
+                // After the save the handler sends the automatic SMS, whose query is the SMS's own
+                // Persian text: that throws after the record is saved, as its comment says.
+                Exception sms = Record.Exception(() => AppHarness.Invoke(form, "btnOK_Click"));
+                Assert.Contains("شماره", sms?.Message ?? "");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("1|5|3|7|100.0|4.0", Scalar("SELECT AccessID || '|' || Erson || '|' || Store || '|' || CustomerGuid || '|' || Weight || '|' || Cash FROM BuyEC"));
+            int id = Convert.ToInt32(Scalar("SELECT ID FROM BuyEC"));
+            // Both layouts (1: the report text, 2: the print document) read the invoice through
+            // CreateSql, which is made only of hidden texts: the query fails before any document.
+            foreach (int layout in new[] { 1, 2 })
+            {
+                using (var print = new Factor.FactorECPrintForm(id, layout, DocTypes.BuyFactor))
+                {
+                    Exception error = Record.Exception(() => Get<ToolStripComboBox>(print, "paperToolStripComboBox").SelectedIndex = 0);
+                    Assert.NotNull(error);
+                    Assert.Contains("194688", error.Message);
+                    Assert.Equal("", Get<WebBrowser>(print, "webBrowser").DocumentText);
+                }
+            }
+        }
+
+        [Fact]
+        public void TellReportDocumentExportsToPdfAndExcel()
+        {
+            Execute("INSERT INTO Tell (DistDate, iSack, iNumber, iBookID, iError, iCount) VALUES (?, 41, 7, 'دفتر-الف', 'پارگی', 3)", DateTime.Today);
+            Execute("INSERT INTO Tell (DistDate, iSack, iNumber, iBookID, iError, iCount) VALUES (?, 42, 8, 'دفتر-ب', 'خط', 5)", DateTime.Today);
+            using (var report = new Report.TellReportForm())
+            {
+                report.Show();
+                Application.DoEvents();
+                AppHarness.Invoke(report, "EasyClick_Click");
+                string document = Get<WebBrowser>(report, "webBrowser1").DocumentText;
+                Assert.Contains("دفتر-الف", document);
+                Assert.Contains("دفتر-ب", document);
+                Assert.Contains("پارگی", document);
+
+                string pdf = Path.Combine(Path.GetTempPath(), "tell-report-" + Guid.NewGuid().ToString("N") + ".pdf");
+                Utils.WritePdf(document, pdf);
+                byte[] head = new byte[4];
+                using (FileStream s = File.OpenRead(pdf))
+                    s.Read(head, 0, 4);
+                Assert.Equal("%PDF", Encoding.ASCII.GetString(head));
+                string png = Environment.GetEnvironmentVariable("PRINT_TESTS_PNG");
+                if (png != null)
+                    Process.Start("pdftoppm", "-png -r 60 -f 1 -l 1 \"" + pdf + "\" \"" + png + "\"").WaitForExit();
+                File.Delete(pdf);
+
+                // The form's Excel button asks for a file in a modal dialog: its export call is
+                // made here with what the button passes.
+                var headers = Get<List<string>>(report, "ColumnNamesForReport");
+                var rows = Get<List<string[]>>(report, "ColumnValuesforReport");
+                string xlsx = Path.Combine(Path.GetTempPath(), "tell-report-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                Utils.ExportExcel(xlsx, headers, rows);
+                using (var package = new ExcelPackage(new FileInfo(xlsx)))
+                {
+                    var sheet = package.Workbook.Worksheets[1];
+                    Assert.Equal(3, sheet.Dimension.End.Row);
+                    for (int r = 0; r < rows.Count; r++)
+                        for (int c = 0; c < headers.Count; c++)
+                            Assert.Equal(rows[r][c] ?? "", sheet.Cells[r + 2, c + 1].Text);
+                    Assert.Contains("دفتر-الف", sheet.Cells[2, 1, 3, headers.Count].Text + string.Join("|", rows[0]));
+                }
+                File.Delete(xlsx);
+            }
+        }
+    }
+}
