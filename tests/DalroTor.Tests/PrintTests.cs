@@ -92,6 +92,62 @@ namespace DalroTor.Tests
         }
 
         [Fact]
+        public void TransferPrintStopsAtItsFirstColumnAsItReadsATableTheTransferSaveDoesNotWrite()
+        {
+            // TransferECAddForm's load stops at its own SELECT, so the row its INSERT writes is put in here.
+            Execute("INSERT INTO Transfer (ID, tType, CoinName, tDate, tDesc, FromBankCPI, ToBankCPI, CoinMagh, ECMagh, FromBankCPIValue, FromBankCPIMagh, ToBankCPIValue, ToBankCPIMagh, Tuser) VALUES (?, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                1, 1, DateTime.Today, "انتقال", 1, 2, 10.0, 2.5, 1, 4.0, 0, 0.0, 1);
+            // Both layouts read dalrotor_trans joined to dalrotor_info, which no save writes, and
+            // do not check Read(): the first column read throws before any document.
+            foreach (int layout in new[] { 1, 2 })
+            {
+                using (var print = new Factor.TransferECPrintForm(1, layout))
+                {
+                    Exception error = Record.Exception(() => Get<ToolStripComboBox>(print, "cbPaper").SelectedIndex = 0);
+                    Assert.IsType<InvalidOperationException>(error);
+                    Assert.Contains("No data exists", error.Message);
+                    Assert.Equal("", Get<WebBrowser>(print, "wbBrowser").DocumentText);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReceiptSavedThroughItsFormIsNotFoundByTheFinancialPrint()
+        {
+            Execute("INSERT INTO peoples (id, full_name, telephone) VALUES (4, 'مریم کاظمی', '0912')");
+            Execute("INSERT INTO category (id, title) VALUES (2, 'سکه')");
+            Execute("INSERT INTO coloses (id, name, coloKind) VALUES (6, 'بهار آزادی', 2)");
+            using (var watcher = new DialogWatcher())
+            using (var form = new Financial.ReceiveECAddForm(0))
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ComboBox>(form, "cmb_peoples").SelectedIndex = 0;
+                Get<TextBox>(form, "txt_count").Text = "3";
+                Get<TextBox>(form, "txt_description").Text = "دریافت سکه";
+                // The SMS sent after the save is queried by a hidden text: it throws once the row is in.
+                Exception sms = Record.Exception(() => AppHarness.Invoke(form, "btn_ok_Click"));
+                Assert.Contains("6101881", sms?.Message ?? "");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            // Bound by position: suporsher gets the person's shown name, suporsher_name the item's;
+            // the count passes through the box's hidden Format text.
+            Assert.Equal("1|4|مریم کاظمی - 0912|دریافت سکه|6|بهار آزادی|1", Scalar("SELECT code || '|' || idp || '|' || suporsher || '|' || description || '|' || idc || '|' || suporsher_name || '|' || khososiat FROM moshtari WHERE id = 1"));
+            // ReceiveECListForm prints the row by its id, but FinancialPrintForm reads Transactions5,
+            // which no save writes: the first column read throws before any document.
+            foreach (PrintTypes mode in new[] { PrintTypes.A5, PrintTypes.Thermal })
+            {
+                using (var print = new Financial.FinancialPrintForm(1, mode, FinanceTypes.Received))
+                {
+                    Exception error = Record.Exception(() => AppHarness.Invoke(print, "WaraniForm_Load"));
+                    Assert.IsType<InvalidOperationException>(error);
+                    Assert.Contains("No data exists", error.Message);
+                    Assert.Equal("", Get<WebBrowser>(print, "wbMain").DocumentText);
+                }
+            }
+        }
+
+        [Fact]
         public void TellReportDocumentExportsToPdfAndExcel()
         {
             Execute("INSERT INTO Tell (DistDate, iSack, iNumber, iBookID, iError, iCount) VALUES (?, 41, 7, 'دفتر-الف', 'پارگی', 3)", DateTime.Today);
