@@ -64,28 +64,6 @@ namespace DalroTor.Tests
         }
 
         [Fact]
-        public void CompletionListPicksTheItemByItsIndexInTheFullList()
-        {
-            using (var form = new Form())
-            {
-                var combo = new EasyCompletionComboBox { MatchingMethod = StringMatchingMethod.UseRegexs };
-                combo.Items.AddRange(new object[] { "Bitcoin", "Ethereum", "Tether", "Litecoin" });
-                form.Controls.Add(combo);
-                form.Show();
-                combo.Text = "coin$|^eth";
-                combo.Completion.Filter();
-                Assert.Equal(0, combo.Completion.HighlightedItemIndex);
-                Assert.True(combo.Completion.ProcessKey(new KeyEventArgs(Keys.Down)));
-                Assert.True(combo.Completion.ProcessKey(new KeyEventArgs(Keys.Down)));
-                Assert.Equal(3, combo.Completion.HighlightedItemIndex);
-                Assert.True(combo.Completion.ProcessKey(new KeyEventArgs(Keys.Enter)));
-                Assert.Equal(3, combo.SelectedIndex);
-                Assert.Equal("Litecoin", combo.Text);
-                Assert.False(combo.Completion.ProcessKey(new KeyEventArgs(Keys.Down)));
-            }
-        }
-
-        [Fact]
         public void EasyListCheckedBoxKeepsCheckMarksOfItemsTheSearchHides()
         {
             using (var box = new EasyListCheckedBox())

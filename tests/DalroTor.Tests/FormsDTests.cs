@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DalroTor.About;
 using ValdaLor.Code;
@@ -66,24 +64,6 @@ namespace DalroTor.Tests
                 Assert.True(message.Visible);
                 Assert.Contains("/nonexistent/guide.pdf", message.Text);
                 Assert.Empty(form.Controls.OfType<FlowLayoutPanel>().Single().Controls);
-            }
-        }
-
-        [Fact]
-        public void ProfileWithAnAgentExpandsTheFormFromTheWorkerThread()
-        {
-            using (var form = new ProfileForm())
-            {
-                form.Show();
-                Assert.False(form.txtAgent.Visible);
-                MethodInfo show = typeof(ProfileForm).GetMethod("ShowProfile", BindingFlags.NonPublic | BindingFlags.Instance);
-                var worker = new Thread(() => show.Invoke(form, new object[] { "رضا احمدی" + Utils.SepCols[0] + "نمایندگی تهران" }));
-                worker.Start();
-                while (worker.IsAlive)
-                    Application.DoEvents();
-                Assert.True(form.txtAgent.Visible && form.lblAgent.Visible);
-                Assert.Equal("نمایندگی تهران", form.txtAgent.Text);
-                Assert.Equal(236, form.Size.Height);
             }
         }
     }

@@ -47,10 +47,5 @@ namespace ValdaLor.Controls
                 base.OnKeyDown(e);
             }
         }
-
-        internal ComboCompletion Completion
-        {
-            get { return completion; }
-        }
     }
 }
