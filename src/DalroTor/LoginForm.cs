@@ -396,6 +396,7 @@ namespace DalroTor
             this.txtPassword.Location = new Point(63, 78);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
+            this.validatorExtender1.SetRequired(this.txtPassword, true);
             this.txtPassword.Size = new Size(134, 21);
             this.txtPassword.TabIndex = 3;
             this.txtPassword.Text = "1";
@@ -405,6 +406,7 @@ namespace DalroTor
             this.txtUserName.AccessibleName = "نام کاربری";
             this.txtUserName.Location = new Point(63, 51);
             this.txtUserName.Name = "txtUserName";
+            this.validatorExtender1.SetRequired(this.txtUserName, true);
             this.txtUserName.Size = new Size(134, 21);
             this.txtUserName.TabIndex = 1;
             this.txtUserName.Text = "1";
@@ -440,6 +442,7 @@ namespace DalroTor
             // 
             // LoginForm
             // 
+            this.validatorExtender1.ValidatePro += new EventHandler<ValidateProEventArgs>(this.validatorExtender1_ValidateProPro);
             this.AcceptButton = this.btnLogin;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;

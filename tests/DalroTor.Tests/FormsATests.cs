@@ -45,7 +45,7 @@ namespace DalroTor.Tests
         }
 
         [Fact]
-        public void AGroupAddedThroughPersonGroupAddFormShowsInPersonGroupList()
+        public void AGroupAddedThroughPersonGroupAddFormShowsInPersonGroupListAndThePersonSmsAndPaymentForms()
         {
             var add = new PersonGroupAddForm(0);
             add.Show();
@@ -56,6 +56,50 @@ namespace DalroTor.Tests
             var list = new PersonGroupListForm();
             list.Show();
             Assert.Contains(Field<ListView>(list, "groupList").Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "همکاران");
+            // The person list's group filter, the group SMS and the group payment read it as [Group].
+            var persons = new PersonListForm();
+            persons.Show();
+            Assert.Equal("همکاران", Field<ToolStripComboBox>(persons, "groupCombo").Items[1]);
+            var sms = new DalroTor.Tools.SMSGroupSendForm();
+            sms.Show();
+            Assert.Equal("همکاران", Field<ComboBox>(sms, "cboGroup").Items[1]);
+            var pay = new DalroTor.Financial.PayECAddGroupForm();
+            pay.Show();
+            Assert.Equal("همکاران", Field<ComboBox>(pay, "cmbGroupsPerson").Items[1].ToString());
+        }
+
+        [Fact]
+        public void TheUserListShowsTheLoginsAndItsPasswordAndRightsButtonsActOnTheChosenOne()
+        {
+            AppHarness.OpenMainWindow();
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO SystemUser (IDSystemUser, UserName, [Password], FirstName, LastName, IsAdmin, IsActive) VALUES (2, 'u2', 'p2', 'a', 'b', TRUE, TRUE)");
+            var list = new UserListForm();
+            list.Show();
+            ListView users = Field<ListView>(list, "lstPersonList");
+            Assert.Equal(new[] { "1", "u2" }, users.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
+            users.Items[1].Selected = true;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (UserPassForm pass in Application.OpenForms.OfType<UserPassForm>().ToList())
+                    {
+                        Field<TextBox>(pass, "txtPassword").Text = Field<TextBox>(pass, "txtRepeat").Text = "n3w";
+                        Call(pass, "OKClick");
+                    }
+                    foreach (UserChangeForm rights in Application.OpenForms.OfType<UserChangeForm>().ToList())
+                    {
+                        Field<TreeView>(rights, "menuTree").Nodes[1].Nodes[0].Checked = false;
+                        Call(rights, "OKClick");
+                    }
+                };
+                timer.Start();
+                Call(list, "chgPass_Click");
+                Call(list, "btnPersonFind_Click");
+            }
+
+            Assert.True(AppHarness.LogIn("u2", "n3w"));
+            Assert.Equal(1, Common.AccessDatabase.ExecuteScalarQuery("SELECT COUNT(*) FROM AccessLevel WHERE GroupId = 2"));
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace DalroTor.Tests
         [Fact]
         public void PersonReportHoldsThePersonsOfTheChosenGroup()
         {
-            Execute("INSERT INTO [Group] (Id, Name) VALUES (1, 'مشتریان'), (2, 'همکاران')");
+            Execute("INSERT INTO sys_unitdetail (A01, A02, A03) VALUES (1, 'مشتریان', 1), (2, 'همکاران', 1)");
             Execute("INSERT INTO Person (ID, PName, Mobile, IDBG, Status) VALUES (1, 'علی رضایی', '09120000001', 1, TRUE), (2, 'مریم احمدی', '09120000002', 2, FALSE)");
             using (var form = new Report.PersonReportForm())
             {
@@ -131,7 +131,7 @@ namespace DalroTor.Tests
         [Fact]
         public void GroupPaymentWritesOneRowPerTickedPersonOfTheGroup()
         {
-            Execute("INSERT INTO [Group] (Id, Name) VALUES (1, 'کارکنان')");
+            Execute("INSERT INTO sys_unitdetail (A01, A02, A03) VALUES (1, 'کارکنان', 1)");
             Execute("INSERT INTO Person (ID, PName, IDBG, Status) VALUES (1, 'رضا', 1, TRUE), (2, 'سارا', 1, TRUE), (3, 'بیرونی', 0, TRUE)");
             Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (1, 'صندوق', '123-456')");
             using (var form = new Financial.PayECAddGroupForm())

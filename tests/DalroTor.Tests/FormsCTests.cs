@@ -139,7 +139,7 @@ namespace DalroTor.Tests
         [Fact]
         public void BackupFormWritesABackupThatOpens()
         {
-            AccessDatabase.ExecuteNonQuery2("INSERT INTO [Group] (Id, Name) VALUES (7, 'همکاران')");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO sys_unitdetail (A01, A02, A03) VALUES (7, 'همکاران', 1)");
             var form = Open(new BackupForm());
             Field<TextBox>(form, "txtPath").Text = backups;
             Call(form, "btnBackup_Click");
@@ -256,7 +256,7 @@ namespace DalroTor.Tests
         [Fact]
         public void SMSGroupSendFormHandsTheTextForTheGroupsMobilesToSMSSendingForm()
         {
-            AccessDatabase.ExecuteNonQuery2("INSERT INTO [Group] (Id, Name) VALUES (3, 'مشتریان')");
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO sys_unitdetail (A01, A02, A03) VALUES (3, 'مشتریان', 1)");
             AccessDatabase.ExecuteNonQuery2("INSERT INTO Person (ID, Title, Mobile, IDBG) VALUES (1, 'علی', '09121110000', 3), (2, 'مینا', '09122220000', 4), (3, 'رضا', '', 3)");
             var form = Open(new SMSGroupSendForm());
             Field<ComboBox>(form, "cboGroup").SelectedIndex = 1;

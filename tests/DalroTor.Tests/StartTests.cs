@@ -34,6 +34,25 @@ namespace DalroTor.Tests
         }
 
         [Fact]
+        public void AnEmptyUserNameGetsTheLoginValidatorsMessageAndNoLookup()
+        {
+            var messages = new List<string>();
+            using (var login = new LoginForm())
+            using (var watcher = new DialogWatcher())
+            {
+                login.Show();
+                // Runs after the form's own handler, so it sees the message that handler set.
+                AppHarness.Field<ValdaLor.Controls.ValidatorExtender>(login, "validatorExtender1").ValidatePro += (sender, e) => messages.Add(e.ErrorString);
+                AppHarness.Field<TextBox>(login, "txtUserName").Text = "";
+                AppHarness.Invoke(login, "btnLogin_Click");
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                // The lookup's "not found" message box never opens.
+                Assert.Empty(watcher.Seen);
+            }
+            Assert.Equal("لطفا نام کاربری خود را وارد کنید.", Assert.Single(messages));
+        }
+
+        [Fact]
         public void MainWindowHidesTheMenuItemsASecondUsersAccessLevelRowsName()
         {
             AccessDatabase.ExecuteNonQuery2("INSERT INTO SystemUser (IDSystemUser, UserName, [Password], FirstName, LastName, IsAdmin, IsActive) VALUES (2, 'u2', 'p2', 'a', 'b', TRUE, TRUE)");
