@@ -22,6 +22,7 @@ namespace DalroTor.Tests
         public FormsBTests()
         {
             AppHarness.BehindLicenceCheck();
+            User.CurrentUser.ID = 1;
         }
 
         public void Dispose()
@@ -71,30 +72,133 @@ namespace DalroTor.Tests
             return Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
         }
 
-        [Fact]
-        public void TransferListShowsTheTransfersOfItsDatesWithPersonAndCoinNames()
+        /// <summary>
+        /// Runs a handler that opens a modal T, doing in that dialog what a user would; an
+        /// exception raised in the dialog is thrown here.
+        /// </summary>
+        private static void InDialog<T>(object owner, string handler, Action<T> act) where T : Form
         {
+            Exception error = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        act(dialog);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    dialog.Close();
+                };
+                timer.Start();
+                AppHarness.Invoke(owner, handler);
+            }
+            if (error != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        [Fact]
+        public void TransfersSavedThroughTheAddFormAreListedAndOneIsEdited()
+        {
+            Execute("INSERT INTO Setting (ID, Name, Active, EC, ECValue) VALUES (101, 'EC1', TRUE, 1, 1), (102, 'EC2', TRUE, 2, 50000)");
             Execute("INSERT INTO Person (ID, FactorNamn1, PName, Status) VALUES (1, 11, 'حسن', TRUE)");
-            Execute("INSERT INTO Product (ID, FactorNamn, PName, Status) VALUES (1, 21, 'طلا', TRUE), (2, 22, 'نقره', TRUE)");
-            // TransferECAddForm cannot save: its Load reads setting.ECValue, which its own SELECT
-            // leaves out (TransferECAddForm.cs:194). So the rows are written with the values its
-            // INSERT writes.
-            string insert = "INSERT INTO Transfer (ID, tType, CoinName, tDate, tDesc, FromBankCPI, ToBankCPI, CoinMagh, ECMagh, FromBankCPIValue, FromBankCPIMagh, ToBankCPIValue, ToBankCPIMagh, Tuser) VALUES (?, 0, 11, ?, ?, 21, 22, 3000, 4500, 0, 1500, 0, 0, 1)";
-            Execute(insert, 1, DateTime.Today, "امروز");
-            Execute(insert, 2, DateTime.Today.AddDays(-30), "قدیمی");
+            Execute("INSERT INTO Product (ID, FactorNamn, PName, Parvand, Status) VALUES (1, 21, 'طلا', '0', TRUE), (2, 22, 'نقره', 'گرم', TRUE)");
             using (var form = new Factor.TransferECListForm())
             {
                 form.Show();
                 Application.DoEvents();
+                foreach (string text in new[] { "اول", "دوم" })
+                {
+                    InDialog<Factor.TransferECAddForm>(form, "addButton_Click", add =>
+                    {
+                        // The second rate (ECValue 50000): the source coin's unit "0" takes its
+                        // amount, the target coin's its rate 1.
+                        Get<ComboBox>(add, "FromBankCPIComboBox").SelectedIndex = 1;
+                        Get<ComboBox>(add, "TargetCoinNamecomboBox").SelectedIndex = 1;
+                        Get<TextBox>(add, "ECPriceTextBox").Text = "1500";
+                        Get<TextBox>(add, "webSiteTextBox").Text = text;
+                        // The SMS sent after a new transfer runs its message text as SQL: it throws once the row is in.
+                        Record.Exception(() => AppHarness.Invoke(add, "button1_Click"));
+                        Assert.Equal(DialogResult.OK, add.DialogResult);
+                    });
+                }
                 ListView list = Get<ListView>(form, "listView");
-                ListViewItem item = Assert.Single(list.Items.Cast<ListViewItem>());
-                Assert.Equal(new[] { "1", "حسن", "طلا", "نقره", "امروز" }, new[] { 0, 2, 3, 4, 7 }.Select(i => item.SubItems[i].Text));
+                Assert.Equal(new[] { "2|حسن|طلا|نقره|75,000,000|1,500|دوم", "1|حسن|طلا|نقره|75,000,000|1,500|اول" },
+                    list.Items.Cast<ListViewItem>().Select(item => string.Join("|", new[] { 0, 2, 3, 4, 5, 6, 7 }.Select(i => item.SubItems[i].Text))));
 
-                // A wider range brings the older row in when the list reloads.
-                Get<ValdaLor.ToolStripEasyDateTime>(form, "fromDatePicker").Value = DateTime.Today.AddDays(-60);
-                Call(form, "LoadData");
-                Assert.Equal(2, list.Items.Count);
+                list.Items[1].Selected = true;
+                InDialog<Factor.TransferECAddForm>(form, "editButton_Click", edit =>
+                {
+                    Assert.Equal(new[] { "حسن", "طلا", "نقره", "1500", "50000", "1", "اول" },
+                        new[] { "FactorNameComboBox", "SourceCoinNamecomboBox", "TargetCoinNamecomboBox", "ECPriceTextBox", "ECMaghTextBox", "ListPricecoinMaghTextBox", "webSiteTextBox" }.Select(name => Get<Control>(edit, name).Text));
+                    Get<TextBox>(edit, "ECPriceTextBox").Text = "2000";
+                    AppHarness.Invoke(edit, "button1_Click");
+                });
+                Assert.Equal("1|100,000,000|2,000|اول", string.Join("|", new[] { 0, 5, 6, 7 }.Select(i => list.Items[1].SubItems[i].Text)));
+                Assert.Equal("75,000,000", list.Items[0].SubItems[5].Text);
             }
+        }
+
+        [Fact]
+        public void CopyingASellInvoiceAddsANewSellRowAndLeavesTheOriginal()
+        {
+            Execute("INSERT INTO Person (ID, PersonID, Title) VALUES (1, 5, 'علی')");
+            Execute("INSERT INTO Product (ID, ProductID, Model, Capacity) VALUES (1, 7, 'سکه', 'تمام')");
+            Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (3, 'ملت', '123')");
+            Execute("INSERT INTO Sell (SellID, PersonID, SellDate, Price, Description, BankID, ProductID, TotalAmount, SecondProductID, EC, UserID) VALUES (1, 5, ?, 1000, 'اصل', 3, 7, 2, 0, 0, 1)", DateTime.Today);
+            // SellECListForm lists Factor_Sell_EC_Main, which no save writes: the invoice's row there is written here.
+            Execute("INSERT INTO A_Users (ID, u_user) VALUES (1, 'admin')");
+            Execute("INSERT INTO B_Customer (ID, C_Name, C_Family) VALUES (1, 'علی', 'رضایی')");
+            Execute("INSERT INTO Factor_Sell_EC_Main (ID, CreatedDate, TotalAmount, TotalBanam, userID, CustomerID) VALUES (1, ?, 1000, 0, 1, 1)", DateTime.Today);
+            using (var form = new Factor.SellECListForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ListView>(form, "LV_List").Items[0].Selected = true;
+                InDialog<Factor.SellECAddForm>(form, "TSB_Copy_Click", copy =>
+                {
+                    Get<TextBox>(copy, "descriptionTextBox").Text = "رونوشت";
+                    // The SMS sent after a new sale runs its invoice address as SQL: it throws once the row is in.
+                    Record.Exception(() => AppHarness.Invoke(copy, "okButton_Click"));
+                });
+            }
+            Assert.Equal("1|5|3|اصل;2|5|3|رونوشت", AccessDatabase.ExecuteScalarQuery("SELECT group_concat(SellID || '|' || PersonID || '|' || BankID || '|' || Description, ';') FROM Sell"));
+        }
+
+        [Fact]
+        public void EditingAReceiptLoadsItsPersonAndItemAndSavesTheChange()
+        {
+            Execute("INSERT INTO peoples (id, full_name) VALUES (4, 'مریم'), (5, 'رضا')");
+            Execute("INSERT INTO coloses (id, name, coloKind) VALUES (6, 'بهار آزادی', 0), (7, 'امامی', 0)");
+            using (var form = new Financial.ReceiveECAddForm(0))
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ComboBox>(form, "cmb_peoples").SelectedIndex = 1;
+                Get<ComboBox>(form, "cmb_coloses").SelectedIndex = 1;
+                Get<TextBox>(form, "txt_count").Text = "3";
+                // The SMS sent after a new receipt is queried by a hidden text: it throws once the row is in.
+                Record.Exception(() => AppHarness.Invoke(form, "btn_ok_Click"));
+            }
+            // As ReceiveECListForm's edit button opens it (the list's own query is hidden).
+            using (var form = new Financial.ReceiveECAddForm(1))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("رضا", Get<ComboBox>(form, "cmb_peoples").Text);
+                Assert.Equal(1, Get<ComboBox>(form, "cmb_coloses").SelectedIndex);
+                Get<TextBox>(form, "txt_description").Text = "ویرایش";
+                AppHarness.Invoke(form, "btn_ok_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("1|5|7|ویرایش", AccessDatabase.ExecuteScalarQuery("SELECT group_concat(id || '|' || idp || '|' || idc || '|' || description, ';') FROM moshtari"));
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace DalroTor.Tests
         [Fact]
         public void TransferPrintStopsAtItsFirstColumnAsItReadsATableTheTransferSaveDoesNotWrite()
         {
-            // TransferECAddForm's load stops at its own SELECT, so the row its INSERT writes is put in here.
+            // The row TransferECAddForm's INSERT writes is put in here.
             Execute("INSERT INTO Transfer (ID, tType, CoinName, tDate, tDesc, FromBankCPI, ToBankCPI, CoinMagh, ECMagh, FromBankCPIValue, FromBankCPIMagh, ToBankCPIValue, ToBankCPIMagh, Tuser) VALUES (?, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
                 1, 1, DateTime.Today, "انتقال", 1, 2, 10.0, 2.5, 1, 4.0, 0, 0.0, 1);
             // Both layouts read dalrotor_trans joined to dalrotor_info, which no save writes, and

@@ -408,7 +408,7 @@ namespace DalroTor.Factor
         private void TSB_Copy_Click(object sender, EventArgs e)
         {
             int Code = (int)LV_List.SelectedItems[0].Tag;
-            SellECAddForm frm = new SellECAddForm(Code, "", "", 0, 0, "SellECListFormCopy");
+            SellECAddForm frm = new SellECAddForm(Code, "", "", 0, 0, "Factor2");
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 RefreshList();

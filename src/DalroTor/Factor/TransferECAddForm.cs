@@ -176,7 +176,7 @@ namespace DalroTor.Factor
             // Rate is set to 1 / the second row's Amount. Every later row's Rate is its own Amount
             // times that first Rate. Example: second Amount 50000 gives a first Rate of 0.00002,
             // and a third row with Amount 100000 then gets Rate 2.
-            string cmdText = "Select 0 as FactorName, EC As tToman from setting WHERE Active = TRUE";
+            string cmdText = "Select 0 as FactorName, EC As tToman, ECValue from setting WHERE Active = TRUE";
             OleDbCommand oleDbCommand = new OleDbCommand(cmdText, AccessDatabase.connection);
             OleDbDataReader reader = oleDbCommand.ExecuteReader();
             // Read() is called without checking its result, so at least two active setting rows
@@ -270,26 +270,26 @@ namespace DalroTor.Factor
                 reader.Read();
                 // These lookups match on Id. When no item matches, Find returns a default struct
                 // whose Name is null.
-                FactorNameComboBox.Text = _persons.Find((TransferItem p) => p.Id == int.Parse(reader["FactorNamn1"].ToString())).Name;
+                FactorNameComboBox.Text = _persons.Find((TransferItem p) => p.Id == int.Parse(reader["CoinName"].ToString())).Name;
                 FactorDateEasyDateTime.Value = (DateTime)reader["tDate"];
-                TransferItem product = _products.Find((TransferItem p) => p.Id == int.Parse(reader["FactorName"].ToString()));
+                TransferItem product = _products.Find((TransferItem p) => p.Id == int.Parse(reader["FromBankCPIValue"].ToString()));
                 FromBankCPIComboBox.Text = product.Name;
-                ECPriceTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ECPrice"].ToString()), dontDisplayRiyal: true);
-                // A Parvand value of "0" means no target product, so the target combo and its
+                ECPriceTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["FromBankCPIMagh"].ToString()), dontDisplayRiyal: true);
+                // A ToBankCPIValue of "0" means no target product, so the target combo and its
                 // price are left at their defaults.
-                if (reader["Parvand"].ToString() != "0")
+                if (reader["ToBankCPIValue"].ToString() != "0")
                 {
-                    product = _products.Find((TransferItem p) => p.Id == int.Parse(reader["Parvand"].ToString()));
+                    product = _products.Find((TransferItem p) => p.Id == int.Parse(reader["ToBankCPIValue"].ToString()));
                     ToBankCPIComboBox.Text = product.Name;
-                    coinListPriceTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ParvandPrice"].ToString()), dontDisplayRiyal: true);
+                    coinListPriceTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ToBankCPIMagh"].ToString()), dontDisplayRiyal: true);
                 }
                 SourceCoinNamecomboBox.Text = _currencies.Find((TransferItem p) => p.Id == int.Parse(reader["FromBankCPI"].ToString())).Name;
                 TargetCoinNamecomboBox.Text = _currencies.Find((TransferItem p) => p.Id == int.Parse(reader["ToBankCPI"].ToString())).Name;
                 // The stored totals are divided by ECPrice to get the per-unit values back.
-                // Example: ECMagh 3000 with ECPrice 1500 shows 2. The TextChanged handlers then
+                // Example: CoinMagh 3000 with FromBankCPIMagh 1500 shows 2. The TextChanged handlers then
                 // multiply them again.
-                ECMaghTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ECMagh"].ToString()) / double.Parse(reader["ECPrice"].ToString()), dontDisplayRiyal: true);
-                ListPricecoinMaghTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ParvandMaghBaho"].ToString()) / double.Parse(reader["ECPrice"].ToString()), dontDisplayRiyal: true);
+                ECMaghTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["CoinMagh"].ToString()) / double.Parse(reader["FromBankCPIMagh"].ToString()), dontDisplayRiyal: true);
+                ListPricecoinMaghTextBox.Text = Utils.ToNumberStringList(double.Parse(reader["ECMagh"].ToString()) / double.Parse(reader["FromBankCPIMagh"].ToString()), dontDisplayRiyal: true);
                 webSiteTextBox.Text = reader["tDesc"].ToString();
                 reader.Close();
             }
@@ -963,7 +963,7 @@ namespace DalroTor.Factor
             PayedECNumericTextBox.AcceptNegative = false;
             PayedECNumericTextBox.AccessibleName = "receiveECTextBox";
             PayedECNumericTextBox.BackColor = Color.FromArgb(255, 255, 192);
-            PayedECNumericTextBox.Format = "c0";
+            PayedECNumericTextBox.Format = "0";
             PayedECNumericTextBox.HasDecimal = true;
             PayedECNumericTextBox.Location = new System.Drawing.Point(94, 167);
             PayedECNumericTextBox.MaxLength = 17;
@@ -990,7 +990,7 @@ namespace DalroTor.Factor
             ListPricecoinMaghTextBox.AcceptNegative = false;
             ListPricecoinMaghTextBox.AccessibleName = "receiveECTextBox";
             ListPricecoinMaghTextBox.BackColor = System.Drawing.Color.White;
-            ListPricecoinMaghTextBox.Format = "c0";
+            ListPricecoinMaghTextBox.Format = "0";
             ListPricecoinMaghTextBox.HasDecimal = true;
             ListPricecoinMaghTextBox.Location = new System.Drawing.Point(94, 140);
             ListPricecoinMaghTextBox.MaxLength = 17;
@@ -1004,7 +1004,7 @@ namespace DalroTor.Factor
             CoinMaghTextBox.AcceptNegative = false;
             CoinMaghTextBox.AccessibleName = "receiveECTextBox";
             CoinMaghTextBox.BackColor = Color.FromArgb(255, 255, 192);
-            CoinMaghTextBox.Format = "c0";
+            CoinMaghTextBox.Format = "0";
             CoinMaghTextBox.HasDecimal = true;
             CoinMaghTextBox.Location = new System.Drawing.Point(94, 86);
             CoinMaghTextBox.MaxLength = 17;
@@ -1018,7 +1018,7 @@ namespace DalroTor.Factor
             ECMaghTextBox.AcceptNegative = false;
             ECMaghTextBox.AccessibleName = "receiveECTextBox";
             ECMaghTextBox.BackColor = System.Drawing.Color.White;
-            ECMaghTextBox.Format = "c0";
+            ECMaghTextBox.Format = "0";
             ECMaghTextBox.HasDecimal = true;
             ECMaghTextBox.Location = new System.Drawing.Point(94, 59);
             ECMaghTextBox.MaxLength = 17;

@@ -115,11 +115,11 @@ namespace DalroTor.Financial
                 cmd.Parameters.AddWithValue("@id", _id);
                 dr = cmd.ExecuteReader();
                 dr.Read();
-                cmb_peoples.Text = _people.Find(q=>q.Id==int.Parse(dr["id"].ToString())).Value;
+                cmb_peoples.Text = _people.Find(q=>q.Id==int.Parse(dr["idp"].ToString())).Value;
                 txt_count.Text = dr["tedad"].ToString();
                 easyDateTime1.Value = (DateTime)dr["tarikh"];
                 txt_description.Text = dr["description"].ToString();
-                var temp = int.Parse(dr["id"].ToString());
+                var temp = int.Parse(dr["idc"].ToString());
                 if (cmb_coloses.Items.Count > 0 && temp>0)
                 {
                     cmb_coloses.Text = _coloses.Find(q=>q.Id==temp).Value;
