@@ -129,7 +129,7 @@ namespace DalroTor.Tests
         }
 
         [Fact]
-        public void GroupPaymentWritesOneRowPerTickedPersonOfTheGroup()
+        public void GroupPaymentOfATickedPersonShowsInThePaymentList()
         {
             Execute("INSERT INTO [Group] (Id, Name) VALUES (1, 'کارکنان')");
             Execute("INSERT INTO Person (ID, PName, IDBG, Status) VALUES (1, 'رضا', 1, TRUE), (2, 'سارا', 1, TRUE), (3, 'بیرونی', 0, TRUE)");
@@ -148,20 +148,46 @@ namespace DalroTor.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
-            // The columns PayECListForm.LoadData reads, over its date filter.
-            Utils.OpenConnection();
-            var reader = Utils.GetDateCmd("SELECT * FROM dbo_Tbl_Pay", "تاریخ", DateTime.Today.AddDays(-7), DateTime.Today).ExecuteReader();
-            Assert.True(reader.Read());
-            Assert.Equal(1, (int)reader["شماره ثبت"]);
-            Assert.Equal("کارکنان", reader["نام گروه"]);
-            Assert.Equal(250000.0, double.Parse(reader["مبلغ کل"].ToString()));
-            Assert.Equal("حقوق", reader["توضیحات"]);
-            Assert.Equal("123-456", reader["جزئیات"]);
-            Assert.Equal("سارا", reader["نام طرف حساب"]);
-            Assert.False(reader.Read());
-            reader.Close();
-            AccessDatabase.connection.Close();
+            // The payment list shows the saved row; its SMS button makes one message of it.
+            using (var list = new Financial.PayECListForm())
+            using (var watcher = new DialogWatcher())
+            {
+                list.Show();
+                Application.DoEvents();
+                ListViewItem item = Assert.Single(Get<ListView>(list, "listView").Items.Cast<ListViewItem>());
+                Assert.Equal(new[] { "1", "کارکنان", "250,000", "حقوق", "سارا", "123-456" }, new[] { 0, 1, 3, 4, 5, 6 }.Select(i => item.SubItems[i].Text));
+                item.Selected = true;
+                Call(list, "smsButton_Click");
+                Assert.Contains("SMSSendingForm", watcher.Seen);
+                Assert.Single(Get<System.Collections.Generic.List<SMSMessage>>(list, "smsMessages"));
+            }
         }
+
+        [Fact]
+        public void BuySellReportListsBothDealsAndTheCoinFilterNarrowsIt()
+        {
+            Execute("INSERT INTO Coins (CoinsID, CoinsName, CoinsIndex, Favailable) VALUES (1, 'دلار', 1, 50000), (2, 'یورو', 2, 60000)");
+            Execute("INSERT INTO Customers (CustomerID, CustomerName, Mobile) VALUES (1, 'علی', '09121111111')");
+            string insert = "INSERT INTO Buy_Sell (Buy_SellID, ID, SellOrBuy, BillOfLading, CustomerID, ExchangerID, UserCreatorID, CoinID, UserEnterID, Value1, Value2, BuyOrSell1, BuyOrSell2, SellInToman, BuyInToman, FirstValue1, FirstValue2, SumValue1, SumValue2, ThDate1, ThTime1, ContractCode, SumInToman) VALUES (?, ?, ?, 0, 1, 1, 1, ?, 1, ?, ?, 'خرید', '-', 0, 0, 0, 0, ?, 0, ?, ?, ?, ?)";
+            Execute(insert, 1, 1, 1, 1, DateTime.Now, "BS-A", 100.0, DateTime.Today, DateTime.Now, "نقدی", -5000000.0);
+            Execute(insert, 2, 2, 2, 2, DateTime.Now, "BS-B", 200.0, DateTime.Today, DateTime.Now, "حواله", -12000000.0);
+            using (var form = new Report.BuySellReportForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Call(form, "searchButton_Click");
+                string both = Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
+                Assert.Contains("BS-A", both);
+                Assert.Contains("BS-B", both);
+
+                Get<ToolStripComboBox>(form, "coinComboBox").SelectedIndex = 2;
+                Call(form, "searchButton_Click");
+                string one = Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
+                Assert.Contains("BS-B", one);
+                Assert.DoesNotContain("BS-A", one);
+            }
+        }
+
         [Fact]
         public void TellRecordSavedInTheListShowsInTheTellReportOfItsErrorType()
         {

@@ -91,7 +91,7 @@ namespace DalroTor.Financial
             allItems.Clear();
 
             Utils.OpenConnection();
-            string query = "SELECT dbo_Tbl_Pay.ID, dbo_Tbl_Pay.GroupName, dbo_Tbl_Pay.Date, dbo_Tbl_Pay.Sum, dbo_Tbl_Pay.Remarks, dbo_Tbl_Pay.PName, dbo_Tbl_Pay.PDetails FROM dbo_Tbl_Pay";
+            string query = "SELECT dbo_Tbl_Pay.ID AS [شماره ثبت], dbo_Tbl_Pay.GroupName AS [نام گروه], dbo_Tbl_Pay.Date AS [تاریخ], dbo_Tbl_Pay.Sum AS [مبلغ کل], dbo_Tbl_Pay.Remarks AS [توضیحات], dbo_Tbl_Pay.PName AS [نام ثبت کننده], dbo_Tbl_Pay.PDetails AS [جزئیات] FROM dbo_Tbl_Pay";
 
             OleDbCommand command = Utils.GetDateCmd(query, "تاریخ", startDate, endDate);
             OleDbDataReader reader = command.ExecuteReader();
@@ -313,10 +313,10 @@ namespace DalroTor.Financial
             {
                 ids += "'" + (listView.SelectedItems[i].Tag?.ToString()) + "', ";
             }
-            ids = ids.Substring(0, ids.Length - 3);
+            ids = ids.Substring(0, ids.Length - 2);
 
             Utils.OpenConnection();
-            string query = "SELECT dbo_Tbl_Pay.FIName, dbo_Tbl_Pay.Sum, dbo_Tbl_Pay.Remarks, dbo_Tbl_Pay.Date, dbo_Tbl_Pay.ID, dbo_Tbl_Pay.ID, dbo_Tbl_Pay.PDetails,dbo_Tbl_Pay.FICode FROM dbo_Tbl_Pay WHERE dbo_Tbl_Pay.ID In (" + ids;
+            string query = "SELECT dbo_Tbl_Pay.FIName AS [نام طرف حساب], dbo_Tbl_Pay.Sum AS [مبلغ], dbo_Tbl_Pay.Remarks AS [جزئیات], dbo_Tbl_Pay.Date AS [تاریخ], dbo_Tbl_Pay.ID AS [مبلغ کل], dbo_Tbl_Pay.ID AS [توضیحات], dbo_Tbl_Pay.PDetails AS [نام حساب],dbo_Tbl_Pay.FICode AS [نام گروه] FROM dbo_Tbl_Pay WHERE dbo_Tbl_Pay.ID In (" + ids + ")";
             OleDbCommand command = new OleDbCommand(query, Common.AccessDatabase.connection);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())

@@ -99,7 +99,7 @@ namespace DalroTor.Report
                 coinComboBox.Items.Add(coinItem);
             }
             dr.Close();
-            cmdText = "SELECT Customers.CustomerID, IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName]) AS NameFa From (Buy_Sell INNER JOIN Customers ON Buy_Sell.CustomerID = Customers.CustomerID) LEFT JOIN Invoice_NumberSeries ON (Buy_Sell.[ID] = Invoice_NumberSeries.[ID]) AND (Buy_Sell.[SellOrBuy] = Invoice_NumberSeries.[SellOrBuy]) GROUP BY Customers.CustomerID, IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName]) ORDER BY IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName])";
+            cmdText = "SELECT Customers.CustomerID, Customers.Mobile, IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName]) AS NameFa From (Buy_Sell INNER JOIN Customers ON Buy_Sell.CustomerID = Customers.CustomerID) LEFT JOIN Invoice_NumberSeries ON (Buy_Sell.[ID] = Invoice_NumberSeries.[ID]) AND (Buy_Sell.[SellOrBuy] = Invoice_NumberSeries.[SellOrBuy]) GROUP BY Customers.CustomerID, Customers.Mobile, IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName]) ORDER BY IIF(Buy_Sell.BillOfLading<>0, [CustomerName] & ' م ' & [BillOfLading],[CustomerName])";
             dbcmd = new OleDbCommand(cmdText, AccessDatabase.connection);
             dr = dbcmd.ExecuteReader();
             while (dr.Read())
@@ -323,8 +323,8 @@ namespace DalroTor.Report
             {
                 cmdText1 = cmdText1 + filed[i] + ",";
             }
-            cmdText1 = cmdText1.Substring(0, cmdText1.Length - 10);
-            cmdText1 = cmdText1 + ",FirstValue2,FirstValue1,SumValue1, SumValue2,Buy_SellID From (SELECT " + exchangerFilter2 + customerFilter2 + userFilter + coinsFilter + ",Buy_Sell.UserEnterID FROM Buy_Sell" + BuildOrderByClause();
+            cmdText1 = cmdText1.Substring(0, cmdText1.Length - 1);
+            cmdText1 = cmdText1 + ",FirstValue2,FirstValue1,SumValue1, SumValue2,Buy_SellID,ThDate1,ThTime1,ContractCode,SumInToman,UserEnterID,SellOrBuy From (SELECT *,Buy_Sell.UserEnterID FROM Buy_Sell WHERE 1=1" + exchangerFilter2 + customerFilter + userFilter + coinsFilter + ")" + BuildOrderByClause();
             OleDbCommand dbcmd = ValdaLor.Code.Utils.GetDateCmd(cmdText1, "ThDate1", BD1, BD2);
             OleDbDataReader dr = dbcmd.ExecuteReader();
             double SumValue1 = 0d;
@@ -738,7 +738,7 @@ namespace DalroTor.Report
                     fromIndex = "UserEnterID";
                     break;
                 case "ارز":
-                    fromIndex = "SumValue1S";
+                    fromIndex = "SumValue1";
                     break;
                 case "کد معامله":
                     fromIndex = "ContractCode";
