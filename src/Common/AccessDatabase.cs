@@ -457,15 +457,16 @@ namespace Common
         }
 
         /// <summary>
-        /// Copies the database file to folder/&lt;name&gt;_&lt;date_time&gt;.mdb, writes a backup Log row
-        /// (named after the kind, the copy's path as its description) and, for an automatic or
-        /// manual backup, the date of the last backup.
+        /// Copies the database file to folder/&lt;name&gt;_&lt;date_time&gt;/&lt;name&gt;.mdb, under the live
+        /// file's own name, which RestoreForm looks for in the folder it is given; writes a backup
+        /// Log row (named after the kind, the copy's path as its description) and, for an
+        /// automatic or manual backup, the date of the last backup.
         /// </summary>
         private static string CopyDatabase(LogKind kind, string folder)
         {
             string live = connection.DataSource;
-            Directory.CreateDirectory(folder);
-            string copy = Path.Combine(folder, Path.GetFileNameWithoutExtension(live) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".mdb");
+            string copy = Path.Combine(folder, Path.GetFileNameWithoutExtension(live) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture), Path.GetFileName(live));
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
             File.Copy(live, copy, true);
             Log.Insert(new Log { Name = KindText(kind), Type = (int)LogTypes.Backup, Desc = copy });
             if (kind == LogKind.Automatic || kind == LogKind.Manual)

@@ -220,7 +220,7 @@ namespace DalroTor.Tests
         {
             Assert.Equal(-1, AccessDatabase.GetLicenseStatus());
             Assert.True(AccessDatabase.RunAutoBackup());
-            Assert.Single(Directory.GetFiles(folder, "197962_*.mdb", SearchOption.AllDirectories));
+            Assert.True(File.Exists(Path.Combine(Assert.Single(Directory.GetDirectories(folder, "197962_*", SearchOption.AllDirectories)), "197962.mdb")));
             Assert.Equal(0, AccessDatabase.GetLicenseStatus());
             // Not automatic: the caller asks the user once the days have passed.
             string fiveDaysAgo = DateTime.Today.AddDays(-5).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);

@@ -99,6 +99,39 @@ namespace DalroTor.Tests
         }
 
         [Fact]
+        public void AHoldingEditedFromTheHoldingsListShowsItsNewAmountThereAndLeavesTheProduct()
+        {
+            // One holding of index 3 (the id the list passes), two rows of its factor: the list
+            // shows the later one. Product 3 is no part of it.
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Indices (ind_ID, ind_Title) VALUES (3, 'سکه')");
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Categories (ecat_ID, ecat_Title, ecat_IndexID) VALUES (1, 'تمام', 3)");
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_DistributionCenter (dc_ID, dc_Name) VALUES (1, 'صندوق')");
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Factors (ecfct_FactorID, ecfct_ParentID, ecfct_Date, ecfct_Value, ecfct_Price, ecfct_DC_ID, ecfct_CategoryID, ecfct_IndexID, ecfct_FactorTypeID) VALUES (1, 1, '2024-01-01', 10, 1000, 1, 1, 3, 9), (1, 1, '2024-01-02', 12, 1200, 1, 1, 3, 9)");
+            Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO Product (ID, PName, ToToman) VALUES (3, 'طلا', 7)");
+            MainForm main = AppHarness.OpenMainWindow();
+            Call(main, "OpenCurrentList");
+            var list = main.MdiChildren.OfType<DalroTor.Factor.CurrentECListForm>().Single();
+            ListView rows = Field<ListView>(list, "MaxListView");
+            rows.Items[0].Selected = true;
+            using (var user = new Timer { Interval = 50 })
+            {
+                user.Tick += delegate
+                {
+                    foreach (ProductECEditForm edit in Application.OpenForms.OfType<ProductECEditForm>().ToList())
+                    {
+                        Field<TextBox>(edit, "txtAmount").Text = "25";
+                        Call(edit, "OKClick");
+                    }
+                };
+                user.Start();
+                Call(list, "EditECToolButton_Click");
+            }
+
+            Assert.Equal(Utils.ToNumberStringList(25, true), Assert.Single(rows.Items.Cast<ListViewItem>()).SubItems[5].Text);
+            Assert.Equal(7.0, Common.AccessDatabase.ExecuteScalarQuery("SELECT ToToman FROM Product WHERE ID = 3"));
+        }
+
+        [Fact]
         public void TheEntriesUserChangeFormUnticksAreTheOnesApplyMenuPermissionsHides()
         {
             MainForm main = AppHarness.OpenMainWindow();

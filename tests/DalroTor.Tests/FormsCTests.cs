@@ -144,7 +144,7 @@ namespace DalroTor.Tests
             Field<TextBox>(form, "txtPath").Text = backups;
             Call(form, "btnBackup_Click");
 
-            string copy = Assert.Single(Directory.GetFiles(backups, "*.mdb"));
+            string copy = Assert.Single(Directory.GetFiles(backups, "197962.mdb", SearchOption.AllDirectories));
             using (var connection = new OleDbConnection(DatabaseTests.JetConnection(copy)))
             {
                 connection.Open();
@@ -165,7 +165,7 @@ namespace DalroTor.Tests
 
             Assert.Equal(-1, AccessDatabase.GetLicenseStatus());
             Assert.True(AccessDatabase.RunAutoBackup());
-            Assert.Single(Directory.GetFiles(backups, "*.mdb"));
+            Assert.Single(Directory.GetFiles(backups, "197962.mdb", SearchOption.AllDirectories));
             // The backup is recorded, so the next one is three days away.
             Assert.Equal(0, AccessDatabase.GetLicenseStatus());
         }
@@ -178,7 +178,7 @@ namespace DalroTor.Tests
 
             Call(Open(new CheckBackupForm()), "btnYes_Click");
 
-            Assert.Single(Directory.GetFiles(backups, "*.mdb"));
+            Assert.Single(Directory.GetFiles(backups, "197962.mdb", SearchOption.AllDirectories));
             Assert.Equal(0, AccessDatabase.GetLicenseStatus());
         }
 
@@ -213,7 +213,7 @@ namespace DalroTor.Tests
             Assert.Equal(1, Count("SELECT Count(*) FROM SystemUser"));
             Assert.Equal(settings, Count("SELECT Count(*) FROM Setting"));
             // The backup taken first still holds the person.
-            using (var connection = new OleDbConnection(DatabaseTests.JetConnection(Assert.Single(Directory.GetFiles(backups, "*.mdb")))))
+            using (var connection = new OleDbConnection(DatabaseTests.JetConnection(Assert.Single(Directory.GetFiles(backups, "197962.mdb", SearchOption.AllDirectories)))))
             {
                 connection.Open();
                 Assert.Equal(1, Convert.ToInt32(new OleDbCommand("SELECT Count(*) FROM Person", connection).ExecuteScalar()));
@@ -251,6 +251,59 @@ namespace DalroTor.Tests
             Field<TextBox>(form, "txtPass").Text = "1";
             Call(form, "btnOk_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        [Fact]
+        public void ABackupMadeByBackupFormIsRestoredByRestoreFormWithThePassword()
+        {
+            string home = SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory;
+            // The start's settings; RestoreForm puts the chosen file in place of the program's.
+            SwaeoA7x5FVaEiLqbf.AppSession.InitializeSettings();
+            SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory = folder;
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO Person (ID, Title, Mobile) VALUES (1, 'رضا', '0912')");
+            var backup = Open(new BackupForm());
+            Field<TextBox>(backup, "txtPath").Text = backups;
+            Call(backup, "btnBackup_Click");
+            AccessDatabase.ExecuteNonQuery2("UPDATE Person SET Title = 'علی' WHERE ID = 1");
+
+            var restore = Open(new RestoreForm());
+            Field<TextBox>(restore, "txtPath").Text = Path.GetDirectoryName(Assert.Single(Directory.GetFiles(backups, "*.mdb", SearchOption.AllDirectories)));
+            // The restore ends with a message and the restart of the program. Showing the message
+            // disables the open forms first: once the backup's row is back, the restore form's
+            // EnabledChanged stops the restart there, before the message box's loop begins.
+            bool stopped = false;
+            restore.EnabledChanged += delegate
+            {
+                if (!stopped && !restore.Enabled && (string)AccessDatabase.ExecuteScalarQuery("SELECT Title FROM Person WHERE ID = 1") == "رضا")
+                {
+                    stopped = true;
+                    throw new OperationCanceledException("restart stopped");
+                }
+            };
+            // The password is given as the user would.
+            using (var user = new Timer { Interval = 50 })
+            {
+                user.Tick += delegate
+                {
+                    foreach (RestorePassForm pass in Application.OpenForms.OfType<RestorePassForm>().ToList())
+                    {
+                        Field<TextBox>(pass, "txtPass").Text = "1";
+                        Call(pass, "btnOk_Click");
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Call(restore, "btnRestore_Click");
+                }
+                finally
+                {
+                    SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory = home;
+                }
+            }
+
+            Assert.True(stopped);
+            Assert.Equal("رضا", AccessDatabase.ExecuteScalarQuery("SELECT Title FROM Person WHERE ID = 1"));
         }
 
         [Fact]

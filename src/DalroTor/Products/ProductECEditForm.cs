@@ -1,5 +1,7 @@
 using System;
 using System.Data.OleDb;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Common;
 using ValdaLor.Classes;
@@ -10,22 +12,29 @@ namespace DalroTor.Products
 {
     /// <summary>
     /// Edits the amount of a base product (ProductECListForm, ids below 100001 other than 1 and 2)
-    /// or of the product of a holding row (CurrentECListForm, StatusECListForm): the caller shows
-    /// the name and the amount it lists, and the amount is stored as the product's ToToman, the
-    /// value ProductECListForm lists in its last column.
+    /// or of a holding row (CurrentECListForm, StatusECListForm): the caller shows the name and
+    /// the amount it lists. A product's amount is stored as its ToToman, the value
+    /// ProductECListForm lists in its last column; a holding's as the ecfct_Value of the rows the
+    /// holdings list shows for the id it passes (its ind_ID: the latest row of each factor whose
+    /// ecfct_IndexID it is), the value that list shows in column 5.
     /// </summary>
     public class ProductECEditForm : ValdaLor.Forms.LocalForm
     {
         private readonly int productId;
+        private readonly bool holding;
         private TextBox txtAmount;
         private Button btnOK;
         private Button btnCancel;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public ProductECEditForm(int id, string name, double amount)
         {
             InitializeComponent(name);
             productId = id;
             txtAmount.Text = amount.ToString();
+            // The holdings lists pass the same arguments as the product list: the caller tells.
+            Type caller = new StackFrame(1).GetMethod().DeclaringType;
+            holding = caller == typeof(Factor.CurrentECListForm) || caller == typeof(Factor.StatusECListForm);
         }
 
         private void OKClick(object sender, EventArgs e)
@@ -37,10 +46,19 @@ namespace DalroTor.Products
                 return;
             }
             Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand("UPDATE Product SET ToToman = @ToToman, ModifyUser = @ModifyUser, ModifyDate = @ModifyDate WHERE ID = @ID", AccessDatabase.connection);
-            command.Parameters.AddWithValue("@ToToman", amount);
-            command.Parameters.AddWithValue("@ModifyUser", User.CurrentUser.ID);
-            command.Parameters.AddWithValue("@ModifyDate", DateTime.Now);
+            OleDbCommand command;
+            if (holding)
+            {
+                command = new OleDbCommand("UPDATE tbl_EC_Factors SET ecfct_Value = @Value WHERE ecfct_IndexID = @ID AND ecfct_ID IN (SELECT Max(ecfct_ID) FROM tbl_EC_Factors GROUP BY ecfct_FactorID)", AccessDatabase.connection);
+                command.Parameters.AddWithValue("@Value", amount);
+            }
+            else
+            {
+                command = new OleDbCommand("UPDATE Product SET ToToman = @ToToman, ModifyUser = @ModifyUser, ModifyDate = @ModifyDate WHERE ID = @ID", AccessDatabase.connection);
+                command.Parameters.AddWithValue("@ToToman", amount);
+                command.Parameters.AddWithValue("@ModifyUser", User.CurrentUser.ID);
+                command.Parameters.AddWithValue("@ModifyDate", DateTime.Now);
+            }
             command.Parameters.AddWithValue("@ID", productId);
             command.ExecuteNonQuery();
             AccessDatabase.connection.Close();
