@@ -71,6 +71,38 @@ namespace DalroTor.Tests
             return AppBootstrap.MainWindow;
         }
 
+        /// <summary>
+        /// Runs a handler that opens a modal T, doing in that dialog what a user would; an
+        /// exception raised in the dialog is thrown here.
+        /// </summary>
+        internal static void InDialog<T>(object owner, string handler, Action<T> act) where T : Form
+        {
+            Exception error = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        act(dialog);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    dialog.Close();
+                };
+                timer.Start();
+                Invoke(owner, handler);
+            }
+            if (error != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         internal static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);

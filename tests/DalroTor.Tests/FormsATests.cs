@@ -157,19 +157,11 @@ namespace DalroTor.Tests
             var list = main.MdiChildren.OfType<DalroTor.Factor.CurrentECListForm>().Single();
             ListView rows = Field<ListView>(list, "MaxListView");
             rows.Items[0].Selected = true;
-            using (var user = new Timer { Interval = 50 })
+            AppHarness.InDialog<ProductECEditForm>(list, "EditECToolButton_Click", edit =>
             {
-                user.Tick += delegate
-                {
-                    foreach (ProductECEditForm edit in Application.OpenForms.OfType<ProductECEditForm>().ToList())
-                    {
-                        Field<TextBox>(edit, "txtAmount").Text = "25";
-                        Call(edit, "OKClick");
-                    }
-                };
-                user.Start();
-                Call(list, "EditECToolButton_Click");
-            }
+                Field<TextBox>(edit, "txtAmount").Text = "25";
+                Call(edit, "OKClick");
+            });
 
             Assert.Equal(Utils.ToNumberStringList(25, true), Assert.Single(rows.Items.Cast<ListViewItem>()).SubItems[5].Text);
             Assert.Equal(7.0, Common.AccessDatabase.ExecuteScalarQuery("SELECT ToToman FROM Product WHERE ID = 3"));

@@ -72,38 +72,6 @@ namespace DalroTor.Tests
             return Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
         }
 
-        /// <summary>
-        /// Runs a handler that opens a modal T, doing in that dialog what a user would; an
-        /// exception raised in the dialog is thrown here.
-        /// </summary>
-        private static void InDialog<T>(object owner, string handler, Action<T> act) where T : Form
-        {
-            Exception error = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    try
-                    {
-                        act(dialog);
-                    }
-                    catch (Exception e)
-                    {
-                        error = e;
-                    }
-                    dialog.Close();
-                };
-                timer.Start();
-                AppHarness.Invoke(owner, handler);
-            }
-            if (error != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         [Fact]
         public void TransfersSavedThroughTheAddFormAreListedAndOneIsEdited()
         {
@@ -116,7 +84,7 @@ namespace DalroTor.Tests
                 Application.DoEvents();
                 foreach (string text in new[] { "اول", "دوم" })
                 {
-                    InDialog<Factor.TransferECAddForm>(form, "addButton_Click", add =>
+                    AppHarness.InDialog<Factor.TransferECAddForm>(form, "addButton_Click", add =>
                     {
                         // The second rate (ECValue 50000): the source coin's unit "0" takes its
                         // amount, the target coin's its rate 1.
@@ -134,7 +102,7 @@ namespace DalroTor.Tests
                     list.Items.Cast<ListViewItem>().Select(item => string.Join("|", new[] { 0, 2, 3, 4, 5, 6, 7 }.Select(i => item.SubItems[i].Text))));
 
                 list.Items[1].Selected = true;
-                InDialog<Factor.TransferECAddForm>(form, "editButton_Click", edit =>
+                AppHarness.InDialog<Factor.TransferECAddForm>(form, "editButton_Click", edit =>
                 {
                     Assert.Equal(new[] { "حسن", "طلا", "نقره", "1500", "50000", "1", "اول" },
                         new[] { "FactorNameComboBox", "SourceCoinNamecomboBox", "TargetCoinNamecomboBox", "ECPriceTextBox", "ECMaghTextBox", "ListPricecoinMaghTextBox", "webSiteTextBox" }.Select(name => Get<Control>(edit, name).Text));
@@ -162,7 +130,7 @@ namespace DalroTor.Tests
                 form.Show();
                 Application.DoEvents();
                 Get<ListView>(form, "LV_List").Items[0].Selected = true;
-                InDialog<Factor.SellECAddForm>(form, "TSB_Copy_Click", copy =>
+                AppHarness.InDialog<Factor.SellECAddForm>(form, "TSB_Copy_Click", copy =>
                 {
                     Get<TextBox>(copy, "descriptionTextBox").Text = "رونوشت";
                     // The SMS sent after a new sale runs its invoice address as SQL: it throws once the row is in.

@@ -281,25 +281,17 @@ namespace DalroTor.Tests
                 }
             };
             // The password is given as the user would.
-            using (var user = new Timer { Interval = 50 })
+            try
             {
-                user.Tick += delegate
+                AppHarness.InDialog<RestorePassForm>(restore, "btnRestore_Click", pass =>
                 {
-                    foreach (RestorePassForm pass in Application.OpenForms.OfType<RestorePassForm>().ToList())
-                    {
-                        Field<TextBox>(pass, "txtPass").Text = "1";
-                        Call(pass, "btnOk_Click");
-                    }
-                };
-                user.Start();
-                try
-                {
-                    Call(restore, "btnRestore_Click");
-                }
-                finally
-                {
-                    SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory = home;
-                }
+                    Field<TextBox>(pass, "txtPass").Text = "1";
+                    Call(pass, "btnOk_Click");
+                });
+            }
+            finally
+            {
+                SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory = home;
             }
 
             Assert.True(stopped);
