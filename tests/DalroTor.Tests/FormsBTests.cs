@@ -13,8 +13,8 @@ using OleDbCommand = dalrotor::System.Data.OleDb.OleDbCommand;
 namespace DalroTor.Tests
 {
     /// <summary>
-    /// The jobs of the transfer list, the person and user-log reports and the group payment, each
-    /// through the form's own handlers on a fresh database.
+    /// The jobs of the transfers, invoices, receipts, the person, user-log and buy/sell reports and
+    /// the group payment, each through the form's own handlers on a fresh database.
     /// </summary>
     [Collection("Database")]
     public class FormsBTests : IDisposable
@@ -112,6 +112,29 @@ namespace DalroTor.Tests
                 Assert.Equal("1|100,000,000|2,000|اول", string.Join("|", new[] { 0, 5, 6, 7 }.Select(i => list.Items[1].SubItems[i].Text)));
                 Assert.Equal("75,000,000", list.Items[0].SubItems[5].Text);
             }
+        }
+
+        [Fact]
+        public void ABuyInvoiceSavedThroughItsFormIsWrittenToBuyEC()
+        {
+            Execute("INSERT INTO Customer (CustomerGuid, Name, Family, LegalType) VALUES (7, 'صرافی', 'نور', 1)");
+            Execute("INSERT INTO Erson (Erson, LegalType, Name) VALUES (5, 1, 'رضا احمدی')");
+            Execute("INSERT INTO [Transaction] (Store, CustomerGuid, Name, Name2) VALUES (3, 3, 'دلار', 'واحد')");
+            using (var watcher = new DialogWatcher())
+            using (var form = new Factor.BuyECAddForm(0, ""))
+            {
+                form.Show();
+                Application.DoEvents();
+                Get<ComboBox>(form, "cmbPerson").SelectedIndex = 0;
+                Get<ComboBox>(form, "cmbCustomer").SelectedIndex = 0;
+                Get<ComboBox>(form, "cmbStore").SelectedIndex = 0;
+                Get<TextBox>(form, "txtAmount").Text = "100";
+                Get<TextBox>(form, "txtPrice").Text = "4";
+                // The automatic SMS after the save runs its Persian text as its query: it throws once the row is in.
+                Record.Exception(() => AppHarness.Invoke(form, "btnOK_Click"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("1|5|3|7|100.0|4.0", AccessDatabase.ExecuteScalarQuery("SELECT AccessID || '|' || Erson || '|' || Store || '|' || CustomerGuid || '|' || Weight || '|' || Cash FROM BuyEC"));
         }
 
         [Fact]
