@@ -103,6 +103,15 @@ namespace DalroTor.Tests
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
         }
 
+        /// <summary>
+        /// Runs one of the main window's menu handlers and returns the MDI child of type T it opened.
+        /// </summary>
+        internal static T OpenChild<T>(MainForm main, string handler) where T : Form
+        {
+            Invoke(main, handler);
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
         internal static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);

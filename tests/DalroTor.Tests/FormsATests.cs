@@ -47,34 +47,30 @@ namespace DalroTor.Tests
         [Fact]
         public void AGroupAddedThroughPersonGroupAddFormShowsInPersonGroupListAndThePersonSmsAndPaymentForms()
         {
-            var add = new PersonGroupAddForm(0);
-            add.Show();
-            Field<TextBox>(add, "txtUnit").Text = "همکاران";
-            Call(add, "btnAdd_Click");
-            Assert.Equal(DialogResult.OK, add.DialogResult);
-
-            var list = new PersonGroupListForm();
-            list.Show();
+            MainForm main = AppHarness.OpenMainWindow();
+            var list = AppHarness.OpenChild<PersonGroupListForm>(main, "OpenConverter");
+            AppHarness.InDialog<PersonGroupAddForm>(list, "AddClick", add =>
+            {
+                Field<TextBox>(add, "txtUnit").Text = "همکاران";
+                Call(add, "btnAdd_Click");
+            });
             Assert.Contains(Field<ListView>(list, "groupList").Items.Cast<ListViewItem>(), item => item.SubItems[1].Text == "همکاران");
             // The person list's group filter, the group SMS and the group payment read it as [Group].
-            var persons = new PersonListForm();
-            persons.Show();
+            var persons = AppHarness.OpenChild<PersonListForm>(main, "OpenPersonList");
             Assert.Equal("همکاران", Field<ToolStripComboBox>(persons, "groupCombo").Items[1]);
-            var sms = new DalroTor.Tools.SMSGroupSendForm();
-            sms.Show();
-            Assert.Equal("همکاران", Field<ComboBox>(sms, "cboGroup").Items[1]);
-            var pay = new DalroTor.Financial.PayECAddGroupForm();
-            pay.Show();
-            Assert.Equal("همکاران", Field<ComboBox>(pay, "cmbGroupsPerson").Items[1].ToString());
+            AppHarness.InDialog<DalroTor.Tools.SMSGroupSendForm>(main, "OpenSmsGroupSend", sms =>
+                Assert.Equal("همکاران", Field<ComboBox>(sms, "cboGroup").Items[1]));
+            var payments = AppHarness.OpenChild<DalroTor.Financial.PayECListForm>(main, "OpenPayList");
+            AppHarness.InDialog<DalroTor.Financial.PayECAddGroupForm>(payments, "newGroupButton_Click", pay =>
+                Assert.Equal("همکاران", Field<ComboBox>(pay, "cmbGroupsPerson").Items[1].ToString()));
         }
 
         [Fact]
         public void TheUserListShowsTheLoginsAndItsPasswordAndRightsButtonsActOnTheChosenOne()
         {
-            AppHarness.OpenMainWindow();
+            MainForm main = AppHarness.OpenMainWindow();
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO SystemUser (IDSystemUser, UserName, [Password], FirstName, LastName, IsAdmin, IsActive) VALUES (2, 'u2', 'p2', 'a', 'b', TRUE, TRUE)");
-            var list = new UserListForm();
-            list.Show();
+            var list = AppHarness.OpenChild<UserListForm>(main, "OpenUserList");
             ListView users = Field<ListView>(list, "lstPersonList");
             Assert.Equal(new[] { "1", "u2" }, users.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
             users.Items[1].Selected = true;
@@ -153,8 +149,7 @@ namespace DalroTor.Tests
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Factors (ecfct_FactorID, ecfct_ParentID, ecfct_Date, ecfct_Value, ecfct_Price, ecfct_DC_ID, ecfct_CategoryID, ecfct_IndexID, ecfct_FactorTypeID) VALUES (1, 1, '2024-01-01', 10, 1000, 1, 1, 3, 9), (1, 1, '2024-01-02', 12, 1200, 1, 1, 3, 9)");
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO Product (ID, PName, ToToman) VALUES (3, 'طلا', 7)");
             MainForm main = AppHarness.OpenMainWindow();
-            Call(main, "OpenCurrentList");
-            var list = main.MdiChildren.OfType<DalroTor.Factor.CurrentECListForm>().Single();
+            var list = AppHarness.OpenChild<DalroTor.Factor.CurrentECListForm>(main, "OpenCurrentList");
             ListView rows = Field<ListView>(list, "MaxListView");
             rows.Items[0].Selected = true;
             AppHarness.InDialog<ProductECEditForm>(list, "EditECToolButton_Click", edit =>
