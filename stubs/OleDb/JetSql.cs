@@ -1,6 +1,6 @@
 // Part of the System.Data.OleDb stand-in: turns the Jet SQL the program writes into SQLite's.
 // Only what the program's readable SQL needs: every ? and @name placeholder becomes a positional
-// ?, & (Jet's string concatenation) becomes ||, SELECT TOP n becomes LIMIT n, DELETE * FROM
+// ?, & (Jet's string concatenation) and a + beside a 'quoted' text become ||, SELECT TOP n becomes LIMIT n, DELETE * FROM
 // becomes DELETE FROM, a bare Transaction after FROM/JOIN/INTO/UPDATE (a table name to Jet, a
 // keyword to SQLite) becomes [Transaction]. Quoted text, [bracketed], `quoted` or "quoted" names and -- comments are
 // left alone.
@@ -44,7 +44,7 @@ namespace System.Data.OleDb
                         i++;
                     output.Append('?');
                 }
-                else if (c == '&')
+                else if (c == '&' || (c == '+' && (output.ToString().TrimEnd().EndsWith("'") || SkipSpace(sql, i + 1) < sql.Length && sql[SkipSpace(sql, i + 1)] == '\'')))
                 {
                     output.Append("||");
                     i++;

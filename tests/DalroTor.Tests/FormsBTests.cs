@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common;
+using PersianDateUtilities;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
@@ -138,16 +139,50 @@ namespace DalroTor.Tests
         }
 
         [Fact]
+        public void SellsSavedThroughTheSellFormShowInTheSellListWhoseEditChangesOne()
+        {
+            Execute("INSERT INTO Person (ID, PersonID, Title) VALUES (1, 5, 'علی'), (2, 6, 'رضا')");
+            Execute("INSERT INTO Product (ID, ProductID, Model, Capacity) VALUES (1, 7, 'سکه', 'تمام')");
+            Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (3, 'ملت', '123')");
+            MainForm main = AppHarness.OpenMainWindow();
+            var list = AppHarness.OpenChild<Factor.SellECListForm>(main, "OpenSellList");
+            foreach (string[] sell in new[] { new[] { "رضا", "1000", "نقد" }, new[] { "علی", "2500", "قسطی" } })
+                AppHarness.InDialog<Factor.SellECAddForm>(list, "TSB_Add_Click", add =>
+                {
+                    Get<ComboBox>(add, "personComboBox").Text = sell[0];
+                    Get<ComboBox>(add, "productComboBox").SelectedIndex = 0;
+                    Get<TextBox>(add, "priceTextBox").Text = sell[1];
+                    Get<TextBox>(add, "amountTextBox").Text = "2";
+                    Get<TextBox>(add, "descriptionTextBox").Text = sell[2];
+                    // The SMS sent after a new sale runs its invoice address as SQL: it throws once the row is in.
+                    Record.Exception(() => AppHarness.Invoke(add, "okButton_Click"));
+                });
+            ListView rows = Get<ListView>(list, "LV_List");
+            string today = DateFormatter.FormatDateByLanguage(DateTime.Today);
+            Assert.Equal(new[] { "1|رضا |" + today + "|نقد|1,000|1", "2|علی |" + today + "|قسطی|2,500|1" },
+                rows.Items.Cast<ListViewItem>().Select(row => string.Join("|", row.SubItems[0].Text, row.SubItems[2].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[5].Text, row.SubItems[8].Text)).OrderBy(row => row));
+            Get<ToolStripTextBox>(list, "TXT_Find").Text = "قسطی";
+            Assert.Equal("2", rows.Items.Cast<ListViewItem>().Single().Text);
+            rows.Items[0].Selected = true;
+            AppHarness.InDialog<Factor.SellECAddForm>(list, "TSB_Edit_Click", edit =>
+            {
+                Get<TextBox>(edit, "priceTextBox").Text = "3000";
+                AppHarness.Invoke(edit, "okButton_Click");
+            });
+            Assert.Equal("1000.0;3000.0", AccessDatabase.ExecuteScalarQuery("SELECT group_concat(Price, ';') FROM Sell"));
+            Assert.Equal("3,000", rows.Items.Cast<ListViewItem>().Single().SubItems[5].Text);
+            Get<ValdaLor.ToolStripEasyDateTime>(list, "DTP_StartDate").Value = DateTime.Today.AddDays(1);
+            Call(list, "TSB_Refresh_Click_1");
+            Assert.Empty(rows.Items);
+        }
+
+        [Fact]
         public void CopyingASellInvoiceAddsANewSellRowAndLeavesTheOriginal()
         {
             Execute("INSERT INTO Person (ID, PersonID, Title) VALUES (1, 5, 'علی')");
             Execute("INSERT INTO Product (ID, ProductID, Model, Capacity) VALUES (1, 7, 'سکه', 'تمام')");
             Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (3, 'ملت', '123')");
             Execute("INSERT INTO Sell (SellID, PersonID, SellDate, Price, Description, BankID, ProductID, TotalAmount, SecondProductID, EC, UserID) VALUES (1, 5, ?, 1000, 'اصل', 3, 7, 2, 0, 0, 1)", DateTime.Today);
-            // SellECListForm lists Factor_Sell_EC_Main, which no save writes: the invoice's row there is written here.
-            Execute("INSERT INTO A_Users (ID, u_user) VALUES (1, 'admin')");
-            Execute("INSERT INTO B_Customer (ID, C_Name, C_Family) VALUES (1, 'علی', 'رضایی')");
-            Execute("INSERT INTO Factor_Sell_EC_Main (ID, CreatedDate, TotalAmount, TotalBanam, userID, CustomerID) VALUES (1, ?, 1000, 0, 1, 1)", DateTime.Today);
             using (var form = new Factor.SellECListForm())
             {
                 form.Show();
@@ -317,7 +352,7 @@ namespace DalroTor.Tests
         public void FactorChartSumsTheSellInvoicesOfAMonth()
         {
             DateTime day = DateTime.Today;
-            Execute("INSERT INTO Factor_Sell_EC_Main (ID, CreatedDate, TotalAmount) VALUES (1, ?, 1000), (2, ?, 2500), (3, ?, 700)", day, day, day.AddYears(-2));
+            Execute("INSERT INTO Sell (SellID, PersonID, SellDate, Price, TotalAmount, UserID) VALUES (1, 5, ?, 1000, 2, 1), (2, 5, ?, 2500, 3, 1), (3, 5, ?, 700, 1, 1)", day, day, day.AddYears(-2));
             using (var form = new Charting.FactorECChartForm())
             {
                 form.Show();
