@@ -149,7 +149,7 @@ namespace DalroTor.Charting
 
             string commentFilter = "";
             string commentTitle = "";
-            if (tscComment.SelectedIndex > -1)
+            if (tscComment.SelectedIndex > 0)
             {
                 try
                 {
