@@ -161,6 +161,10 @@ namespace DalroTor
             {
                 val = value.Substring(spc + 1);
             }
+            else if (idhao < spc)
+            {
+                val = value.Substring(0, idhao);
+            }
             else
             {
                 val = value.Substring(spc + 1, idhao - spc - 1);
