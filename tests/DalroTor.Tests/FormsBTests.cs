@@ -131,11 +131,20 @@ namespace DalroTor.Tests
                 Get<ComboBox>(form, "cmbStore").SelectedIndex = 0;
                 Get<TextBox>(form, "txtAmount").Text = "100";
                 Get<TextBox>(form, "txtPrice").Text = "4";
+                Get<ComboBox>(form, "cmbSecondCustomer").SelectedIndex = 0;
+                Get<TextBox>(form, "txtSecondAmount").Text = "30";
                 // The automatic SMS after the save runs its Persian text as its query: it throws once the row is in.
                 Record.Exception(() => AppHarness.Invoke(form, "btnOK_Click"));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            Assert.Equal("1|5|3|7|100.0|4.0", AccessDatabase.ExecuteScalarQuery("SELECT AccessID || '|' || Erson || '|' || Store || '|' || CustomerGuid || '|' || Weight || '|' || Cash FROM BuyEC"));
+            Assert.Equal("1|5|3|7|100.0|4.0|7|30.0", AccessDatabase.ExecuteScalarQuery("SELECT AccessID || '|' || Erson || '|' || Store || '|' || CustomerGuid || '|' || Weight || '|' || Cash || '|' || TransactionGuid || '|' || Count1 FROM BuyEC"));
+            // Opened again, the invoice shows the second customer's amount it was saved with.
+            using (var form = new Factor.BuyECAddForm(1, ""))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(Utils.ToNumberStringList(30, true), Get<TextBox>(form, "txtSecondAmount").Text);
+            }
         }
 
         [Fact]

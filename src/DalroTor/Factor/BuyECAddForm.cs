@@ -181,7 +181,7 @@ namespace DalroTor.Factor
                 	objCustomer = lstCustomer.Find(a=>a.Id==int.Parse(dr["TransactionGuid"].ToString()));
                 	
                 	cmbSecondCustomer.Text=objCustomer.Name;
-                	txtSecondAmount.Text=ValdaLor.Code.Utils.ToNumberStringList(double.Parse(dr["Count"].ToString()),true);
+                	txtSecondAmount.Text=ValdaLor.Code.Utils.ToNumberStringList(double.Parse(dr["Count1"].ToString()),true);
                 }
 	            
 	            dr.Close();
@@ -217,7 +217,7 @@ namespace DalroTor.Factor
                 if (cmbSecondCustomer.Text!="")
                 {
                 	imID=lstCustomer[cmbSecondCustomer.SelectedIndex].Id;
-                	Count1=double.Parse(txtSecondAmount.Text);
+                	double.TryParse(txtSecondAmount.Text,out Count1);
                 }
                 
                 bool newItem=false;
@@ -425,7 +425,7 @@ namespace DalroTor.Factor
 			{
 				ValdaLor.Code.Utils.OpenConnection();
 
-	            string sqlText = "SELECT * FROM Customer ORDER BY Name,Family,CompanyName";
+	            string sqlText = "SELECT * FROM Erson ORDER BY Erson DESC";
 	            OleDbCommand cmd = new OleDbCommand(sqlText, AccessDatabase.connection);
 	            OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -456,7 +456,7 @@ namespace DalroTor.Factor
                 ValdaLor.Code.Utils.OpenConnection();
                 //بانک اطلاعاتی باز شود و اطلاعات جدید در بین آنها قرار بگیرد
 
-                string sqlText = "SELECT * FROM Transaction";
+                string sqlText = "SELECT * FROM Customer ORDER BY CustomerGuid DESC";
                 OleDbCommand cmd = new OleDbCommand(sqlText, AccessDatabase.connection);
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -502,7 +502,7 @@ namespace DalroTor.Factor
                 ValdaLor.Code.Utils.OpenConnection();
                 //بانک اطلاعاتی باز شود و اطلاعات جدید در بین آنها قرار بگیرد
 
-                string sqlText = "SELECT * FROM Transaction";
+                string sqlText = "SELECT * FROM Customer ORDER BY CustomerGuid DESC";
                 OleDbCommand cmd = new OleDbCommand(sqlText, AccessDatabase.connection);
                 OleDbDataReader dr = cmd.ExecuteReader();
 

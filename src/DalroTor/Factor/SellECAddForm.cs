@@ -194,7 +194,7 @@ namespace DalroTor.Factor
                     // SelectedIndex maps straight to the list; the validator has already rejected
                     // typed text that matches no item.
                     SecondProductID = ProductItems[secondProductComboBox.SelectedIndex].Id;
-                    EC = double.Parse(secondAmountTextBox.Text);
+                    double.TryParse(secondAmountTextBox.Text, out EC);
                 }
 
                 bool isNew = false;
