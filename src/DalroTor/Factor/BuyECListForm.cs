@@ -531,11 +531,11 @@ namespace DalroTor.Factor
             });
             _numbers.Clear();
             string customers = "";
-            // Builds "(CustomerID = a) OR (CustomerID = b) OR " from the selected rows' Tag
-            // values.
+            // Builds "(CustomerID = a) OR (CustomerID = b) OR " from the selected rows' customer
+            // code column.
             for (int i = 0; i < lst.SelectedItems.Count; i++)
             {
-                customers += "(CustomerID = " + lst.SelectedItems[i].Tag?.ToString() + ") OR ";
+                customers += "(CustomerID = " + lst.SelectedItems[i].SubItems[1].Text + ") OR ";
             }
             // Cutting 3 characters removes "OR " and keeps the space before it. Example:
             // "(CustomerID = 5) OR " becomes "(CustomerID = 5) ". With no selection Substring
