@@ -141,8 +141,8 @@ namespace DalroTor.Tests
         [Fact]
         public void AHoldingEditedFromTheHoldingsListShowsItsNewAmountThereAndLeavesTheProduct()
         {
-            // One holding of index 3 (the id the list passes), two rows of its factor: the list
-            // shows the later one. Product 3 is no part of it.
+            // One holding, factor 1 of index 3, in two rows: the list shows the later one and
+            // passes the factor's id. Product 3 is no part of it.
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Indices (ind_ID, ind_Title) VALUES (3, 'سکه')");
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_EC_Categories (ecat_ID, ecat_Title, ecat_IndexID) VALUES (1, 'تمام', 3)");
             Common.AccessDatabase.ExecuteNonQuery2("INSERT INTO tbl_DistributionCenter (dc_ID, dc_Name) VALUES (1, 'صندوق')");

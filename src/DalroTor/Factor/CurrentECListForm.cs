@@ -301,7 +301,10 @@ namespace DalroTor.Factor
             if (GetECFactorsDataReader.HasRows)
             {
                 GetECFactorsDataReader.Read();
-                AllSumQuantities = double.Parse(GetECFactorsDataReader["sumSum"].ToString());
+                if (GetECFactorsDataReader["sumSum"].ToString() != "")
+                {
+                    AllSumQuantities = double.Parse(GetECFactorsDataReader["sumSum"].ToString());
+                }
             }
             GetECFactorsDataReader.Close();
 
@@ -431,9 +434,9 @@ namespace DalroTor.Factor
                         }
                     }
                     ListViewItem NewItem = new ListViewItem(Operation);
-                    // Tag carries ind_ID. The edit, sell, delete and link actions all read it back
-                    // as the FactorId they query by.
-                    NewItem.Tag = (int)GetECFactorsDataReader["ind_ID"];
+                    // Tag carries ecfct_FactorID. The edit, sell, delete and link actions all read
+                    // it back as the FactorId they query by.
+                    NewItem.Tag = (int)GetECFactorsDataReader["ecfct_FactorID"];
                     // ECListData keeps every row built here. The text filter rebuilds the visible
                     // list from it without querying again.
                     ECListData.Add(NewItem);
@@ -778,11 +781,11 @@ namespace DalroTor.Factor
                 FilterTextBox.Text = "";
                 ApplyFilters();
             }
-            else if (e.Control && e.KeyCode == Keys.B)
+            else if (e.Control && e.KeyCode == Keys.B && NewECToolButton.Enabled)
             {
                 NewECToolButton_Click(sender, e);
             }
-            else if (e.Control && e.KeyCode == Keys.S)
+            else if (e.Control && e.KeyCode == Keys.S && SellECToolButton.Enabled)
             {
                 SellECToolButton_Click(sender, e);
             }
@@ -1433,7 +1436,7 @@ namespace DalroTor.Factor
             ECTomanButton.Text = "تغییر به تومان";
             ECTomanButton.TextImageRelation = TextImageRelation.ImageAboveText;
             ECTomanButton.ToolTipText = "تغییر نام نهادهای خدمات و کالا به تومان";
-            ECTomanButton.Click += new EventHandler(RepairECToolButton_Click);
+            ECTomanButton.Click += new EventHandler(ECTomanButton_Click);
             // 
             // ECTypeComboButton
             // 
@@ -1516,7 +1519,7 @@ namespace DalroTor.Factor
             DeleteECToolButton.Text = "حذف رکورد";
             DeleteECToolButton.TextImageRelation = TextImageRelation.ImageAboveText;
             DeleteECToolButton.ToolTipText = "حذف رکورد انتخاب شده";
-            DeleteECToolButton.Click += new EventHandler(ECTomanButton_Click);
+            DeleteECToolButton.Click += new EventHandler(DeleteECToolButton_Click);
             // 
             // MaxListView
             // 

@@ -15,8 +15,8 @@ namespace DalroTor.Products
     /// or of a holding row (CurrentECListForm, StatusECListForm): the caller shows the name and
     /// the amount it lists. A product's amount is stored as its ToToman, the value
     /// ProductECListForm lists in its last column; a holding's as the ecfct_Value of the rows the
-    /// holdings list shows for the id it passes (its ind_ID: the latest row of each factor whose
-    /// ecfct_IndexID it is), the value that list shows in column 5.
+    /// holdings list shows for the id it passes (its ecfct_FactorID: the factor's latest row),
+    /// the value that list shows in column 5.
     /// </summary>
     public class ProductECEditForm : ValdaLor.Forms.LocalForm
     {
@@ -49,7 +49,7 @@ namespace DalroTor.Products
             OleDbCommand command;
             if (holding)
             {
-                command = new OleDbCommand("UPDATE tbl_EC_Factors SET ecfct_Value = @Value WHERE ecfct_IndexID = @ID AND ecfct_ID IN (SELECT Max(ecfct_ID) FROM tbl_EC_Factors GROUP BY ecfct_FactorID)", AccessDatabase.connection);
+                command = new OleDbCommand("UPDATE tbl_EC_Factors SET ecfct_Value = @Value WHERE ecfct_FactorID = @ID AND ecfct_ID IN (SELECT Max(ecfct_ID) FROM tbl_EC_Factors GROUP BY ecfct_FactorID)", AccessDatabase.connection);
                 command.Parameters.AddWithValue("@Value", amount);
             }
             else
