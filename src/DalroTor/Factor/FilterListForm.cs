@@ -108,12 +108,13 @@ namespace DalroTor.Factor
                 var backColor = Color.White;
                 string[] lstr = new string[this.lvw.Columns.Count];
                 lstr[0] = dataReader[StringTable.StringTable.GetText(443880)].ToString();
-                // Only columns 4 and 6 are parsed inside a try. A value in columns 1, 2, 3 or 5
-                // that double.Parse rejects throws out of LoadList, leaving the list hidden.
-                lstr[1] = Utils.ToNumberStringList(double.Parse(dataReader[StringTable.StringTable.GetText(462818)].ToString()), true);
+                // Columns 1, 2, 3 and 5 use TryParse. A value it rejects shows the same
+                // placeholder text as an unreadable value in columns 4 and 6.
+                double num;
+                lstr[1] = double.TryParse(dataReader[StringTable.StringTable.GetText(462818)].ToString(), out num) ? Utils.ToNumberStringList(num, true) : StringTable.StringTable.GetText(445696);
 
-                lstr[2] = double.Parse(dataReader[StringTable.StringTable.GetText(466710)].ToString()).ToString(StringTable.StringTable.GetText(469098));
-                lstr[3] = (Utils.ToNumberStringList(double.Parse(dataReader[StringTable.StringTable.GetText(443454)].ToString()), true));
+                lstr[2] = double.TryParse(dataReader[StringTable.StringTable.GetText(466710)].ToString(), out num) ? num.ToString(StringTable.StringTable.GetText(469098)) : StringTable.StringTable.GetText(445696);
+                lstr[3] = double.TryParse(dataReader[StringTable.StringTable.GetText(443454)].ToString(), out num) ? Utils.ToNumberStringList(num, true) : StringTable.StringTable.GetText(445696);
                 // Column 4 sets a first green shade: below 0 or unreadable gives the darker green,
                 // 0 to 5 the lighter one, and anything above 5 leaves the row white.
                 try
@@ -135,7 +136,7 @@ namespace DalroTor.Factor
                     backColor = Color.FromArgb(255, 100, 230, 100);
                 }
 
-                lstr[5] = (Utils.ToNumberStringList(double.Parse(dataReader[StringTable.StringTable.GetText(120654)].ToString()), true));
+                lstr[5] = double.TryParse(dataReader[StringTable.StringTable.GetText(120654)].ToString(), out num) ? Utils.ToNumberStringList(num, true) : StringTable.StringTable.GetText(445696);
                 // Column 6 is checked second, so its pink shades replace any green chosen above.
                 // Above 0 or unreadable gives the darker pink, and -5 to 0 the lighter one. A row
                 // with column 4 at 3 and column 6 at -2 ends up light pink, and only values below
