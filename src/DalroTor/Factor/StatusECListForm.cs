@@ -789,11 +789,11 @@ namespace DalroTor.Factor
                 tsEdtSearch.Text = "";
                 RefreshList();
             }
-            else if (e.Control && (e.KeyCode == Keys.B))
+            else if (e.Control && (e.KeyCode == Keys.B) && fbBuy.Enabled)
             {
                 fbBuy_Click(sender, e);
             }
-            else if (e.Control && (e.KeyCode == Keys.S))
+            else if (e.Control && (e.KeyCode == Keys.S) && fbSell.Enabled)
             {
                 fbSell_Click(sender, e);
             }
@@ -966,9 +966,15 @@ namespace DalroTor.Factor
             if (path != "")
             {
                 // Process.Start opens the path with its associated program. A path that does not
-                // exist throws here.
-                System.Diagnostics.Process.Start(path);
-                return;
+                // exist throws here, and the message below is shown instead.
+                try
+                {
+                    System.Diagnostics.Process.Start(path);
+                    return;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             ValdaLor.Controls.MessageBoxFa.Show(StringTable.GetText(641966), StringTable.GetText(2208), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
         }
@@ -997,8 +1003,14 @@ namespace DalroTor.Factor
             }
             if (path != "")
             {
-                System.Diagnostics.Process.Start(path);
-                return;
+                try
+                {
+                    System.Diagnostics.Process.Start(path);
+                    return;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             ValdaLor.Controls.MessageBoxFa.Show(StringTable.GetText(642030), StringTable.GetText(2208), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
         }
@@ -1026,8 +1038,14 @@ namespace DalroTor.Factor
             }
             if (path != "")
             {
-                System.Diagnostics.Process.Start(path);
-                return;
+                try
+                {
+                    System.Diagnostics.Process.Start(path);
+                    return;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             ValdaLor.Controls.MessageBoxFa.Show(StringTable.GetText(642100), StringTable.GetText(2208), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
         }
