@@ -383,7 +383,7 @@ namespace DalroTor.Factor
             if (ToBankCPIComboBox.Text != "")
             {
                 toProductId = _products[ToBankCPIComboBox.SelectedIndex].Id;
-                toProductAmount = double.Parse(coinListPriceTextBox.Text);
+                double.TryParse(coinListPriceTextBox.Text, out toProductAmount);
             }
             bool isNew = false;
             if (_id == 0)
