@@ -184,8 +184,8 @@ namespace DalroTor.Factor
             pareValues.Add(reader["btc_to_account"].ToString());
             pareValues.Add(reader["btc_to_pass"].ToString());
 
-            // The eth fee is also divided by the btc coin count, not by an eth amount.
-            pareValues.Add(ValdaLor.Code.Utils.ToNumberString(Double.Parse(reader["eth_to_serv_fee"].ToString()) / Double.Parse(reader["btc_coin_num"].ToString()), true));
+            // The eth fee is divided by the eth coin count.
+            pareValues.Add(ValdaLor.Code.Utils.ToNumberString(Double.Parse(reader["eth_to_serv_fee"].ToString()) / Double.Parse(reader["eth_coin_num"].ToString()), true));
 
             pareValues.Add(ValdaLor.Code.Utils.ToNumberString(Double.Parse(reader["eth_to_serv_fee"].ToString()), true));
 
