@@ -305,10 +305,10 @@ namespace DalroTor.Financial
                          " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Cost:
-                    p1 = "SELECT * FROM [Transactions6] WHERE [Transactions6].ID = " + Id;
+                    p1 = "SELECT * FROM [Transactions6] sh" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Income:
-                    p1 = "SELECT * FROM [Transactions7] WHERE [Transactions7].ID = " + Id;
+                    p1 = "SELECT * FROM [Transactions7] sh" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Transfer:
                     p1 = "SELECT *,b.AccountName as FromAccount,d.AccountName as ToAccount FROM [Transactions2] sh LEFT OUTER JOIN [Accounts] b ON sh.[AccountID1] = b.[Id] LEFT OUTER JOIN [Accounts] d ON sh.[AccountID2] = d.[Id] WHERE sh.[ID] = " + Id;
@@ -316,29 +316,29 @@ namespace DalroTor.Financial
                 case FinanceTypes.Dealing:
                     p1 = "SELECT *,E.Name as EmpName FROM [Transactions3] sh LEFT OUTER JOIN " + p2 +
                          " b ON sh.[PersonID] = b.[Id] LEFT OUTER JOIN " + p3 +
-                         " E ON sh.[EmpID] = E.[Id] WHERE sh.[ID] = " + Id;
+                         " E ON sh.[EmpID] = E.[Id]" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.BuyCheck:
                     p1 = "SELECT * FROM [Transactions4] sh LEFT OUTER JOIN " + p2 +
-                         " b ON sh.[PersonID] = b.[Id] WHERE sh.[ID] = " + Id;
+                         " b ON sh.[PersonID] = b.[Id]" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.SellCheck:
                     p1 = "SELECT * FROM [Transactions9] sh LEFT OUTER JOIN " + p2 +
-                         " b ON sh.[PersonID] = b.[Id] WHERE sh.[ID] = " + Id;
+                         " b ON sh.[PersonID] = b.[Id]" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Harvest:
                     p1 = "SELECT * FROM [Transactions9] sh LEFT OUTER JOIN " + p2 +
-                         " b ON sh.[PersonID] = b.[Id] WHERE sh.[ID] = " + Id;
+                         " b ON sh.[PersonID] = b.[Id]" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Fund:
                     p1 = "SELECT * FROM [Transactions9] sh LEFT OUTER JOIN " + p2 +
-                         " b ON sh.[PersonID] = b.[Id] WHERE sh.[ID] = " + Id;
+                         " b ON sh.[PersonID] = b.[Id]" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.PayLoan:
-                    p1 = "SELECT * FROM [Transactions5] WHERE [Transactions5].ID = " + Id;
+                    p1 = "SELECT * FROM [Transactions5] sh" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.ReceivedLoan:
-                    p1 = "SELECT * FROM [Transactions5] WHERE [Transactions5].ID = " + Id;
+                    p1 = "SELECT * FROM [Transactions5] sh" + p4 + " WHERE sh.[ID] = " + Id;
                     break;
                 case FinanceTypes.Wage:
                     p1 = "SELECT * FROM [Transactions9] sh LEFT OUTER JOIN " + p2 + " b ON sh.[PersonID] = b.[Id]" + p4 +
