@@ -93,11 +93,11 @@ namespace DalroTor.Financial
                 // status 1); otherwise Find returns a default entry whose Name is null, and the
                 // combo text no longer matches any item, so validation fails on SelectedIndex ==
                 // -1.
-                _cmbPayEC_PayeeName.Text = _personsList.Find(delegate(ComboEntry di) { return di.ID == int.Parse(dbr["$M#Object_ID"].ToString()); }).Name;
+                _cmbPayEC_PayeeName.Text = _personsList.Find(delegate(ComboEntry di) { return di.ID == int.Parse(dbr["$M#PayECPersonID"].ToString()); }).Name;
                 _tbPayEC_Value.Text = dbr["$M#PayECValue"].ToString();
                 _dPayDate_Date.Value = (DateTime)dbr["$M#PayDateDate"];
                 _tbPayEC_Description.Text = dbr["$M#PayECDescription"].ToString();
-                int pendingECPersonsRequestsID = int.Parse(dbr["$M#EGAccount_ID"].ToString());
+                int pendingECPersonsRequestsID = int.Parse(dbr["$M#PendingECPersonsRequestsID"].ToString());
                 // Setting Text on a DropDownList selects the matching item. Account 0 or less
                 // leaves the default first account selected.
                 if (_cmbPayEC_EGAccountTitle.Items.Count > 0 && pendingECPersonsRequestsID > 0)
