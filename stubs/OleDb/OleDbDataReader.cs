@@ -48,6 +48,11 @@ namespace System.Data.OleDb
             return onRow;
         }
 
+        public bool IsClosed
+        {
+            get { return inner.IsClosed; }
+        }
+
         public void Close()
         {
             onRow = false;

@@ -51,10 +51,13 @@ namespace DalroTor.Framework
             {
                 _Where = " Where(`Group`.`Id`=" + m_AreaId.ToString() + ")";
             }
+            OleDbDataReader Reader = null;
             ValdaLor.Code.Utils.OpenConnection();
+            try
+            {
             string _StrSql = "Select `Group`.`Id`,`Group`.`Name`,(Select Count(*) From `Person` Where (`Person`.`IDBG` = `Group`.`Id`)) As C From `Group`" + _Where + " Order By `Group`.`Name`";
             OleDbCommand Cmd = new OleDbCommand(_StrSql, AccessDatabase.connection);
-            OleDbDataReader Reader = Cmd.ExecuteReader();
+            Reader = Cmd.ExecuteReader();
             while (Reader.Read())
             {
                 PersonEntry entry = new PersonEntry();
@@ -186,9 +189,17 @@ namespace DalroTor.Framework
                     photoPictureBox.ImageLocation = AppSession.ExecutableDirectory + @"\image\" + PersonId.ToString() + @".png";
                 }
             }
-            // This closes the connection opened before the group query, on both the add path and
-            // the edit path.
-            AccessDatabase.connection.Close();
+            }
+            finally
+            {
+                if (Reader != null && !Reader.IsClosed)
+                {
+                    Reader.Close();
+                }
+                // This closes the connection opened before the group query, on both the add path and
+                // the edit path.
+                AccessDatabase.connection.Close();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
