@@ -400,7 +400,7 @@ namespace DalroTor.Framework
             int uid = (int)lstPersonList.SelectedItems[0].Tag;
 
             Utils.OpenConnection();
-            string QuerySql = "DELETE FROM [UserPower]";
+            string QuerySql = "DELETE FROM [UserPower] where UserID=" + uid;
             AccessDatabase.ExecuteNonQuery2(QuerySql);
             QuerySql = "INSERT INTO [UserPower](UserID,ModID) SELECT " + uid;
             AccessDatabase.ExecuteNonQuery2(QuerySql);
