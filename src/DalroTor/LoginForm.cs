@@ -80,12 +80,12 @@ namespace DalroTor
                     cmd = new OleDbCommand(cmdstr, AccessDatabase.connection);
                     dr = cmd.ExecuteReader();
     
-                    dr.Read();
-                    if ((bool)dr["IsUserName"])
+                    bool hasRow = dr.Read();
+                    if (hasRow && (bool)dr["IsUserName"])
                     {
                         txtUserName.Text = dr["UserName"].ToString();
                     }
-                    if ((bool)dr["IsPassword"])
+                    if (hasRow && (bool)dr["IsPassword"])
                     {
                         txtPassword.Text = dr["Password"].ToString();
                     }

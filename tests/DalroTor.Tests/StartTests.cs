@@ -31,6 +31,10 @@ namespace DalroTor.Tests
             Assert.Contains("MessageBoxFaForm", dialogs);
             Assert.True(AppHarness.LogIn("1", "1"));
             Assert.Equal(1, User.CurrentUser.ID);
+            // Remembered details of another login, and no administrator who keeps his password:
+            // the form opens with empty boxes.
+            AccessDatabase.ExecuteNonQuery2("INSERT INTO [System] (RememberMe, UserName, Password) VALUES (1, '2', '2')");
+            Assert.True(AppHarness.LogIn("1", "1"));
         }
 
         [Fact]
