@@ -86,8 +86,9 @@ namespace DalroTor.Tests
                 Exec("INSERT INTO TBL_Users (EC_ID, IsActive) VALUES (?, ?)", "ethereum", 1);
                 Exec("DELETE FROM TBL_Coins WHERE Code IN (?, ?)", "ETH", "USDT");
                 string insert = "INSERT INTO TBL_Coins (ID, Code, Name, Price, User, GeckoID) VALUES (?, ?, ?, ?, ?, ?)";
-                Exec(insert, 9001, "ETH", "Ethereum", 1.0, 1, "ethereum");
-                Exec(insert, 9002, "USDT", "Tether", 1.0, 1, "tether");
+                // The row before them was deleted: the IDs run 2, 3.
+                Exec(insert, 2, "ETH", "Ethereum", 1.0, 1, "ethereum");
+                Exec(insert, 3, "USDT", "Tether", 1.0, 1, "tether");
 
                 ProductECUpdatingForm form = new ProductECUpdatingForm(1);
                 form.Show();
@@ -99,6 +100,13 @@ namespace DalroTor.Tests
                 Assert.Equal(1 / 8.0, Convert.ToDouble(Scalar("SELECT Price FROM TBL_Coins WHERE Code = ?", "USDT")));
                 // Only the active user's coin was asked for.
                 Assert.Equal(0, Convert.ToInt32(Scalar("SELECT count(ID) FROM TBL_Coins WHERE Code = ?", "BTC")));
+
+                // A coin new to the table takes the number after the highest ID.
+                Exec("UPDATE TBL_Users SET EC_ID = ?", "bitcoin");
+                form = new ProductECUpdatingForm(1);
+                form.Show();
+                RunUntil(() => form.IsDisposed || !form.Visible);
+                Assert.Equal("BTC", Scalar("SELECT Code FROM TBL_Coins WHERE ID = ?", 4));
             }
             finally
             {

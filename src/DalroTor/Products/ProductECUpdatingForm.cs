@@ -140,14 +140,16 @@ namespace DalroTor.Products
                     //افزایش ماکسیمم پروگرس بار به تعداد عملیاتی که میتوان مشخص کرد
                     UiHelper.SetProgressMaximum(ptStuts, cns.Count);
 
+                    try
+                    {
                     OpenConnection();
 
-                    string command = "select count(ID) from TBL_Coins";
+                    string command = "select max(ID) from TBL_Coins";
                     System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(command, AccessDatabase.Connection);
                     int recCount = 0;
                     try
                     {
-                        // If the count cannot be read, recCount stays 0, so inserted IDs start
+                        // If the highest ID cannot be read, recCount stays 0, so inserted IDs start
                         // from 1.
                         recCount = (int)cmd.ExecuteScalar();
                     }
@@ -189,8 +191,8 @@ namespace DalroTor.Products
                         int ret = (int)cmd.ExecuteScalar();
                         if (ret == 0)
                         {
-                            // New rows take the next number after the current row count. For
-                            // example, with 40 rows the next insert gets ID 41 and the one after
+                            // New rows take the next number after the current highest ID. For
+                            // example, with highest ID 40 the next insert gets ID 41 and the one after
                             // gets 42.
                             recCount++;
                             //ثبت عملیات در بانک اطلاعاتی
@@ -239,6 +241,13 @@ namespace DalroTor.Products
                     AccessDatabase.Connection.Close();
                     MessageBoxFa.Show("بروز رسانی با موفقیت انجام گرفت.", "اخطار", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     UiHelper.CloseForm(this);
+                    }
+                    catch (Exception ex)
+                    {
+                        AccessDatabase.Connection.Close();
+                        MessageBoxFa.Show(ex.Message, "اخطار", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                        UiHelper.CloseForm(this);
+                    }
                 }
             });
             thrdUpdate.Start();
