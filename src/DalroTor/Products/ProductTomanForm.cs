@@ -71,7 +71,7 @@ namespace DalroTor.Products
             // The shared connection is opened here and closed before the handler returns, so no
             // reader stays open while the dialog is in use.
             Utils.OpenConnection();
-            string query = "SELECT ToToman FROM Product";
+            string query = "SELECT ToToman FROM Product WHERE Code = 9999";
             OleDbCommand command = new OleDbCommand(query, AccessDatabase.Connection);
             OleDbDataReader reader = command.ExecuteReader();
             if (reader.HasRows)
