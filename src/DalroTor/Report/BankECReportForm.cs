@@ -147,7 +147,7 @@ namespace DalroTor.Report
 
             reader.Close();
 
-            sqlQuery = "select TafsiliCode,TafsiliName,TafsiliID from tafsili where Type=10";
+            sqlQuery = "select TafsiliCode,TafsiliName,TafsiliID,LinkedIranBankID from tafsili where Type=10";
             command = new OleDbCommand(sqlQuery, AccessDatabase.Connection);
             reader = command.ExecuteReader();
             while (reader.Read())
@@ -330,12 +330,12 @@ namespace DalroTor.Report
             if (bankFilter != "" || EconomyCodeFilter != "" || DescriptionCodeFilter != "" ||
                 Projectsfilter != "")
             {
-                Filter += "where (CoinTafsiliType2=5 or CoinTafsiliType4=5 ";
+                Filter += "where (CoinTafsiliType2=5 or CoinTafsiliType4=5) ";
                 if (DescriptionCodeFilter != "") Filter += DescriptionCodeFilter;
                 if (EconomyCodeFilter != "") Filter += EconomyCodeFilter;
                 if (bankFilter != "") Filter += bankFilter;
                 if (Projectsfilter != "") Filter += Projectsfilter;
-                Filter = Filter.Remove(Filter.Length - 4);
+                Filter = Filter.TrimEnd() + " ";
             }
 
             ValdaLor.Code.Utils.OpenConnection();
