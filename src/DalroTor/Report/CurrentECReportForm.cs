@@ -577,7 +577,7 @@ namespace DalroTor.Report
                 }
                 if (this.checkedListRows.GetItemChecked(this.checkedListRows.Items.Count - 2))
                 {
-                    footer[2] = Utils.ToNumberString(tarefetak, true);
+                    footer[2] = Utils.ToNumberString(tarefePrint, true);
                     isColor = false;
                 }
                 if (this.checkedListRows.GetItemChecked(this.checkedListRows.Items.Count - 1))
@@ -1383,6 +1383,7 @@ namespace DalroTor.Report
             this.btnFilter.TabIndex = 35;
             this.btnFilter.Text = "عملیات نمایش";
             this.btnFilter.UseVisualStyleBackColor = true;
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
             this.wblEcReport.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wblEcReport.Location = new System.Drawing.Point(0, 0);
             this.wblEcReport.MinimumSize = new System.Drawing.Size(20, 20);
