@@ -265,12 +265,12 @@ namespace DalroTor.Report
                 strFlds[0] = index.ToString();
 
                 strFlds[1] = dr[fieldName[0]].ToString();
-                // double.Parse throws on an empty or non-numeric value in these columns, which
-                // aborts the whole refill. Only Amount and CommissionRate are guarded and left
-                // blank instead.
-                strFlds[2] = Utils.ToNumberString(double.Parse(dr[fieldName[1]].ToString()), true);
-                strFlds[3] = double.Parse(dr[fieldName[2]].ToString()).ToString("N0");
-                strFlds[4] = Utils.ToNumberString(double.Parse(dr["Price"].ToString()), true);
+                // double.Parse throws on a non-numeric value in these columns, which aborts the
+                // whole refill; a null value is left blank. Only Amount and CommissionRate are
+                // guarded against non-numeric values and left blank instead.
+                strFlds[2] = dr[fieldName[1]] is DBNull ? "" : Utils.ToNumberString(double.Parse(dr[fieldName[1]].ToString()), true);
+                strFlds[3] = dr[fieldName[2]] is DBNull ? "" : double.Parse(dr[fieldName[2]].ToString()).ToString("N0");
+                strFlds[4] = dr["Price"] is DBNull ? "" : Utils.ToNumberString(double.Parse(dr["Price"].ToString()), true);
 
                 // A missing or non-numeric Amount becomes an empty cell, so the row keeps its
                 // width.
@@ -284,7 +284,7 @@ namespace DalroTor.Report
                     strFlds[5] = "";
                 }
 
-                strFlds[6] = Utils.ToNumberString(double.Parse(dr["MondReceived"].ToString()), true);
+                strFlds[6] = dr["MondReceived"] is DBNull ? "" : Utils.ToNumberString(double.Parse(dr["MondReceived"].ToString()), true);
 
                 try
                 {
