@@ -655,7 +655,7 @@ namespace DalroTor.Report {
 		
 		void ReportKeyDown(object sender, KeyEventArgs e) {
 			if(e.Control && e.KeyCode == Keys.R) {
-				Btn_Create();
+				btnCreateClick(sender , e);
 			}
 			if(e.Control && e.KeyCode == Keys.P) {
 				webBrowser1.ShowPrintDialog();
