@@ -619,8 +619,9 @@ namespace Database.Maintenance
                 if (record.Number < 100)
                 {
                     // For a number below 100 the first digit and the second digit are joined by
-                    // the dot, so 57 becomes "5" + dot + "7". A single-digit number has no second
-                    // character, and Substring(1, 1) throws on it.
+                    // the dot, so 57 becomes "5" + dot + "7". A single-digit number is first
+                    // padded with a leading zero, so 5 becomes "0" + dot + "5".
+                    digits = digits.PadLeft(2, '0');
                     record.Code = digits.Substring(0, 1) + dot + digits.Substring(1, 1);
                 }
                 else if (int.Parse(digits.Substring(0, 2)) > limit)
