@@ -630,7 +630,7 @@ namespace InvoicePrinting
                         {
                             HTMLCode.Append(StringTable.StringTable.GetText(183962));
                         }
-                        else if (di.FactorUnit == 2 || di.FactorAmountFi == 2 || di.DiscountUnit == 2)
+                        else if (di.FactorUnit == 2 || di.FactorAmountFi == 2 || (di.DiscountUnit == 2 && !DateFormatter.IsPlaceholderValue(SignValueLS[11])))
                         {
                             HTMLCode.Append(StringTable.StringTable.GetText(184030));
                         }
@@ -645,7 +645,7 @@ namespace InvoicePrinting
                         {
                             HTMLCode.Append(StringTable.StringTable.GetText(183962));
                         }
-                        else if (di.FactorUnit == 2 || di.FactorAmountFi == 2 || di.ShopPrice == 2)
+                        else if (di.FactorUnit == 2 || di.FactorAmountFi == 2 || (di.ShopPrice == 2 && !DateFormatter.IsPlaceholderValue(SignValueLS[11])))
                         {
                             HTMLCode.Append(StringTable.StringTable.GetText(184030));
                         }
