@@ -587,7 +587,7 @@ namespace InvoicePrinting
                             SQLStr.Append(StringTable.StringTable.GetText(187628));
                         else if ((d.FactorUnit == 2 && d.FactorAmountFi == 2) || (d.FactorUnit == 2 && d.DiscountUnit == 2 && !DateFormatter.IsPlaceholderValue(heads[11])) || (d.FactorAmountFi == 2 && d.DiscountUnit == 2 && !DateFormatter.IsPlaceholderValue(heads[11])))
                             SQLStr.Append(StringTable.StringTable.GetText(187516));
-                        else if (d.FactorUnit == 2 || d.FactorAmountFi == 2 || d.DiscountUnit == 2)
+                        else if (d.FactorUnit == 2 || d.FactorAmountFi == 2 || (d.DiscountUnit == 2 && !DateFormatter.IsPlaceholderValue(heads[11])))
                             SQLStr.Append(StringTable.StringTable.GetText(187584));
                     }
                     else if (Utils.DisplayData.FactorA4 == 4)
@@ -596,7 +596,7 @@ namespace InvoicePrinting
                             SQLStr.Append(StringTable.StringTable.GetText(187628));
                         else if ((d.FactorUnit == 2 && d.FactorAmountFi == 2) || (d.FactorUnit == 2 && d.ShopPrice == 2 && !DateFormatter.IsPlaceholderValue(heads[11])) || (d.FactorAmountFi == 2 && d.ShopPrice == 2 && !DateFormatter.IsPlaceholderValue(heads[11])))
                             SQLStr.Append(StringTable.StringTable.GetText(187516));
-                        else if (d.FactorUnit == 2 || d.FactorAmountFi == 2 || d.ShopPrice == 2)
+                        else if (d.FactorUnit == 2 || d.FactorAmountFi == 2 || (d.ShopPrice == 2 && !DateFormatter.IsPlaceholderValue(heads[11])))
                             SQLStr.Append(StringTable.StringTable.GetText(187584));
                     }
                 }

@@ -486,7 +486,7 @@ namespace InvoicePrinting
                         {
                             sb.Append(StringTable.StringTable.GetText(183962));
                         }
-                        else if (!(di.FactorUnit != 2 && di.FactorAmountFi != 2) || di.DiscountUnit == 2)
+                        else if (!(di.FactorUnit != 2 && di.FactorAmountFi != 2) || (di.DiscountUnit == 2 && !DateFormatter.IsPlaceholderValue(lsColumnValue[11])))
                         {
                             sb.Append(StringTable.StringTable.GetText(184030));
                         }
@@ -501,7 +501,7 @@ namespace InvoicePrinting
                         {
                             sb.Append(StringTable.StringTable.GetText(183962));
                         }
-                        else if (!(di.FactorUnit != 2 && di.FactorAmountFi != 2) || di.ShopPrice == 2)
+                        else if (!(di.FactorUnit != 2 && di.FactorAmountFi != 2) || (di.ShopPrice == 2 && !DateFormatter.IsPlaceholderValue(lsColumnValue[11])))
                         {
                             sb.Append(StringTable.StringTable.GetText(184030));
                         }
