@@ -376,13 +376,14 @@ internal class AppHelper : Common.AccessDatabase
                  StringTable.StringTable.GetText(104090) + a;
         var oleDbCommand = new OleDbCommand(cm, connection);
         var oleDbDataReader = oleDbCommand.ExecuteReader();
+        DebitTotal = 0;
+        CreditTotal = 0;
         if (oleDbDataReader.HasRows)
         {
             oleDbDataReader.Read();
-            // double.Parse throws if the column is empty or null, because there is no empty-text
-            // guard here as in GetAccountBalance.
-            DebitTotal = double.Parse(oleDbDataReader[StringTable.StringTable.GetText(104332)].ToString());
-            CreditTotal = double.Parse(oleDbDataReader[StringTable.StringTable.GetText(104344)].ToString());
+            // A null total from the database is taken as zero.
+            DebitTotal = oleDbDataReader[StringTable.StringTable.GetText(104332)] == DBNull.Value ? 0 : double.Parse(oleDbDataReader[StringTable.StringTable.GetText(104332)].ToString());
+            CreditTotal = oleDbDataReader[StringTable.StringTable.GetText(104344)] == DBNull.Value ? 0 : double.Parse(oleDbDataReader[StringTable.StringTable.GetText(104344)].ToString());
         }
 
         oleDbDataReader.Close();
