@@ -669,9 +669,9 @@ namespace PersianDateUtilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string FormatMoneyInWords(double d)
         {
-            // The amount is rounded to a whole number first, and a negative sign becomes a leading
-            // word so the rest works on the absolute value.
-            d = (long)(Math.Round(d));
+            // The amount is rounded first, to the set decimal places or else to a whole number,
+            // and a negative sign becomes a leading word so the rest works on the absolute value.
+            d = DisplayData.FormatMoney < 0 ? Math.Round(d, Math.Min(-DisplayData.FormatMoney, 15)) : (long)(Math.Round(d));
             long d1, d2;
 
             string res = "";
@@ -820,7 +820,7 @@ namespace PersianDateUtilities
             catch
             {
                 char[] k = new char[] { '/' };
-                string[] tmp = date.Split(k);
+                string[] tmp = (date ?? "").Split(k);
 
                 // Any parse failure, including null, returns a fixed date instead of throwing, so
                 // callers cannot tell a bad input from that date.
