@@ -395,7 +395,7 @@ namespace PersianDateWords
             {
                 b = " و ";
             }
-            return DigitToWords(a.Substring(0, 1)) + b + TwoDigitsToWords(a.Substring(1, 2));
+            return PersianDateUtilities.DateFormatter.HundredsDigitToText(a.Substring(0, 1)) + b + TwoDigitsToWords(a.Substring(1, 2));
 
         }
 

@@ -66,6 +66,7 @@ namespace DalroTor.Tests
             Assert.Equal("سیصد و پنج", DateFormatter.NumberToPersianWords("305"));
             Assert.Equal("دو ميليون و بیست و یک", DateFormatter.NumberToPersianWords("2000021"));
             Assert.Equal("پانزده مهر نود و هشت", new PersianDateConverter().DateToWords("1398/07/15"));
+            Assert.Equal("پنج فروردین یک هزار  و چهارصد و سه", new PersianDateConverter().DateToWords("1403/01/05"));
         }
 
         [Fact]
