@@ -780,7 +780,7 @@ namespace InvoicePrinting
                 string svg = StringTable.StringTable.GetText(177368);
                 if (displayData.SignDescList[1].SignDigitalEnable)
                 {
-                    svg = StringTable.StringTable.GetText(181714) + (fW * 0.4).ToString() + StringTable.StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(184690);
+                    svg = StringTable.StringTable.GetText(181714) + (fW * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(184690);
                 }
                 // When Parameter contains the 153660 text, the signature image goes next to the
                 // first signer. Otherwise, with two or more signers, it goes next to the second.

@@ -436,9 +436,9 @@ namespace ReceiptPrinting2 {
                 string signImage = StringTable.GetText(177368);
                 if (display.SignDescList[0].SignDigitalEnable) {
                     // The digital signature image is sized to 40 percent of the reduced width. For
-                    // a width of 74 that is 29.6, which is written with the current culture's
+                    // a width of 74 that is 29.6, which is written with the invariant culture's
                     // number format.
-                    signImage = StringTable.GetText(181714) + (width * 0.4).ToString() + StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.GetText(177534);
+                    signImage = StringTable.GetText(181714) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.GetText(177534);
                 }
                 if (title.Contains(StringTable.GetText(177584)) || title.Contains(StringTable.GetText(177600))) {
                     if (display.SignDescList[0].SignCount == 1) {

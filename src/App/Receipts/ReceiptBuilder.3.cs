@@ -306,7 +306,7 @@ namespace App.Receipts
                 {
                     // The image width is 40% of the table width, so 294 px gives 117.6. It is
                     // built from the application's executable folder.
-                    sign = "<img width=\"" + (width * 0.4).ToString() + StringTable.StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(222384);
+                    sign = "<img width=\"" + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.StringTable.GetText(181772) + SwaeoA7x5FVaEiLqbf.AppSession.ExecutableDirectory + StringTable.StringTable.GetText(222384);
                 }
                 // A title containing "ver2.0" selects a different arrangement of signature cells.
                 // The cases differ in where the sign placeholder falls and in the closing

@@ -243,7 +243,7 @@ namespace App.Receipts
                 string signDigitalHtmlStr = StringTable.GetText(177368);
                 if (displayData.SignDescList[1].SignDigitalEnable)
                 {
-                    signDigitalHtmlStr = StringTable.GetText(181714) + (FishWidth * 0.4) + StringTable.GetText(181772) + AppSession.ExecutableDirectory + StringTable.GetText(222384);
+                    signDigitalHtmlStr = StringTable.GetText(181714) + (FishWidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.GetText(181772) + AppSession.ExecutableDirectory + StringTable.GetText(222384);
                 }
                 // A title containing this text selects a layout where the image sits under Sign1
                 // alone. In the other layout it follows Sign2 in the first row.
