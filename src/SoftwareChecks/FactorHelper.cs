@@ -298,22 +298,21 @@ namespace SoftwareChecks
             // before the connection is closed.
             OleDbDataReader dr1 = cmd1.ExecuteReader();
 
+            TotalDebit = 0;
+            TotalCredit = 0;
             if (dr1.HasRows)
             {
                 dr1.Read();
-                // Parsed with the current culture; a null total from the database becomes an empty
-                // string here, which double.Parse rejects with an exception, leaving the
-                // connection open.
-                TotalDebit = double.Parse(dr1[StringTable.StringTable.GetText(104332)].ToString());
-                TotalCredit = double.Parse(dr1[StringTable.StringTable.GetText(104344)].ToString());
+                // Parsed with the current culture; a null total from the database is taken as zero.
+                TotalDebit = dr1[StringTable.StringTable.GetText(104332)] == DBNull.Value ? 0 : double.Parse(dr1[StringTable.StringTable.GetText(104332)].ToString());
+                TotalCredit = dr1[StringTable.StringTable.GetText(104344)] == DBNull.Value ? 0 : double.Parse(dr1[StringTable.StringTable.GetText(104344)].ToString());
             }
             dr1.Close();
 
             connection.Close();
 
-            // Leftover static totals: when the query returns no row, TotalDebit and TotalCredit
-            // keep the values from the previous call (0 on first use), so the comparison can rest
-            // on another item's or date's balance.
+            // TotalDebit and TotalCredit start at zero on each call, so when the query returns no
+            // row the comparison rests on a zero balance.
             if (TotalDebit - TotalCredit < amount)
             {
                 return true;
