@@ -27,7 +27,7 @@ namespace ValdaLor.Classes
                 chaine = "0" + chaine.Substring(0, 11);
             // Code-barres 8 caractères non convertible ean13
             else if (chaine.Length == 8)
-                chaine = "0000" + chaine.Substring(0, 7);
+                chaine = "00000" + chaine.Substring(0, 7);
             // Code-barres de moins de 12 caractères complété par des zéros
             else if (chaine.Length < 12)
                 for (int padCount = 12 - chaine.Length, k = 0; k < padCount; k++)
