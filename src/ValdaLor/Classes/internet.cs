@@ -51,6 +51,15 @@ namespace ValdaLor.Classes
                 return false;
             }
 
+            foreach (string part in IPs)
+            {
+                byte tPart;
+                if (!byte.TryParse(part, out tPart))
+                {
+                    return false;
+                }
+            }
+
             ushort tPort;
             if (!ushort.TryParse(port, out tPort))
             {
