@@ -306,7 +306,7 @@ namespace ValdaLor.Code
             }
             catch
             {
-                string[] BackgroundData = "-1 255 255 255 0".Split(HashSep);
+                string[] BackgroundData = "-1 255 255 255 0".Split(SpaceSep);
                 BackgroundIndex = int.Parse(BackgroundData[0]);
                 BackgroundColor = Color.FromArgb(255, int.Parse(BackgroundData[1]), int.Parse(BackgroundData[2]), int.Parse(BackgroundData[3]));
                 BackgroundLayoutIndex = int.Parse(BackgroundData[4]);
