@@ -83,7 +83,7 @@ namespace DalroTor.Tests
         public void InvoiceNumberPatternsTakeDatesAndPaddedNumbers()
         {
             var day = new DateTime(2024, 3, 20);
-            Assert.Equal("030101-000007", Pattern.GetFactorNumber(day, 7, "{p_YY}{p_MM}{p_DD}-{N4}"));
+            Assert.Equal("030101-0007", Pattern.GetFactorNumber(day, 7, "{p_YY}{p_MM}{p_DD}-{N4}"));
             Assert.Equal("2024/03/20-7", Pattern.GetFactorNumber(day, 7, "{YYYY}/{MM}/{DD}-{N}"));
         }
 

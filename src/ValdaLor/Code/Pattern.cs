@@ -129,7 +129,7 @@ namespace ValdaLor.Code
                             try
                             {
                                 // A date that fails to parse leaves the default MaxDate in place.
-                                pattern.MaxDate = DateTime.Parse(strArray3[5]);
+                                pattern.MaxDate = DateTime.ParseExact(strArray3[5], "dd-MM-yyyy", CultureInfo.CurrentCulture);
                             }
                             catch
                             {
@@ -183,7 +183,7 @@ namespace ValdaLor.Code
                 "{YY}", "{YYYY}", "{MM}", "{DD}", "{p_YY}", "{p_YYYY}", "{p_MM}", "{p_DD}", "{N}", "{N2}", "{N3}", "{N4}", "{N5}", "{N6}", "{N7}", "{N8}"
              };
             string[] strArray2 = new string[] { 
-                (dt.Year % 100).ToString("00"), dt.Year.ToString(), dt.Month.ToString("00"), dt.Day.ToString("00"), (new PersianCalendar().GetYear(dt) % 100).ToString("00"), new PersianCalendar().GetYear(dt).ToString(), new PersianCalendar().GetMonth(dt).ToString("00"), new PersianCalendar().GetDayOfMonth(dt).ToString("00"), number.ToString("0"), number.ToString("0000"), number.ToString(), number.ToString("000000"), number.ToString("00000"), number.ToString("0000"), number.ToString("000"), number.ToString("00")
+                (dt.Year % 100).ToString("00"), dt.Year.ToString(), dt.Month.ToString("00"), dt.Day.ToString("00"), (new PersianCalendar().GetYear(dt) % 100).ToString("00"), new PersianCalendar().GetYear(dt).ToString(), new PersianCalendar().GetMonth(dt).ToString("00"), new PersianCalendar().GetDayOfMonth(dt).ToString("00"), number.ToString("0"), number.ToString("00"), number.ToString("000"), number.ToString("0000"), number.ToString("00000"), number.ToString("000000"), number.ToString("0000000"), number.ToString("00000000")
              };
             string str = pat;
             for (int i = 0; i < strArray.Length; i++)
