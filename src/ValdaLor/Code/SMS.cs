@@ -425,9 +425,9 @@ namespace ValdaLor.Code
             {
                 string link = string.Format(panel.SendPattern, TelNumber, to, msg, UserName, Password, ApiKey);
                 WebRequest wReq = WebRequest.Create(link);
-                WebResponse wResp = wReq.GetResponse();
-                StreamReader sr = new StreamReader(wResp.GetResponseStream());
-                result = sr.ReadToEnd();
+                using (WebResponse wResp = wReq.GetResponse())
+                using (StreamReader sr = new StreamReader(wResp.GetResponseStream()))
+                    result = sr.ReadToEnd();
             }
             catch (Exception e)
             {
