@@ -677,7 +677,7 @@ namespace ValdaLor.Controls
             this.Select(0, this.Text.Length);
             DropDownClose();
             // Set after closing the pop-up so SelectedIndexChanged handlers see the final text.
-            this.SelectedIndex = index;
+            this.SelectedIndex = index < this.Items.Count ? index : -1;
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -701,8 +701,8 @@ namespace ValdaLor.Controls
             {
                 case Keys.Tab:
                 case Keys.Enter:
-                    // Assumes a row is selected whenever the pop-up is visible.
-                    if (_myDropDown.Visible) SelectItem(_myDataGridView.SelectedRows[0]);
+                    // With no row selected the visible pop-up is closed and the selection cleared.
+                    if (_myDropDown.Visible) SelectItem(_myDataGridView.SelectedRows.Count > 0 ? _myDataGridView.SelectedRows[0] : null);
                     this.Select(0, this.Text.Length);
                     base.Focus();
                     break;
