@@ -160,7 +160,7 @@ namespace ValdaLor.Controls
                 // 转换类型
                 else
                 {
-                    this.ntbValue = decimal.Parse( numeric );
+                    this.ntbValue = decimal.Parse( numeric, System.Globalization.CultureInfo.InvariantCulture );
                     // Only the integer part is formatted. Sign and fraction are added back as
                     // text, so typed trailing zeros such as 1.50 stay visible.
                     System.Int64 numericInt = (System.Int64)System.Math.Floor( System.Math.Abs( this.ntbValue ) );
