@@ -318,7 +318,7 @@ namespace ValdaLor.SettingsUC
             this.btn_font6.Name = "btn_Font6";
             this.btn_font6.Size = new System.Drawing.Size(160, 23);
             this.btn_font6.TabIndex = 9;
-            this.btn_font6.Tag = "5";
+            this.btn_font6.Tag = "8";
             this.btn_font6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_font6.UseVisualStyleBackColor = false;
             this.btn_font6.Click += new System.EventHandler(this.btn_font_Click);
@@ -345,7 +345,7 @@ namespace ValdaLor.SettingsUC
             this.btn_font5.Name = "btn_Font5";
             this.btn_font5.Size = new System.Drawing.Size(160, 23);
             this.btn_font5.TabIndex = 11;
-            this.btn_font5.Tag = "6";
+            this.btn_font5.Tag = "9";
             this.btn_font5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_font5.UseVisualStyleBackColor = false;
             this.btn_font5.Click += new System.EventHandler(this.btn_font_Click);
@@ -362,7 +362,7 @@ namespace ValdaLor.SettingsUC
             this.btn_font4.Name = "btn_Font4";
             this.btn_font4.Size = new System.Drawing.Size(160, 23);
             this.btn_font4.TabIndex = 7;
-            this.btn_font4.Tag = "1";
+            this.btn_font4.Tag = "7";
             this.btn_font4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_font4.UseVisualStyleBackColor = false;
             this.btn_font4.Click += new System.EventHandler(this.btn_font_Click);
@@ -379,7 +379,7 @@ namespace ValdaLor.SettingsUC
             this.btn_font3.Name = "btn_Font3";
             this.btn_font3.Size = new System.Drawing.Size(160, 23);
             this.btn_font3.TabIndex = 5;
-            this.btn_font3.Tag = "2";
+            this.btn_font3.Tag = "6";
             this.btn_font3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_font3.UseVisualStyleBackColor = false;
             this.btn_font3.Click += new System.EventHandler(this.btn_font_Click);
@@ -396,7 +396,7 @@ namespace ValdaLor.SettingsUC
             this.btn_font2.Name = "btn_Font2";
             this.btn_font2.Size = new System.Drawing.Size(160, 23);
             this.btn_font2.TabIndex = 3;
-            this.btn_font2.Tag = "0";
+            this.btn_font2.Tag = "5";
             this.btn_font2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_font2.UseVisualStyleBackColor = false;
             this.btn_font2.Click += new System.EventHandler(this.btn_font_Click);
