@@ -109,6 +109,13 @@ namespace ValdaLor.SettingsUC
       {
         return;
       }
+      // The browse button is enabled only while the custom image loaded from the working file is
+      // shown; that image is released here, whichever entry replaces it.
+      bool customImageShown = browseButton.Enabled;
+      if (customImageShown && previewPictureBox.BackgroundImage != null)
+      {
+        previewPictureBox.BackgroundImage.Dispose();
+      }
       browseButton.Enabled = false;
       layoutComboBox.Enabled = true;
       if (backgroundComboBox.SelectedIndex == 0)
