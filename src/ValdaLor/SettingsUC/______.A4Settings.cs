@@ -169,7 +169,7 @@ namespace ValdaLor.SettingsUC {
             "#" + Utils.DisplayData.FishWidth;
             AccessDatabase.ExecuteNonQuery2(
                "UPDATE Display SET " +
-               "FontText = '" + tempText4.Replace("'", "''") + "') ");
+               "FontText = '" + tempText4.Replace("'", "''") + "' ");
 
             string tempText5 = "";
             // All three extra fonts are written, although this panel edits only index 0.
@@ -372,7 +372,7 @@ namespace ValdaLor.SettingsUC {
             this.cmdFont1.Name = "cmdFont1";
             this.cmdFont1.Size = new System.Drawing.Size(160, 23);
             this.cmdFont1.TabIndex = 9;
-            this.cmdFont1.Tag = "4";
+            this.cmdFont1.Tag = "3";
             this.cmdFont1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cmdFont1.UseVisualStyleBackColor = false;
             this.cmdFont1.Click += new System.EventHandler(this.Font_TextChanged);
@@ -399,7 +399,7 @@ namespace ValdaLor.SettingsUC {
             this.cmdFont2.Name = "cmdFont2";
             this.cmdFont2.Size = new System.Drawing.Size(160, 23);
             this.cmdFont2.TabIndex = 11;
-            this.cmdFont2.Tag = "1";
+            this.cmdFont2.Tag = "4";
             this.cmdFont2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cmdFont2.UseVisualStyleBackColor = false;
             this.cmdFont2.Click += new System.EventHandler(this.Font_TextChanged);
@@ -433,7 +433,7 @@ namespace ValdaLor.SettingsUC {
             this.cmdFont4.Name = "cmdFont4";
             this.cmdFont4.Size = new System.Drawing.Size(160, 23);
             this.cmdFont4.TabIndex = 5;
-            this.cmdFont4.Tag = "3";
+            this.cmdFont4.Tag = "1";
             this.cmdFont4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cmdFont4.UseVisualStyleBackColor = false;
             this.cmdFont4.Click += new System.EventHandler(this.Font_TextChanged);
