@@ -318,7 +318,7 @@ namespace DalroTor.Factor
 		/// </summary>
 		private void validator_ValidatePro(object sender,ValdaLor.Controls.ValidateProEventArgs e)
 		{
-            if (e.Control.Name == "dXciCYftS2m")
+            if (e.Control.Name == "cmbStore")
 			{
 			      e.PerformDefault = false;
 			   if (cmbStore.SelectedIndex==-1)
@@ -327,7 +327,7 @@ namespace DalroTor.Factor
                     e.ValidateOK = false;
             	}
             }
-            else if (e.Control.Name == "h56iCg3LXvr")
+            else if (e.Control.Name == "cmbPerson")
             {
             	e.PerformDefault = false;
                 if (cmbPerson.Text == "")
@@ -341,7 +341,7 @@ namespace DalroTor.Factor
                     e.ValidateOK = false;
                 }
             }
-            else if (e.Control.Name == "lO3iCV0sdkR")
+            else if (e.Control.Name == "dtpDate")
             {
             	e.PerformDefault = false;
             	if (!dtpDate.Value.HasValue)
@@ -350,7 +350,7 @@ namespace DalroTor.Factor
                     e.ValidateOK = false;
                 }
             }
-            else if (e.Control.Name == "XXBiClmMNn0")
+            else if (e.Control.Name == "cmbCustomer")
             {
             	e.PerformDefault = false;
                 if (cmbCustomer.Text == "")
@@ -364,7 +364,7 @@ namespace DalroTor.Factor
                     e.ValidateOK = false;
                 }
             }
-            else if (e.Control.Name == "TTFiCwp4NBW")
+            else if (e.Control.Name == "txtPrice")
             {
             	e.PerformDefault = false;
                 if (txtPrice.Text == "")
@@ -378,7 +378,7 @@ namespace DalroTor.Factor
                     e.ValidateOK = false;
                 }
             }
-            else if (e.Control.Name == "AoQiCoN7D8p")
+            else if (e.Control.Name == "txtAmount")
             {
             	e.PerformDefault = false;
                 if (txtAmount.Text == "")
@@ -402,7 +402,7 @@ namespace DalroTor.Factor
                     
                 }
             }
-            else if (e.Control.Name == "BFKiCpSjubB")
+            else if (e.Control.Name == "cmbSecondCustomer")
             {
             	e.PerformDefault = false;
                 // An empty second customer is accepted even though SetRequired is on. Only text
@@ -587,7 +587,7 @@ namespace DalroTor.Factor
             // 
             this.btnAddCustomer.Image = global::DalroTor.Properties.Resources.greenadd;
             this.btnAddCustomer.Location = new System.Drawing.Point(54, 114);
-            this.btnAddCustomer.Name = "PELiCG1lMIV";
+            this.btnAddCustomer.Name = "btnAddCustomer";
             this.btnAddCustomer.Size = new System.Drawing.Size(21, 21);
             this.btnAddCustomer.TabIndex = 5;
             this.toolTip.SetToolTip(this.btnAddCustomer, "اضافه نمودن");
@@ -598,7 +598,7 @@ namespace DalroTor.Factor
             // 
             this.btnAddPerson.Image = global::DalroTor.Properties.Resources.greenadd;
             this.btnAddPerson.Location = new System.Drawing.Point(54, 59);
-            this.btnAddPerson.Name = "bX0iCOOFVJy";
+            this.btnAddPerson.Name = "btnAddPerson";
             this.btnAddPerson.Size = new System.Drawing.Size(21, 21);
             this.btnAddPerson.TabIndex = 2;
             this.toolTip.SetToolTip(this.btnAddPerson, "اضافه نمودن شخص جدید");
@@ -609,7 +609,7 @@ namespace DalroTor.Factor
             // 
             this.btnAddSecondCustomer.Image = global::DalroTor.Properties.Resources.greenadd;
             this.btnAddSecondCustomer.Location = new System.Drawing.Point(54, 275);
-            this.btnAddSecondCustomer.Name = "Of5iCZqcPuo";
+            this.btnAddSecondCustomer.Name = "btnAddSecondCustomer";
             this.btnAddSecondCustomer.Size = new System.Drawing.Size(21, 21);
             this.btnAddSecondCustomer.TabIndex = 12;
             this.toolTip.SetToolTip(this.btnAddSecondCustomer, "اضافه نمودن");
@@ -621,7 +621,7 @@ namespace DalroTor.Factor
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(332, 362);
-            this.btnCancel.Name = "Sb5iCbrVqJC";
+            this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "انصراف";
@@ -659,7 +659,7 @@ namespace DalroTor.Factor
             this.grpMain.Controls.Add(this.lblTotal);
             this.grpMain.Controls.Add(this.lblPrice);
             this.grpMain.Location = new System.Drawing.Point(12, 12);
-            this.grpMain.Name = "A0viCkEqLgT";
+            this.grpMain.Name = "grpMain";
             this.grpMain.Size = new System.Drawing.Size(395, 344);
             this.grpMain.TabIndex = 0;
             this.grpMain.TabStop = false;
@@ -668,7 +668,7 @@ namespace DalroTor.Factor
             // lblAmountUnit
             // 
             this.lblAmountUnit.Location = new System.Drawing.Point(9, 198);
-            this.lblAmountUnit.Name = "q63iCImmZTE";
+            this.lblAmountUnit.Name = "lblAmountUnit";
             this.lblAmountUnit.Size = new System.Drawing.Size(69, 13);
             this.lblAmountUnit.TabIndex = 107;
             this.lblAmountUnit.Text = "???";
@@ -676,7 +676,7 @@ namespace DalroTor.Factor
             // lblTotalUnit
             // 
             this.lblTotalUnit.Location = new System.Drawing.Point(9, 171);
-            this.lblTotalUnit.Name = "lEviCQBm4Ai";
+            this.lblTotalUnit.Name = "lblTotalUnit";
             this.lblTotalUnit.Size = new System.Drawing.Size(69, 13);
             this.lblTotalUnit.TabIndex = 106;
             this.lblTotalUnit.Text = "???";
@@ -688,7 +688,7 @@ namespace DalroTor.Factor
             this.dtpDate.CalendarTitleBackColor = System.Drawing.SystemColors.GradientInactiveCaption;
             this.dtpDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpDate.Location = new System.Drawing.Point(81, 86);
-            this.dtpDate.Name = "lO3iCV0sdkR";
+            this.dtpDate.Name = "dtpDate";
             this.validator.SetRequired(this.dtpDate, true);
             this.dtpDate.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.dtpDate.Size = new System.Drawing.Size(216, 22);
@@ -702,7 +702,7 @@ namespace DalroTor.Factor
             this.cmbStore.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbStore.FormattingEnabled = true;
             this.cmbStore.Location = new System.Drawing.Point(81, 32);
-            this.cmbStore.Name = "dXciCYftS2m";
+            this.cmbStore.Name = "cmbStore";
             this.validator.SetRequired(this.cmbStore, true);
             this.cmbStore.Size = new System.Drawing.Size(216, 21);
             this.cmbStore.TabIndex = 0;
@@ -712,7 +712,7 @@ namespace DalroTor.Factor
             // 
             this.lblStore.AutoSize = true;
             this.lblStore.Location = new System.Drawing.Point(303, 35);
-            this.lblStore.Name = "Td2iCB0NfWZ";
+            this.lblStore.Name = "lblStore";
             this.lblStore.Size = new System.Drawing.Size(60, 13);
             this.lblStore.TabIndex = 83;
             this.lblStore.Text = "نام انبار(*)";
@@ -721,7 +721,7 @@ namespace DalroTor.Factor
             // 
             this.lblSecondCustomer.AutoSize = true;
             this.lblSecondCustomer.Location = new System.Drawing.Point(303, 278);
-            this.lblSecondCustomer.Name = "M14iCn40Ygo";
+            this.lblSecondCustomer.Name = "lblSecondCustomer";
             this.lblSecondCustomer.Size = new System.Drawing.Size(76, 13);
             this.lblSecondCustomer.TabIndex = 99;
             this.lblSecondCustomer.Text = "نام مشتری دوم";
@@ -730,7 +730,7 @@ namespace DalroTor.Factor
             // 
             this.lblCustomer.AutoSize = true;
             this.lblCustomer.Location = new System.Drawing.Point(303, 117);
-            this.lblCustomer.Name = "FQkiC5RV4tX";
+            this.lblCustomer.Name = "lblCustomer";
             this.lblCustomer.Size = new System.Drawing.Size(45, 13);
             this.lblCustomer.TabIndex = 99;
             this.lblCustomer.Text = "مشتری(*)";
@@ -745,7 +745,7 @@ namespace DalroTor.Factor
             this.cmbSecondCustomer.IntegralHeight = false;
             this.cmbSecondCustomer.Location = new System.Drawing.Point(81, 275);
             this.cmbSecondCustomer.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.cmbSecondCustomer.Name = "BFKiCpSjubB";
+            this.cmbSecondCustomer.Name = "cmbSecondCustomer";
             this.validator.SetRequired(this.cmbSecondCustomer, true);
             this.cmbSecondCustomer.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cmbSecondCustomer.Size = new System.Drawing.Size(216, 21);
@@ -761,7 +761,7 @@ namespace DalroTor.Factor
             this.cmbCustomer.IntegralHeight = false;
             this.cmbCustomer.Location = new System.Drawing.Point(81, 114);
             this.cmbCustomer.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.cmbCustomer.Name = "XXBiClmMNn0";
+            this.cmbCustomer.Name = "cmbCustomer";
             this.validator.SetRequired(this.cmbCustomer, true);
             this.cmbCustomer.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cmbCustomer.Size = new System.Drawing.Size(216, 21);
@@ -775,7 +775,7 @@ namespace DalroTor.Factor
             this.txtSecondAmount.HasDecimal = true;
             this.txtSecondAmount.Location = new System.Drawing.Point(81, 302);
             this.txtSecondAmount.MaxLength = 17;
-            this.txtSecondAmount.Name = "M1UiC3v3Wml";
+            this.txtSecondAmount.Name = "txtSecondAmount";
             this.txtSecondAmount.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtSecondAmount.Size = new System.Drawing.Size(216, 21);
             this.txtSecondAmount.TabIndex = 13;
@@ -789,7 +789,7 @@ namespace DalroTor.Factor
             this.cmbPerson.HighlightMatches = false;
             this.cmbPerson.Location = new System.Drawing.Point(81, 59);
             this.cmbPerson.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.cmbPerson.Name = "h56iCg3LXvr";
+            this.cmbPerson.Name = "cmbPerson";
             this.validator.SetRequired(this.cmbPerson, true);
             this.cmbPerson.Size = new System.Drawing.Size(216, 21);
             this.cmbPerson.TabIndex = 1;
@@ -802,7 +802,7 @@ namespace DalroTor.Factor
             this.txtPrice.HasDecimal = true;
             this.txtPrice.Location = new System.Drawing.Point(81, 141);
             this.txtPrice.MaxLength = 17;
-            this.txtPrice.Name = "TTFiCwp4NBW";
+            this.txtPrice.Name = "txtPrice";
             this.validator.SetRequired(this.txtPrice, true);
             this.txtPrice.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtPrice.Size = new System.Drawing.Size(216, 21);
@@ -819,7 +819,7 @@ namespace DalroTor.Factor
             this.txtAmount.HasDecimal = true;
             this.txtAmount.Location = new System.Drawing.Point(81, 195);
             this.txtAmount.MaxLength = 17;
-            this.txtAmount.Name = "AoQiCoN7D8p";
+            this.txtAmount.Name = "txtAmount";
             this.validator.SetRequired(this.txtAmount, true);
             this.txtAmount.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtAmount.Size = new System.Drawing.Size(216, 21);
@@ -836,7 +836,7 @@ namespace DalroTor.Factor
             this.txtTotal.HasDecimal = true;
             this.txtTotal.Location = new System.Drawing.Point(81, 168);
             this.txtTotal.MaxLength = 17;
-            this.txtTotal.Name = "qo4iCTeAAiS";
+            this.txtTotal.Name = "txtTotal";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtTotal.Size = new System.Drawing.Size(216, 21);
@@ -849,7 +849,7 @@ namespace DalroTor.Factor
             this.txtDescription.AccessibleName = "توضیحات";
             this.txtDescription.Location = new System.Drawing.Point(27, 222);
             this.txtDescription.Multiline = true;
-            this.txtDescription.Name = "qWkiCr9x7kC";
+            this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(270, 47);
             this.txtDescription.TabIndex = 10;
             // 
@@ -857,7 +857,7 @@ namespace DalroTor.Factor
             // 
             this.lblDescription.AutoSize = true;
             this.lblDescription.Location = new System.Drawing.Point(303, 225);
-            this.lblDescription.Name = "ub2iCCu9kGQ";
+            this.lblDescription.Name = "lblDescription";
             this.lblDescription.Size = new System.Drawing.Size(51, 13);
             this.lblDescription.TabIndex = 76;
             this.lblDescription.Text = "توضیحات";
@@ -866,7 +866,7 @@ namespace DalroTor.Factor
             // 
             this.lblPerson.AutoSize = true;
             this.lblPerson.Location = new System.Drawing.Point(302, 62);
-            this.lblPerson.Name = "ofmiCDOR1gv";
+            this.lblPerson.Name = "lblPerson";
             this.lblPerson.Size = new System.Drawing.Size(55, 13);
             this.lblPerson.TabIndex = 70;
             this.lblPerson.Text = "اطلاعات شخصی(*)";
@@ -875,7 +875,7 @@ namespace DalroTor.Factor
             // 
             this.lblDate.AutoSize = true;
             this.lblDate.Location = new System.Drawing.Point(303, 89);
-            this.lblDate.Name = "tpoiCUrJtDg";
+            this.lblDate.Name = "lblDate";
             this.lblDate.Size = new System.Drawing.Size(32, 13);
             this.lblDate.TabIndex = 67;
             this.lblDate.Text = "تاریخ(*)";
@@ -884,7 +884,7 @@ namespace DalroTor.Factor
             // 
             this.lblAmount.AutoSize = true;
             this.lblAmount.Location = new System.Drawing.Point(303, 198);
-            this.lblAmount.Name = "dUdiCXUj4BS";
+            this.lblAmount.Name = "lblAmount";
             this.lblAmount.Size = new System.Drawing.Size(53, 13);
             this.lblAmount.TabIndex = 59;
             this.lblAmount.Text = "مقدار کالا*";
@@ -893,7 +893,7 @@ namespace DalroTor.Factor
             // 
             this.lblSecondAmount.AutoSize = true;
             this.lblSecondAmount.Location = new System.Drawing.Point(303, 305);
-            this.lblSecondAmount.Name = "VvKiC4GO1dv";
+            this.lblSecondAmount.Name = "lblSecondAmount";
             this.lblSecondAmount.Size = new System.Drawing.Size(64, 13);
             this.lblSecondAmount.TabIndex = 56;
             this.lblSecondAmount.Text = "نام کالای دوم";
@@ -902,7 +902,7 @@ namespace DalroTor.Factor
             // 
             this.lblTotal.AutoSize = true;
             this.lblTotal.Location = new System.Drawing.Point(303, 171);
-            this.lblTotal.Name = "XlRiCKgQo02";
+            this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(61, 13);
             this.lblTotal.TabIndex = 57;
             this.lblTotal.Text = "قیمت کل*";
@@ -911,7 +911,7 @@ namespace DalroTor.Factor
             // 
             this.lblPrice.AutoSize = true;
             this.lblPrice.Location = new System.Drawing.Point(303, 144);
-            this.lblPrice.Name = "vbPiCsEErXV";
+            this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new System.Drawing.Size(33, 13);
             this.lblPrice.TabIndex = 56;
             this.lblPrice.Text = "قیمت*";
@@ -920,7 +920,7 @@ namespace DalroTor.Factor
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.Location = new System.Drawing.Point(251, 362);
-            this.btnOK.Name = "d6ViCAwIk2i";
+            this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "تایید";
@@ -936,7 +936,7 @@ namespace DalroTor.Factor
             this.lblStatusBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
             this.lblStatusBar.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblStatusBar.Location = new System.Drawing.Point(0, 392);
-            this.lblStatusBar.Name = "wBWiCaKLMOA";
+            this.lblStatusBar.Name = "lblStatusBar";
             this.lblStatusBar.Size = new System.Drawing.Size(419, 5);
             this.lblStatusBar.TabIndex = 16;
             this.lblStatusBar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
