@@ -1,4 +1,3 @@
-using CDqYqJsitqgDsr58TYD = StringTable;
 using ValdaLor.Code;
 using PersianDateUtilities;
 using ReceiptPrinting;

@@ -1,5 +1,4 @@
 using System;
-using CDqYqJsitqgDsr58TYD = StringTable;
 using ValdaLor.Code;
 using ReceiptPrinting;
 using System.Collections.Generic;

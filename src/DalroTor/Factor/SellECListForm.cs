@@ -1,4 +1,3 @@
-using CDqYqJsitqgDsr58TYD = StringTable;
 using Common;
 using DalroTor.Setting;
 using DalroTor.Tools;
