@@ -598,7 +598,7 @@ namespace DalroTor.Financial
             deleteButton.ToolTipText = "حذف چک انتخاب شده";
             deleteButton.Click += new EventHandler(deleteButton_Click);
             printA5Button.Enabled = false;
-            printA5Button.Image = Resources.OlH1HLIn4N();
+            printA5Button.Image = Resources.PrintA5Image();
             printA5Button.ImageScaling = ToolStripItemImageScaling.None;
             printA5Button.ImageTransparentColor = Color.Magenta;
             printA5Button.Name = "btn_Print";
@@ -608,7 +608,7 @@ namespace DalroTor.Financial
             printA5Button.ToolTipText = "چاپ فاکتور A5";
             printA5Button.Click += new EventHandler(printA5Button_Click);
             printThermalButton.Enabled = false;
-            printThermalButton.Image = Resources.qnE1cEfuTC();
+            printThermalButton.Image = Resources.PrintThermalImage();
             printThermalButton.ImageScaling = ToolStripItemImageScaling.None;
             printThermalButton.ImageTransparentColor = Color.Magenta;
             printThermalButton.Name = "btn_PrintThermal";
