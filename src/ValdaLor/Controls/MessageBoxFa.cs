@@ -123,42 +123,42 @@ namespace ValdaLor.Controls
                     switch (icon)
                     {
                         case MessageBoxFaIcon.Asterisk:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.AsteriskIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.AsteriskIcon();
                             this.sound = SystemSounds.Asterisk;
                             break;
 
                         case MessageBoxFaIcon.Error:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.ErrorIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.ErrorIcon();
                             this.sound = SystemSounds.Hand;
                             break;
 
                         case MessageBoxFaIcon.Exclamation:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.ExclamationIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.ExclamationIcon();
                             this.sound = SystemSounds.Exclamation;
                             break;
 
                         case MessageBoxFaIcon.Hand:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.HandIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.HandIcon();
                             this.sound = SystemSounds.Hand;
                             break;
 
                         case MessageBoxFaIcon.Information:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.InformationIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.InformationIcon();
                             this.sound = SystemSounds.Asterisk;
                             break;
 
                         case MessageBoxFaIcon.Question:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.QuestionIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.QuestionIcon();
                             this.sound = SystemSounds.Question;
                             break;
 
                         case MessageBoxFaIcon.Stop:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.StopIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.StopIcon();
                             this.sound = SystemSounds.Hand;
                             break;
 
                         case MessageBoxFaIcon.Warning:
-                            this.iconBox.Image = (Image) DalroTor.Properties.Resources.WarningIcon();
+                            this.iconBox.Image = DalroTor.Properties.Resources.WarningIcon();
                             this.sound = SystemSounds.Exclamation;
                             break;
                     }
