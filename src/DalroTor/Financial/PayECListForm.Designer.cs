@@ -350,12 +350,12 @@ namespace DalroTor.Financial
             if (mainToolStrip.Visible)
             {
                 mainToolStrip.Visible = false;
-                toggleToolbarButton.Image = Resources.ujZFLHfueF();
+                toggleToolbarButton.Image = Resources.DownArrowImage();
             }
             else
             {
                 mainToolStrip.Visible = true;
-                toggleToolbarButton.Image = Resources.pg2S3DcpEW();
+                toggleToolbarButton.Image = Resources.UpArrowImage();
             }
         }
         void columnSizeButton_Click(object sender, EventArgs e)
@@ -475,7 +475,7 @@ namespace DalroTor.Financial
             searchTextBox.Name = "TextBox_Search";
             searchTextBox.Size = new Size(100, 25);
             searchTextBox.TextChanged += new EventHandler(searchTextBox_TextChanged);
-            moreButton.Image = Resources.uQQSr1dCWn();
+            moreButton.Image = Resources.MoreImage();
             moreButton.ImageTransparentColor = Color.Magenta;
             moreButton.Name = "ToolStripButton_Previous";
             moreButton.Size = new Size(65, 22);
@@ -529,7 +529,7 @@ namespace DalroTor.Financial
             filterTypeComboBox.Name = "CB_FilterType";
             filterTypeComboBox.Size = new Size(80, 22);
             filterTypeComboBox.SelectedIndexChanged += new EventHandler(filterTypeComboBox_SelectedIndexChanged);
-            refreshButton.Image = Resources.nrvH79mX6J();
+            refreshButton.Image = Resources.RefreshListImage();
             refreshButton.ImageTransparentColor = Color.Magenta;
             refreshButton.Name = "ToolStripButton_Filter";
             refreshButton.Size = new Size(91, 22);
@@ -538,7 +538,7 @@ namespace DalroTor.Financial
             refreshButton.Click += new EventHandler(refreshButton_Click);
             toggleToolbarButton.Alignment = ToolStripItemAlignment.Right;
             toggleToolbarButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            toggleToolbarButton.Image = Resources.pg2S3DcpEW();
+            toggleToolbarButton.Image = Resources.UpArrowImage();
             toggleToolbarButton.ImageScaling = ToolStripItemImageScaling.None;
             toggleToolbarButton.ImageTransparentColor = Color.Magenta;
             toggleToolbarButton.Name = "ToolStripButton_ShowToolbar";
@@ -546,7 +546,7 @@ namespace DalroTor.Financial
             toggleToolbarButton.Click += new EventHandler(toggleToolbarButton_Click);
             columnSizeButton.Alignment = ToolStripItemAlignment.Right;
             columnSizeButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            columnSizeButton.Image = Resources.LviSsRUttN();
+            columnSizeButton.Image = Resources.ColumnSizeImage();
             columnSizeButton.ImageScaling = ToolStripItemImageScaling.None;
             columnSizeButton.ImageTransparentColor = Color.Magenta;
             columnSizeButton.Name = "pic_Size";
@@ -568,7 +568,7 @@ namespace DalroTor.Financial
             mainToolStrip.Size = new Size(890, 69);
             mainToolStrip.TabIndex = 1;
             mainToolStrip.Text = "ToolStrip_Main";
-            newButton.Image = Resources.d9C14dKSJn();
+            newButton.Image = Resources.NewRecordImage();
             newButton.ImageScaling = ToolStripItemImageScaling.None;
             newButton.ImageTransparentColor = Color.Magenta;
             newButton.Name = "NewToolStripButton";
@@ -578,7 +578,7 @@ namespace DalroTor.Financial
             newButton.ToolTipText = "اضافه کردن یک دسته چک جدید";
             newButton.Click += new EventHandler(newButton_Click);
             editButton.Enabled = false;
-            editButton.Image = Resources.JS51EQ1Krx();
+            editButton.Image = Resources.EditRecordImage();
             editButton.ImageScaling = ToolStripItemImageScaling.None;
             editButton.ImageTransparentColor = Color.Magenta;
             editButton.Name = "btn_Edit";
@@ -588,7 +588,7 @@ namespace DalroTor.Financial
             editButton.ToolTipText = "ویرایش چک انتخاب شده";
             editButton.Click += new EventHandler(editButton_Click);
             deleteButton.Enabled = false;
-            deleteButton.Image = Resources.RCB1uqE3a3();
+            deleteButton.Image = Resources.DeleteRecordImage();
             deleteButton.ImageScaling = ToolStripItemImageScaling.None;
             deleteButton.ImageTransparentColor = Color.Magenta;
             deleteButton.Name = "DeleteToolStripButton";
@@ -618,7 +618,7 @@ namespace DalroTor.Financial
             printThermalButton.ToolTipText = "چاپ فاکتور حرارتی";
             printThermalButton.Click += new EventHandler(printThermalButton_Click);
             smsButton.Enabled = false;
-            smsButton.Image = Resources.Xr5HdWrEGu();
+            smsButton.Image = Resources.SendSmsImage();
             smsButton.ImageScaling = ToolStripItemImageScaling.None;
             smsButton.ImageTransparentColor = Color.Magenta;
             smsButton.Name = "btnSMS";
@@ -627,7 +627,7 @@ namespace DalroTor.Financial
             smsButton.TextImageRelation = TextImageRelation.ImageAboveText;
             smsButton.ToolTipText = "ارسال پیامک به گیرنده های انتخاب شده";
             smsButton.Click += new EventHandler(smsButton_Click);
-            newGroupButton.Image = Resources.d9C14dKSJn();
+            newGroupButton.Image = Resources.NewRecordImage();
             newGroupButton.ImageScaling = ToolStripItemImageScaling.None;
             newGroupButton.ImageTransparentColor = Color.Magenta;
             newGroupButton.Name = "ToolStripButton_NewGroup";

@@ -307,11 +307,11 @@ namespace DalroTor.Framework {
             if (ToolStrip2.Visible) {
                 ToolStrip2.Visible = false;
                 // The button image shows whether the toolbar is currently shown or hidden.
-                ToolStripButton5.Image = global::DalroTor.Properties.Resources.ujZFLHfueF();
+                ToolStripButton5.Image = global::DalroTor.Properties.Resources.DownArrowImage();
             }
             else {
                 ToolStrip2.Visible = true;
-                ToolStripButton5.Image = global::DalroTor.Properties.Resources.pg2S3DcpEW();
+                ToolStripButton5.Image = global::DalroTor.Properties.Resources.UpArrowImage();
             }
         }
 
@@ -405,7 +405,7 @@ namespace DalroTor.Framework {
             // 
             // ToolStripButton3
             // 
-            this.ToolStripButton3.Image = global::DalroTor.Properties.Resources.d9C14dKSJn();
+            this.ToolStripButton3.Image = global::DalroTor.Properties.Resources.NewRecordImage();
             this.ToolStripButton3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.ToolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton3.Name = StringTable.StringTable.GetText(426104);
@@ -418,7 +418,7 @@ namespace DalroTor.Framework {
             // ToolStripButton4
             // 
             this.ToolStripButton4.Enabled = false;
-            this.ToolStripButton4.Image = global::DalroTor.Properties.Resources.JS51EQ1Krx();
+            this.ToolStripButton4.Image = global::DalroTor.Properties.Resources.EditRecordImage();
             this.ToolStripButton4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.ToolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton4.Name = StringTable.StringTable.GetText(426190);
@@ -431,7 +431,7 @@ namespace DalroTor.Framework {
             // ToolStripButton6
             // 
             this.ToolStripButton6.Enabled = false;
-            this.ToolStripButton6.Image = global::DalroTor.Properties.Resources.RCB1uqE3a3();
+            this.ToolStripButton6.Image = global::DalroTor.Properties.Resources.DeleteRecordImage();
             this.ToolStripButton6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.ToolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton6.Name = StringTable.StringTable.GetText(426286);
@@ -572,7 +572,7 @@ namespace DalroTor.Framework {
             // 
             // ToolStripButton2
             // 
-            this.ToolStripButton2.Image = global::DalroTor.Properties.Resources.nrvH79mX6J();
+            this.ToolStripButton2.Image = global::DalroTor.Properties.Resources.RefreshListImage();
             this.ToolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton2.Name = StringTable.StringTable.GetText(411706);
             this.ToolStripButton2.Size = new System.Drawing.Size(91, 22);
@@ -584,7 +584,7 @@ namespace DalroTor.Framework {
             // 
             this.ToolStripButton5.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.ToolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.ToolStripButton5.Image = global::DalroTor.Properties.Resources.pg2S3DcpEW();
+            this.ToolStripButton5.Image = global::DalroTor.Properties.Resources.UpArrowImage();
             this.ToolStripButton5.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.ToolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton5.Name = StringTable.StringTable.GetText(418492);
@@ -595,7 +595,7 @@ namespace DalroTor.Framework {
             // 
             this.ToolStripButton8.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.ToolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.ToolStripButton8.Image = global::DalroTor.Properties.Resources.LviSsRUttN();
+            this.ToolStripButton8.Image = global::DalroTor.Properties.Resources.ColumnSizeImage();
             this.ToolStripButton8.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.ToolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.ToolStripButton8.Name = StringTable.StringTable.GetText(427234);

@@ -789,12 +789,12 @@ namespace DalroTor.Products
             if (toolStrip1.Visible)
             {
                 toolStrip1.Visible = false;
-                toolStripButton10.Image = Resources.ujZFLHfueF();
+                toolStripButton10.Image = Resources.DownArrowImage();
             }
             else
             {
                 toolStrip1.Visible = true;
-                toolStripButton10.Image = Resources.pg2S3DcpEW();
+                toolStripButton10.Image = Resources.UpArrowImage();
             }
         }
 
@@ -1038,7 +1038,7 @@ namespace DalroTor.Products
             // 
             // toolStripButton2
             // 
-            this.toolStripButton2.Image = Resources.uQQSr1dCWn();
+            this.toolStripButton2.Image = Resources.MoreImage();
             this.toolStripButton2.ImageTransparentColor = Color.Magenta;
             this.toolStripButton2.Name = Strings.GetText(426676);
             this.toolStripButton2.Size = new Size(65, 22);
@@ -1077,7 +1077,7 @@ namespace DalroTor.Products
             // 
             // toolStripButton6
             // 
-            this.toolStripButton6.Image = Resources.nrvH79mX6J();
+            this.toolStripButton6.Image = Resources.RefreshListImage();
             this.toolStripButton6.ImageTransparentColor = Color.Magenta;
             this.toolStripButton6.Name = Strings.GetText(411706);
             this.toolStripButton6.Size = new Size(91, 22);
@@ -1089,7 +1089,7 @@ namespace DalroTor.Products
             // 
             this.toolStripButton10.Alignment = ToolStripItemAlignment.Right;
             this.toolStripButton10.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButton10.Image = Resources.pg2S3DcpEW();
+            this.toolStripButton10.Image = Resources.UpArrowImage();
             this.toolStripButton10.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton10.ImageTransparentColor = Color.Magenta;
             this.toolStripButton10.Name = Strings.GetText(418492);
@@ -1100,7 +1100,7 @@ namespace DalroTor.Products
             // 
             this.toolStripButton1.Alignment = ToolStripItemAlignment.Right;
             this.toolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = Resources.LviSsRUttN();
+            this.toolStripButton1.Image = Resources.ColumnSizeImage();
             this.toolStripButton1.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripButton1.Name = Strings.GetText(427234);
@@ -1127,7 +1127,7 @@ namespace DalroTor.Products
             // 
             // toolStripButton3
             // 
-            this.toolStripButton3.Image = Resources.d9C14dKSJn();
+            this.toolStripButton3.Image = Resources.NewRecordImage();
             this.toolStripButton3.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton3.ImageTransparentColor = Color.Magenta;
             this.toolStripButton3.Name = Strings.GetText(426104);
@@ -1140,7 +1140,7 @@ namespace DalroTor.Products
             // toolStripButton5
             // 
             this.toolStripButton5.Enabled = false;
-            this.toolStripButton5.Image = Resources.JS51EQ1Krx();
+            this.toolStripButton5.Image = Resources.EditRecordImage();
             this.toolStripButton5.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton5.ImageTransparentColor = Color.Magenta;
             this.toolStripButton5.Name = Strings.GetText(426190);
@@ -1153,7 +1153,7 @@ namespace DalroTor.Products
             // toolStripButton4
             // 
             this.toolStripButton4.Enabled = false;
-            this.toolStripButton4.Image = Resources.RCB1uqE3a3();
+            this.toolStripButton4.Image = Resources.DeleteRecordImage();
             this.toolStripButton4.ImageScaling = ToolStripItemImageScaling.None;
             this.toolStripButton4.ImageTransparentColor = Color.Magenta;
             this.toolStripButton4.Name = Strings.GetText(426286);

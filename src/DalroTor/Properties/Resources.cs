@@ -45,10 +45,10 @@ namespace DalroTor.Properties
         internal static Bitmap addImage => Blank(48, 48);
         internal static Bitmap AddPerson => Blank(16, 16);
         internal static Bitmap AddRecord => Blank(48, 48);
-        internal static Bitmap ai1HMJTCj1 => Blank(16, 16);
+        internal static Bitmap PdfImage => Blank(16, 16);
         internal static Bitmap allchecked => Blank(16, 16);
         internal static Bitmap allunchecked => Blank(16, 16);
-        internal static Bitmap amrSdOI8wX => Blank(16, 16);
+        internal static Bitmap ShowReportImage => Blank(16, 16);
         internal static Bitmap arrow_down => Blank(16, 16);
         internal static Bitmap arrow_down_double_1 => Blank(16, 16);
         internal static Bitmap arrow_up => Blank(16, 16);
@@ -106,7 +106,7 @@ namespace DalroTor.Properties
         internal static Bitmap custom_show => Blank(16, 16);
         internal static Bitmap d1 => Blank(16, 16);
         internal static Bitmap d2 => Blank(16, 16);
-        internal static Bitmap D8DHetYLaE => Blank(16, 16);
+        internal static Bitmap PrintPreviewImage => Blank(16, 16);
         internal static Bitmap data_ok => Blank(16, 16);
         internal static Bitmap DefaultColumns => Blank(16, 16);
         internal static Bitmap defaultColumns => Blank(16, 16);
@@ -132,7 +132,7 @@ namespace DalroTor.Properties
         internal static Bitmap EditCheckAllDownRightHS => Blank(16, 16);
         internal static Bitmap editImage => Blank(48, 48);
         internal static Bitmap EditRecord => Blank(48, 48);
-        internal static Bitmap EEQSTgkgDx => Blank(16, 16);
+        internal static Bitmap SelectAllImage => Blank(16, 16);
         internal static Bitmap EmptyColumns => Blank(16, 16);
         internal static Bitmap Enable => Blank(16, 16);
         internal static Bitmap Excel => Blank(16, 16);
@@ -153,13 +153,13 @@ namespace DalroTor.Properties
         internal static Bitmap Finance_16 => Blank(16, 16);
         internal static Bitmap FindA => Blank(16, 16);
         internal static Bitmap Fonts_16 => Blank(16, 16);
-        internal static Bitmap Fs8H8Nk37h => Blank(16, 16);
+        internal static Bitmap PrintSetupImage => Blank(16, 16);
         internal static Bitmap fullsize => Blank(16, 16);
         internal static Bitmap fullsize2 => Blank(16, 16);
         internal static Bitmap Functions_Default => Blank(16, 16);
         internal static Bitmap GameImage => Blank(16, 16);
         internal static Bitmap GeneratePassword => Blank(16, 16);
-        internal static Bitmap GJEHci75Tw => Blank(16, 16);
+        internal static Bitmap PrintImage => Blank(16, 16);
         internal static Bitmap GoldBit_32 => Blank(32, 32);
         internal static Bitmap greenadd => Blank(16, 16);
         internal static Bitmap Guide1 => Blank(16, 16);
@@ -189,7 +189,7 @@ namespace DalroTor.Properties
         internal static Bitmap male => Blank(16, 16);
         internal static Bitmap mgmail => Blank(16, 16);
         internal static Bitmap monitoringImage => Blank(48, 48);
-        internal static Bitmap moZSDlRvur => Blank(16, 16);
+        internal static Bitmap InvertSelectionImage => Blank(16, 16);
         internal static Bitmap NetHidden => Blank(16, 16);
         internal static Bitmap NetShow => Blank(16, 16);
         internal static Bitmap new48 => Blank(48, 48);
@@ -212,7 +212,7 @@ namespace DalroTor.Properties
         internal static Bitmap Person_32 => Blank(32, 32);
         internal static Bitmap PersonListImage => Blank(96, 48);
         internal static Bitmap PersonListSmallImage => Blank(16, 16);
-        internal static Bitmap pg2S3DcpEW => Blank(16, 16);
+        internal static Bitmap UpArrowImage => Blank(16, 16);
         internal static Bitmap Plus16Pix => Blank(16, 16);
         internal static Bitmap preview => Blank(16, 16);
         internal static Bitmap PreviewRecord => Blank(48, 48);
@@ -313,7 +313,7 @@ namespace DalroTor.Properties
         internal static Bitmap TrayShowImage => Blank(16, 16);
         internal static Bitmap TriangleX => Blank(16, 16);
         internal static Bitmap TriangleY => Blank(16, 16);
-        internal static Bitmap ujZFLHfueF => Blank(16, 16);
+        internal static Bitmap DownArrowImage => Blank(16, 16);
         internal static Bitmap uncheck_all => Blank(16, 16);
         internal static Bitmap UncheckAll => Blank(16, 16);
         internal static Bitmap uncheckAll => Blank(16, 16);
@@ -331,8 +331,8 @@ namespace DalroTor.Properties
         internal static Bitmap WebsiteImage => Blank(16, 16);
         internal static Bitmap wizard_header => Blank(48, 48);
         internal static Bitmap wSETTING => Blank(16, 16);
-        internal static Bitmap xkiFHwpHYn => Blank(16, 16);
+        internal static Bitmap ClearAllImage => Blank(16, 16);
         internal static Bitmap xterm => Blank(16, 16);
-        internal static Bitmap Y4b1VGKupY => Blank(16, 16);
+        internal static Bitmap ExportExcelImage => Blank(16, 16);
     }
 }

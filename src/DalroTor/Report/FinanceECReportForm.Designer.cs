@@ -72,7 +72,7 @@ namespace DalroTor.Report {
 			get { return level1Asc; }
 			set {
 				level1Asc = value;
-				btnSortLevel1.Image = value ? global::DalroTor.Properties.Resources.pg2S3DcpEW() : global::DalroTor.Properties.Resources.ujZFLHfueF();
+				btnSortLevel1.Image = value ? global::DalroTor.Properties.Resources.UpArrowImage() : global::DalroTor.Properties.Resources.DownArrowImage();
 				toolTip1.SetToolTip( btnSortLevel1 , value ? StringTable.StringTable.GetText(33378)
 				   : StringTable.StringTable.GetText(33392) );
 			}
@@ -82,7 +82,7 @@ namespace DalroTor.Report {
 			get { return level2Asc; }
 			set {
 				level2Asc = value;
-				btnSortLevel2.Image = value ? global::DalroTor.Properties.Resources.pg2S3DcpEW() : global::DalroTor.Properties.Resources.ujZFLHfueF();
+				btnSortLevel2.Image = value ? global::DalroTor.Properties.Resources.UpArrowImage() : global::DalroTor.Properties.Resources.DownArrowImage();
 				toolTip1.SetToolTip( btnSortLevel2 , value ? StringTable.StringTable.GetText(33378)
 				   : StringTable.StringTable.GetText(33392) );
 			}
@@ -602,11 +602,11 @@ namespace DalroTor.Report {
 		{
 			if(toolStrip2.Visible) {
 				toolStrip2.Visible =false ;
-				btnShowTools.Image =global::DalroTor.Properties.Resources.ujZFLHfueF();
+				btnShowTools.Image =global::DalroTor.Properties.Resources.DownArrowImage();
 			}
 			else {
 				toolStrip2.Visible =true ;
-				btnShowTools.Image =global::DalroTor.Properties.Resources.pg2S3DcpEW();
+				btnShowTools.Image =global::DalroTor.Properties.Resources.UpArrowImage();
 			}
 		}
 		
@@ -817,7 +817,7 @@ namespace DalroTor.Report {
 			// 
 			// btnPageSetup
 			// 
-			this.btnPageSetup.Image = global::DalroTor.Properties.Resources.Fs8H8Nk37h();
+			this.btnPageSetup.Image = global::DalroTor.Properties.Resources.PrintSetupImage();
 			this.btnPageSetup.ImageTransparentColor = Color.Magenta;
 			this.btnPageSetup.Name = StringTable.StringTable.GetText(411772);
 			this.btnPageSetup.Size = new Size(101, 22);
@@ -826,7 +826,7 @@ namespace DalroTor.Report {
 			// 
 			// btnPrintPreview
 			// 
-			this.btnPrintPreview.Image = global::DalroTor.Properties.Resources.D8DHetYLaE();
+			this.btnPrintPreview.Image = global::DalroTor.Properties.Resources.PrintPreviewImage();
 			this.btnPrintPreview.ImageTransparentColor = Color.Magenta;
 			this.btnPrintPreview.Name = StringTable.StringTable.GetText(411706);
 			this.btnPrintPreview.Size = new Size(87, 22);
@@ -836,7 +836,7 @@ namespace DalroTor.Report {
 			// 
 			// btnPrint
 			// 
-			this.btnPrint.Image = global::DalroTor.Properties.Resources.GJEHci75Tw();
+			this.btnPrint.Image = global::DalroTor.Properties.Resources.PrintImage();
 			this.btnPrint.ImageTransparentColor = Color.Magenta;
 			this.btnPrint.Name = StringTable.StringTable.GetText(442068);
 			this.btnPrint.Size = new Size(49, 22);
@@ -881,7 +881,7 @@ namespace DalroTor.Report {
 			// 
 			// btnCreate
 			// 
-			this.btnCreate.Image = global::DalroTor.Properties.Resources.amrSdOI8wX();
+			this.btnCreate.Image = global::DalroTor.Properties.Resources.ShowReportImage();
 			this.btnCreate.ImageTransparentColor = Color.Magenta;
 			this.btnCreate.Name = StringTable.StringTable.GetText(411660);
 			this.btnCreate.Size = new Size(60, 22);
@@ -891,7 +891,7 @@ namespace DalroTor.Report {
 			// 
 			// btnExportExcel
 			// 
-			this.btnExportExcel.Image = global::DalroTor.Properties.Resources.Y4b1VGKupY();
+			this.btnExportExcel.Image = global::DalroTor.Properties.Resources.ExportExcelImage();
 			this.btnExportExcel.ImageTransparentColor = Color.Magenta;
 			this.btnExportExcel.Name = StringTable.StringTable.GetText(411920);
 			this.btnExportExcel.Size = new Size(102, 22);
@@ -901,7 +901,7 @@ namespace DalroTor.Report {
 			// 
 			// btnPdf
 			// 
-			this.btnPdf.Image = global::DalroTor.Properties.Resources.ai1HMJTCj1();
+			this.btnPdf.Image = global::DalroTor.Properties.Resources.PdfImage();
 			this.btnPdf.ImageTransparentColor = Color.Magenta;
 			this.btnPdf.Name = StringTable.StringTable.GetText(412326);
 			this.btnPdf.Size = new Size(92, 22);
@@ -963,7 +963,7 @@ namespace DalroTor.Report {
 			// toolStripButton23
 			// 
 			this.toolStripButton23.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.toolStripButton23.Image = global::DalroTor.Properties.Resources.EEQSTgkgDx();
+			this.toolStripButton23.Image = global::DalroTor.Properties.Resources.SelectAllImage();
 			this.toolStripButton23.ImageTransparentColor = Color.Magenta;
 			this.toolStripButton23.Name = StringTable.StringTable.GetText(12184);
 			this.toolStripButton23.Size = new Size(23, 20);
@@ -973,7 +973,7 @@ namespace DalroTor.Report {
 			// toolStripButton24
 			// 
 			this.toolStripButton24.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.toolStripButton24.Image = global::DalroTor.Properties.Resources.xkiFHwpHYn();
+			this.toolStripButton24.Image = global::DalroTor.Properties.Resources.ClearAllImage();
 			this.toolStripButton24.ImageTransparentColor = Color.Magenta;
 			this.toolStripButton24.Name = StringTable.StringTable.GetText(12260);
 			this.toolStripButton24.Size = new Size(23, 20);
@@ -994,7 +994,7 @@ namespace DalroTor.Report {
 			// 
 			this.toolStripButton22.Alignment = ToolStripItemAlignment.Right;
 			this.toolStripButton22.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.toolStripButton22.Image = global::DalroTor.Properties.Resources.moZSDlRvur();
+			this.toolStripButton22.Image = global::DalroTor.Properties.Resources.InvertSelectionImage();
 			this.toolStripButton22.ImageTransparentColor = Color.Magenta;
 			this.toolStripButton22.Name = StringTable.StringTable.GetText(442730);
 			this.toolStripButton22.Size = new Size(23, 20);
@@ -1042,7 +1042,7 @@ namespace DalroTor.Report {
 			// btnSortLevel2
 			// 
 			this.btnSortLevel2.Dock = DockStyle.Fill;
-			this.btnSortLevel2.Image = global::DalroTor.Properties.Resources.pg2S3DcpEW();
+			this.btnSortLevel2.Image = global::DalroTor.Properties.Resources.UpArrowImage();
 			this.btnSortLevel2.Location = new Point(1, 59);
 			this.btnSortLevel2.Margin = new Padding(1);
 			this.btnSortLevel2.Name = StringTable.StringTable.GetText(442470);
@@ -1081,7 +1081,7 @@ namespace DalroTor.Report {
 			// btnSortLevel1
 			// 
 			this.btnSortLevel1.Dock = DockStyle.Fill;
-			this.btnSortLevel1.Image = global::DalroTor.Properties.Resources.pg2S3DcpEW();
+			this.btnSortLevel1.Image = global::DalroTor.Properties.Resources.UpArrowImage();
 			this.btnSortLevel1.Location = new Point(1, 29);
 			this.btnSortLevel1.Margin = new Padding(1);
 			this.btnSortLevel1.Name = StringTable.StringTable.GetText(442532);
@@ -1115,7 +1115,7 @@ namespace DalroTor.Report {
 			// btnCreateReport
 			// 
 			this.btnCreateReport.Dock = DockStyle.Top;
-			this.btnCreateReport.Image = global::DalroTor.Properties.Resources.il2StsE9us();
+			this.btnCreateReport.Image = global::DalroTor.Properties.Resources.ApplyChangesImage();
 			this.btnCreateReport.ImageAlign = ContentAlignment.MiddleLeft;
 			this.btnCreateReport.Location = new Point(0, 0);
 			this.btnCreateReport.Name = StringTable.StringTable.GetText(442624);
@@ -1308,7 +1308,7 @@ namespace DalroTor.Report {
 			// 
 			this.btnShowTools.Alignment = ToolStripItemAlignment.Right;
 			this.btnShowTools.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			this.btnShowTools.Image = global::DalroTor.Properties.Resources.pg2S3DcpEW();
+			this.btnShowTools.Image = global::DalroTor.Properties.Resources.UpArrowImage();
 			this.btnShowTools.ImageScaling = ToolStripItemImageScaling.None;
 			this.btnShowTools.ImageTransparentColor = Color.Magenta;
 			this.btnShowTools.Name = StringTable.StringTable.GetText(418492);

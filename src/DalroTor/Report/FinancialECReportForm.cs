@@ -65,7 +65,7 @@ namespace DalroTor.Report
             set
             {
                 level1Ascending = value;
-                btnAsc1.Image = value ? Resources.pg2S3DcpEW : Resources.ujZFLHfueF;
+                btnAsc1.Image = value ? Resources.UpArrowImage : Resources.DownArrowImage;
                 toolTip.SetToolTip(btnAsc1, value ? StringTable.StringTable.GetText(33378) : StringTable.StringTable.GetText(33392));
             }
         }
@@ -76,7 +76,7 @@ namespace DalroTor.Report
             set
             {
                 level2Ascending = value;
-                btnAsc2.Image = value ? Resources.pg2S3DcpEW : Resources.ujZFLHfueF;
+                btnAsc2.Image = value ? Resources.UpArrowImage : Resources.DownArrowImage;
                 toolTip.SetToolTip(btnAsc2, value ? StringTable.StringTable.GetText(33378) : StringTable.StringTable.GetText(33392));
             }
         }
@@ -927,12 +927,12 @@ namespace DalroTor.Report
             if (toolStripPartl1.Visible)
             {
                 var visible = toolStripPartl1.Visible = toolStripPartl2.Visible = false;
-                toolStripButtonShowAndHideFilters.Image = Resources.ujZFLHfueF;
+                toolStripButtonShowAndHideFilters.Image = Resources.DownArrowImage;
             }
             else
             {
                 var visible = toolStripPartl1.Visible = toolStripPartl2.Visible = true;
-                toolStripButtonShowAndHideFilters.Image = Resources.pg2S3DcpEW;
+                toolStripButtonShowAndHideFilters.Image = Resources.UpArrowImage;
             }
         }
 
@@ -1025,7 +1025,7 @@ namespace DalroTor.Report
             // 
             // btnSetting
             // 
-            this.btnSetting.Image = Resources.Fs8H8Nk37h;
+            this.btnSetting.Image = Resources.PrintSetupImage;
             this.btnSetting.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnSetting.Name = "btnSetting";
             this.btnSetting.Size = new System.Drawing.Size(101, 22);
@@ -1034,7 +1034,7 @@ namespace DalroTor.Report
             // 
             // btnPrintPre
             // 
-            this.btnPrintPre.Image = Resources.D8DHetYLaE;
+            this.btnPrintPre.Image = Resources.PrintPreviewImage;
             this.btnPrintPre.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrintPre.Name = "btnPrintPre";
             this.btnPrintPre.Size = new System.Drawing.Size(87, 22);
@@ -1044,7 +1044,7 @@ namespace DalroTor.Report
             // 
             // btnPrint
             // 
-            this.btnPrint.Image = Resources.GJEHci75Tw;
+            this.btnPrint.Image = Resources.PrintImage;
             this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(49, 22);
@@ -1089,7 +1089,7 @@ namespace DalroTor.Report
             // 
             // btnShow
             // 
-            this.btnShow.Image = Resources.amrSdOI8wX;
+            this.btnShow.Image = Resources.ShowReportImage;
             this.btnShow.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnShow.Name = "btnShow";
             this.btnShow.Size = new System.Drawing.Size(60, 22);
@@ -1099,7 +1099,7 @@ namespace DalroTor.Report
             // 
             // btnExportToExcel
             // 
-            this.btnExportToExcel.Image = Resources.Y4b1VGKupY;
+            this.btnExportToExcel.Image = Resources.ExportExcelImage;
             this.btnExportToExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExportToExcel.Name = "btnExportToExcel";
             this.btnExportToExcel.Size = new System.Drawing.Size(102, 22);
@@ -1109,7 +1109,7 @@ namespace DalroTor.Report
             // 
             // btnExportToPDF
             // 
-            this.btnExportToPDF.Image = Resources.ai1HMJTCj1;
+            this.btnExportToPDF.Image = Resources.PdfImage;
             this.btnExportToPDF.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnExportToPDF.Name = "btnExportToPDF";
             this.btnExportToPDF.Size = new System.Drawing.Size(92, 22);
@@ -1121,7 +1121,7 @@ namespace DalroTor.Report
             // 
             this.toolStripButtonShowAndHideFilters.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripButtonShowAndHideFilters.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButtonShowAndHideFilters.Image = Resources.pg2S3DcpEW;
+            this.toolStripButtonShowAndHideFilters.Image = Resources.UpArrowImage;
             this.toolStripButtonShowAndHideFilters.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripButtonShowAndHideFilters.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButtonShowAndHideFilters.Name = "toolStripButtonShowAndHideFilters";
@@ -1190,7 +1190,7 @@ namespace DalroTor.Report
             // button5
             // 
             this.button5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.button5.Image = Resources.EEQSTgkgDx;
+            this.button5.Image = Resources.SelectAllImage;
             this.button5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(23, 20);
@@ -1200,7 +1200,7 @@ namespace DalroTor.Report
             // button7
             // 
             this.button7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.button7.Image = Resources.xkiFHwpHYn;
+            this.button7.Image = Resources.ClearAllImage;
             this.button7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.button7.Name = "button7";
             this.button7.Size = new System.Drawing.Size(23, 20);
@@ -1221,7 +1221,7 @@ namespace DalroTor.Report
             // 
             this.toolStripButton12.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton12.Image = Resources.moZSDlRvur;
+            this.toolStripButton12.Image = Resources.InvertSelectionImage;
             this.toolStripButton12.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Size = new System.Drawing.Size(23, 20);
@@ -1269,7 +1269,7 @@ namespace DalroTor.Report
             // btnAsc2
             // 
             this.btnAsc2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnAsc2.Image = Resources.pg2S3DcpEW;
+            this.btnAsc2.Image = Resources.UpArrowImage;
             this.btnAsc2.Location = new System.Drawing.Point(1, 59);
             this.btnAsc2.Margin = new System.Windows.Forms.Padding(1);
             this.btnAsc2.Name = "btnAsc2";
@@ -1308,7 +1308,7 @@ namespace DalroTor.Report
             // btnAsc1
             // 
             this.btnAsc1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btnAsc1.Image = Resources.pg2S3DcpEW;
+            this.btnAsc1.Image = Resources.UpArrowImage;
             this.btnAsc1.Location = new System.Drawing.Point(1, 29);
             this.btnAsc1.Margin = new System.Windows.Forms.Padding(1);
             this.btnAsc1.Name = "btnAsc1";

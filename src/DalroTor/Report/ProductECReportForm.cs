@@ -145,7 +145,7 @@ namespace DalroTor.Report
             set
             {
                 asceding1 = value;
-                order1AscButton.Image = (value ? Properties.Resources.pg2S3DcpEW() : Properties.Resources.ujZFLHfueF());
+                order1AscButton.Image = (value ? Properties.Resources.UpArrowImage() : Properties.Resources.DownArrowImage());
                 toolTip.SetToolTip(order1AscButton, value ? "کاهشی و شرط صعودی" : "صعودی و شرط کاهشی");
             }
         }
@@ -161,7 +161,7 @@ namespace DalroTor.Report
             set
             {
                 asceding2 = value;
-                order2AscButton.Image = (value ? Properties.Resources.pg2S3DcpEW() : Properties.Resources.ujZFLHfueF());
+                order2AscButton.Image = (value ? Properties.Resources.UpArrowImage() : Properties.Resources.DownArrowImage());
                 toolTip.SetToolTip(order2AscButton, value ? "کاهشی و شرط صعودی" : "صعودی و شرط کاهشی");
             }
         }
@@ -798,12 +798,12 @@ namespace DalroTor.Report
             if (toolStrip2.Visible)
             {
                 toolStrip2.Visible = false;
-                toolStripHideButton.Image = Properties.Resources.ujZFLHfueF();
+                toolStripHideButton.Image = Properties.Resources.DownArrowImage();
             }
             else
             {
                 toolStrip2.Visible = true;
-                toolStripHideButton.Image = Properties.Resources.pg2S3DcpEW();
+                toolStripHideButton.Image = Properties.Resources.UpArrowImage();
             }
         }
 
@@ -872,20 +872,20 @@ namespace DalroTor.Report
             tableLayoutPanel1.SuspendLayout();
             toolStrip2.SuspendLayout();
             SuspendLayout();
-            printSetupButton.Image = Properties.Resources.Fs8H8Nk37h();
+            printSetupButton.Image = Properties.Resources.PrintSetupImage();
             printSetupButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             printSetupButton.Name = "printSetupButton";
             printSetupButton.Size = new System.Drawing.Size(101, 22);
             printSetupButton.Text = "تنظیمات چاپ";
             printSetupButton.Click += new System.EventHandler(PrintSetupToolStripButton_Click);
-            printPreviewButton.Image = Properties.Resources.D8DHetYLaE();
+            printPreviewButton.Image = Properties.Resources.PrintPreviewImage();
             printPreviewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             printPreviewButton.Name = "printPreviewButton";
             printPreviewButton.Size = new System.Drawing.Size(87, 22);
             printPreviewButton.Text = "پیش نمایش";
             printPreviewButton.ToolTipText = "پیش نمایش چاپ";
             printPreviewButton.Click += new System.EventHandler(PrintPreviewToolStripButton_Click);
-            printButton.Image = Properties.Resources.GJEHci75Tw();
+            printButton.Image = Properties.Resources.PrintImage();
             printButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             printButton.Name = "printButton";
             printButton.Size = new System.Drawing.Size(49, 22);
@@ -922,21 +922,21 @@ namespace DalroTor.Report
             });
             paperComboBox.Name = "paperComboBox";
             paperComboBox.Size = new System.Drawing.Size(75, 25);
-            reportButton.Image = Properties.Resources.amrSdOI8wX();
+            reportButton.Image = Properties.Resources.ShowReportImage();
             reportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             reportButton.Name = "reportButton";
             reportButton.Size = new System.Drawing.Size(60, 22);
             reportButton.Text = "صدور گزارش";
             reportButton.ToolTipText = "صدور گزارش بر اساس تنظیمات";
             reportButton.Click += new System.EventHandler(ReportButton_Click);
-            excelButton.Image = Properties.Resources.Y4b1VGKupY();
+            excelButton.Image = Properties.Resources.ExportExcelImage();
             excelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             excelButton.Name = "excelButton";
             excelButton.Size = new System.Drawing.Size(102, 22);
             excelButton.Text = "اکسل";
             excelButton.ToolTipText = "ارسال گزارش به اکسل";
             excelButton.Click += new System.EventHandler(ExcelButton_Click);
-            pdfButton.Image = Properties.Resources.ai1HMJTCj1();
+            pdfButton.Image = Properties.Resources.PdfImage();
             pdfButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             pdfButton.Name = "pdfButton";
             pdfButton.Size = new System.Drawing.Size(92, 22);
@@ -945,7 +945,7 @@ namespace DalroTor.Report
             pdfButton.Click += new System.EventHandler(PdfButton_Click);
             toolStripHideButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             toolStripHideButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            toolStripHideButton.Image = Properties.Resources.pg2S3DcpEW();
+            toolStripHideButton.Image = Properties.Resources.UpArrowImage();
             toolStripHideButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             toolStripHideButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripHideButton.Name = "toolStripHideButton";
@@ -997,14 +997,14 @@ namespace DalroTor.Report
             statusStrip1.TabIndex = 35;
             statusStrip1.Text = "statusStrip1";
             reportAllButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            reportAllButton.Image = Properties.Resources.EEQSTgkgDx();
+            reportAllButton.Image = Properties.Resources.SelectAllImage();
             reportAllButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             reportAllButton.Name = "reportAllButton";
             reportAllButton.Size = new System.Drawing.Size(23, 20);
             reportAllButton.ToolTipText = "انتخاب همه موارد";
             reportAllButton.Click += new System.EventHandler(ReportAllButton_Click);
             reportCancelAllButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            reportCancelAllButton.Image = Properties.Resources.xkiFHwpHYn();
+            reportCancelAllButton.Image = Properties.Resources.ClearAllImage();
             reportCancelAllButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             reportCancelAllButton.Name = "reportCancelAllButton";
             reportCancelAllButton.Size = new System.Drawing.Size(23, 20);
@@ -1019,7 +1019,7 @@ namespace DalroTor.Report
             reportSelectAllButton.Click += new System.EventHandler(ReportSelectAllButton_Click);
             reportInvertSelectButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             reportInvertSelectButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            reportInvertSelectButton.Image = Properties.Resources.moZSDlRvur();
+            reportInvertSelectButton.Image = Properties.Resources.InvertSelectionImage();
             reportInvertSelectButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             reportInvertSelectButton.Name = "reportInvertSelectButton";
             reportInvertSelectButton.Size = new System.Drawing.Size(23, 20);
@@ -1058,7 +1058,7 @@ namespace DalroTor.Report
             tableLayoutPanel1.Size = new System.Drawing.Size(194, 91);
             tableLayoutPanel1.TabIndex = 23;
             order2AscButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            order2AscButton.Image = Properties.Resources.pg2S3DcpEW();
+            order2AscButton.Image = Properties.Resources.UpArrowImage();
             order2AscButton.Location = new System.Drawing.Point(1, 59);
             order2AscButton.Margin = new System.Windows.Forms.Padding(1);
             order2AscButton.Name = "order2AscButton";
@@ -1088,7 +1088,7 @@ namespace DalroTor.Report
             order2ComboBox.Size = new System.Drawing.Size(142, 22);
             order2ComboBox.TabIndex = 29;
             order1AscButton.Dock = System.Windows.Forms.DockStyle.Fill;
-            order1AscButton.Image = Properties.Resources.pg2S3DcpEW();
+            order1AscButton.Image = Properties.Resources.UpArrowImage();
             order1AscButton.Location = new System.Drawing.Point(1, 29);
             order1AscButton.Margin = new System.Windows.Forms.Padding(1);
             order1AscButton.Name = "order1AscButton";
@@ -1113,7 +1113,7 @@ namespace DalroTor.Report
             label13.Text = "نوع جلسه";
             label13.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             hideButton.Dock = System.Windows.Forms.DockStyle.Top;
-            hideButton.Image = Properties.Resources.il2StsE9us();
+            hideButton.Image = Properties.Resources.ApplyChangesImage();
             hideButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             hideButton.Location = new System.Drawing.Point(0, 0);
             hideButton.Name = "hideButton";

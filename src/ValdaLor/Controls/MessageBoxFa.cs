@@ -519,7 +519,7 @@ namespace ValdaLor.Controls
                 this.AutoScaleMode = AutoScaleMode.Font;
                 this.Font = new Font(StringTable.GetText(3106), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0xb2);
                 this.FormBorderStyle = FormBorderStyle.FixedSingle;
-                this.Icon = DalroTor.Properties.Resources.KC2HGbMLHm();
+                this.Icon = DalroTor.Properties.Resources.MessageBoxFormIcon();
                 this.MaximizeBox = false;
                 this.MinimizeBox = false;
                 this.ShowInTaskbar = showInTaskbar;
