@@ -130,7 +130,12 @@ namespace DalroTor.Tests
                 Get<ComboBox>(form, "cmbCustomer").SelectedIndex = 0;
                 Get<ComboBox>(form, "cmbStore").SelectedIndex = 0;
                 Get<TextBox>(form, "txtAmount").Text = "100";
+                // A price that is only a decimal point is refused by the form, not thrown.
+                Get<TextBox>(form, "txtPrice").Text = ".";
+                AppHarness.Invoke(form, "btnOK_Click");
+                Assert.Equal(DialogResult.None, form.DialogResult);
                 Get<TextBox>(form, "txtPrice").Text = "4";
+                Assert.Equal(400, double.Parse(Get<TextBox>(form, "txtTotal").Text));
                 Get<ComboBox>(form, "cmbSecondCustomer").SelectedIndex = 0;
                 Get<TextBox>(form, "txtSecondAmount").Text = "30";
                 // The automatic SMS after the save runs its Persian text as its query: it throws once the row is in.
@@ -152,6 +157,14 @@ namespace DalroTor.Tests
         {
             Execute("INSERT INTO Person (ID, PersonID, Title) VALUES (1, 5, 'علی'), (2, 6, 'رضا')");
             Execute("INSERT INTO Product (ID, ProductID, Model, Capacity) VALUES (1, 7, 'سکه', 'تمام')");
+            // With no bank yet the form still loads whole: no bank chosen, the first person chosen.
+            using (var form = new Factor.SellECAddForm(0, "", "", 0, 0, ""))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(-1, Get<ComboBox>(form, "bankComboBox").SelectedIndex);
+                Assert.Equal(0, Get<ComboBox>(form, "personComboBox").SelectedIndex);
+            }
             Execute("INSERT INTO Bank (BankID, BankName, BankAccount) VALUES (3, 'ملت', '123')");
             MainForm main = AppHarness.OpenMainWindow();
             var list = AppHarness.OpenChild<Factor.SellECListForm>(main, "OpenSellList");
@@ -161,6 +174,10 @@ namespace DalroTor.Tests
                     Get<ComboBox>(add, "personComboBox").Text = sell[0];
                     Get<ComboBox>(add, "productComboBox").SelectedIndex = 0;
                     Get<TextBox>(add, "priceTextBox").Text = sell[1];
+                    // An amount that is only a decimal point is refused by the form, not thrown.
+                    Get<TextBox>(add, "amountTextBox").Text = ".";
+                    AppHarness.Invoke(add, "okButton_Click");
+                    Assert.Equal(DialogResult.None, add.DialogResult);
                     Get<TextBox>(add, "amountTextBox").Text = "2";
                     Get<TextBox>(add, "descriptionTextBox").Text = sell[2];
                     // The SMS sent after a new sale runs its invoice address as SQL: it throws once the row is in.
@@ -233,7 +250,7 @@ namespace DalroTor.Tests
                 AppHarness.Invoke(form, "btn_ok_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            Assert.Equal("1|5|7|ویرایش", AccessDatabase.ExecuteScalarQuery("SELECT group_concat(id || '|' || idp || '|' || idc || '|' || description, ';') FROM moshtari"));
+            Assert.Equal("1|5|7|ویرایش|رضا", AccessDatabase.ExecuteScalarQuery("SELECT group_concat(id || '|' || idp || '|' || idc || '|' || description || '|' || suporsher_name, ';') FROM moshtari"));
         }
 
         [Fact]

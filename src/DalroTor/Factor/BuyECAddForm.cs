@@ -372,7 +372,7 @@ namespace DalroTor.Factor
                     e.ErrorString = "وارد نمودن مقدار الزامی است";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(txtPrice.Text)<0)
+                else if (!double.TryParse(txtPrice.Text,out double price) || price<0)
                 {
                 	e.ErrorString = "خطا!در ورودی مقدار عددی اشتباه پذیرفته شده است";
                     e.ValidateOK = false;
@@ -479,14 +479,14 @@ namespace DalroTor.Factor
 		/// <summary>
 		/// This handler is shared by the price, amount and second amount boxes. A parse failure,
 		/// such as empty text, leaves the shown value at 0. For example, an amount of 10 and a
-		/// price of 4 gives 2.5.
+		/// price of 4 gives 40.
 		/// </summary>
 		private void Amount_TextChanged(object sender,EventArgs e)
 		{
 			double val=0;
 			try
 			{
-				val=double.Parse(txtAmount.Text)/double.Parse(txtPrice.Text);
+				val=double.Parse(txtAmount.Text)*double.Parse(txtPrice.Text);
 			}
 			catch 
 			{

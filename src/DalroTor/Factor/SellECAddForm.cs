@@ -124,9 +124,9 @@ namespace DalroTor.Factor
             }
             reader.Close();
             // Selecting the first bank raises SelectedIndexChanged, which fills both account
-            // labels; this line throws if the Bank table is empty, since no guard is made as for
-            // the person list.
-            bankComboBox.SelectedIndex = 0;
+            // labels; with an empty Bank table nothing is selected, as for the person list.
+            if (bankComboBox.Items.Count > 0)
+                bankComboBox.SelectedIndex = 0;
             if (personComboBox.Items.Count > 0)
                 personComboBox.SelectedIndex = 0;
 
@@ -332,7 +332,7 @@ namespace DalroTor.Factor
                     e.ErrorString = "Invalid";
                     e.ValidateOK = false;
                 }
-                else if (double.Parse(amountTextBox.Text) < 0)
+                else if (!double.TryParse(amountTextBox.Text, out double amount) || amount < 0)
                 {
                     e.ErrorString = "Invalid Number";
                     e.ValidateOK = false;

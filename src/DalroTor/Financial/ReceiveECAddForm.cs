@@ -175,11 +175,11 @@ namespace DalroTor.Financial
                     // btn_insert_Click appends to both. That keeps SelectedIndex usable as an
                     // index into _people.
                     cmd.Parameters.AddWithValue("@idp",_people[cmb_peoples.SelectedIndex].Id);
-                    cmd.Parameters.AddWithValue("@suporsher_name", _people[cmb_peoples.SelectedIndex].Value);
+                    cmd.Parameters.AddWithValue("@colose_name", colose_name);
                     cmd.Parameters.AddWithValue("@tedad",txt_count.Text);
                     cmd.Parameters.AddWithValue("@description",txt_description.Text);
                     cmd.Parameters.AddWithValue("@idc",id);
-                    cmd.Parameters.AddWithValue("@colose_name", colose_name);
+                    cmd.Parameters.AddWithValue("@suporsher_name", _people[cmb_peoples.SelectedIndex].Value);
                     cmd.Parameters.AddWithValue("@user_id", User.CurrentUser.ID);
                     cmd.ExecuteNonQuery();
                 }
@@ -193,11 +193,11 @@ namespace DalroTor.Financial
                     cmd = new OleDbCommand(query, AccessDatabase.connection);
                     cmd.Parameters.AddWithValue("@tarikh", easyDateTime1.Value);
                     cmd.Parameters.AddWithValue("@idp", _people[cmb_peoples.SelectedIndex].Id);
-                    cmd.Parameters.AddWithValue("@suporsher_name", _people[cmb_peoples.SelectedIndex].Value);
+                    cmd.Parameters.AddWithValue("@colose_name", colose_name);
                     cmd.Parameters.AddWithValue("@tedad", txt_count.Text);
                     cmd.Parameters.AddWithValue("@description", txt_description.Text);
                     cmd.Parameters.AddWithValue("@idc", id);
-                    cmd.Parameters.AddWithValue("@colose_name", colose_name);
+                    cmd.Parameters.AddWithValue("@suporsher_name", _people[cmb_peoples.SelectedIndex].Value);
                     cmd.Parameters.AddWithValue("@user_id", User.CurrentUser.ID);
                     cmd.Parameters.AddWithValue("@id", _id);
                     cmd.ExecuteNonQuery();
