@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ValdaLor;
 using ValdaLor.Controls;
@@ -78,6 +80,26 @@ namespace DalroTor.Tests
                 Assert.Single(box.CheckedList.CheckedItems);
                 box.SetData(new[] { "علی" });
                 Assert.Empty(box.CheckedList.CheckedItems);
+            }
+        }
+
+        [Fact]
+        public void EasyMultiColumnComboBoxWithoutColumnWidthsDropsDownAtTheDefaultWidth()
+        {
+            using (var form = new Form())
+            using (var table = new DataTable())
+            {
+                table.Columns.Add("Code");
+                table.Columns.Add("Name");
+                table.Rows.Add("1", "دلار");
+                var box = new EasyMultiColumnComboBox { SourceDataString = new[] { "Code", "Name" } };
+                form.Controls.Add(box);
+                form.Show();
+                box.DataSource = table;
+                typeof(EasyMultiColumnComboBox).GetMethod("CallDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, null);
+                var dropDown = (ToolStripDropDown)typeof(EasyMultiColumnComboBox).GetField("_myDropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                // The default of 200 pixels plus 20 for the scroll bar.
+                Assert.Equal(220, dropDown.Width);
             }
         }
 

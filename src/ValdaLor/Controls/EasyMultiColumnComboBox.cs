@@ -371,9 +371,9 @@ namespace ValdaLor.Controls
         private void SetWidth()
         {
             // The drop-down width is the sum of the widths, e.g. {"80","0","120"} gives 200;
-            // hidden columns add nothing. Convert.ToInt32 throws on a non-numeric width, unlike
-            // the TryParse in InitColumns.
-            this._itemsWidth = 0;
+            // hidden columns add nothing. Without widths it keeps the default of 200.
+            // Convert.ToInt32 throws on a non-numeric width, unlike the TryParse in InitColumns.
+            this._itemsWidth = this._columnWidth == null ? _minItemSize : 0;
             if (this._columnWidth != null)
             {
                 for (int i = 0; i < this._columnWidth.Length; i++)
