@@ -38,6 +38,8 @@ namespace DalroTor.About
         private List<List<CommentRecord>> ACmmntList;
 
         private int CmmntCount;
+        // The thread that is loading or searching; the buttons stay off until it has ended.
+        private System.Threading.Thread worker;
         private delegate void ListViewFillDelegate(ListView ctrl);
         private string[] sep = { "&_&" };
 
@@ -209,7 +211,8 @@ namespace DalroTor.About
                             Status = int.Parse(line[6])
                         };
 
-                    AddComment(Items);
+                    lock (ACmmntList)
+                        AddComment(Items);
                 }
                 catch
                 {
@@ -251,6 +254,7 @@ namespace DalroTor.About
                     }
                 }
             });
+            worker = t;
             t.Start();
         }
 
@@ -387,9 +391,13 @@ namespace DalroTor.About
                 int id = (int)LWCmmntList.SelectedItems[0].Tag;
                 // The row Tag holds the comment Id. The thread is found by Id rather than by row
                 // position because column sorting reorders the rows but not ACmmntList.
-                int index = ACmmntList.FindIndex(a => a[0].Id == id);
-                if (index >= 0)
-                    ShowCommentThread(index);
+                // The lock keeps a worker from adding to the threads while one is read.
+                lock (ACmmntList)
+                {
+                    int index = ACmmntList.FindIndex(a => a[0].Id == id);
+                    if (index >= 0)
+                        ShowCommentThread(index);
+                }
             }
             else
             {
@@ -494,8 +502,8 @@ namespace DalroTor.About
         }
 
         /// <summary>
-        /// The buttons come back after the timer interval of 5000 ms, not when the request
-        /// finishes. A slow request can therefore still be running when they are enabled again.
+        /// The buttons come back after the timer interval of 5000 ms, or at a later tick if the
+        /// request is still running then, so no search or refresh starts while it fills the lists.
         /// </summary>
         private void DisableButtons()
         {
@@ -538,7 +546,8 @@ namespace DalroTor.About
                             Status = int.Parse(line[6])
                         };
 
-                    AddComment(Items);
+                    lock (ACmmntList)
+                        AddComment(Items);
                 }
                 catch
                 {
@@ -555,11 +564,14 @@ namespace DalroTor.About
             Items.Clear();
 
             System.Threading.Thread t = new System.Threading.Thread(RunSearch);
+            worker = t;
             t.Start();
         }
 
         private void EnableTimer_Tick(Object sender, EventArgs e)
         {
+            if (worker != null && worker.IsAlive)
+                return;
             btnSearch.Enabled = true;
             btnRefresh.Enabled = true;
             btnMore.Enabled = true;
