@@ -122,11 +122,11 @@ namespace DalroTor.Backup
                 path = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path + @";Persist Security Info=True;Jet OLEDB:Database Password=" + AppSession.PlaceholderText;
             }
             OleDbConnection connection2 = new OleDbConnection(path);
-            // The connection is opened outside the try, so an open failure propagates to the
-            // caller without a message.
-            connection2.Open();
             try
             {
+                // A file that cannot be opened, locked or with another password, gets the
+                // message below.
+                connection2.Open();
                 string selectCommandText = "select Version from DataVersion";
                 string version = (string)new OleDbCommand(selectCommandText, connection2).ExecuteScalar();
                 Version version2 = new Version(version);
