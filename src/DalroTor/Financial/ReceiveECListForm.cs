@@ -248,11 +248,10 @@ namespace DalroTor.Financial
          }
 		private void toolStripButton4_Click(object sender, System.EventArgs e)
 		{
-			// The list is reloaded first and the text cleared second. Clearing fires TextChanged,
-			// which runs Filter on the new rows. With many rows that Filter is skipped, and the
-			// reload alone already shows every row.
-			ListFilter();
+			// The text is cleared before reloading, as F5 does, so ListFilter does not apply the
+			// old filter again.
 			tscSearch.Text = "";
+			ListFilter();
 		}
 		private void cmbDateOption_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
