@@ -972,12 +972,12 @@ namespace DalroTor.Report
         "تاریخ",
         "ساعت",
         "نام محصول",
-        "وزن",
-        "تعداد",
-        "ارزش /تومان",
         "",
         StringTable.StringTable.GetText(547508),
-        StringTable.StringTable.GetText(547532)
+        StringTable.StringTable.GetText(547532),
+        "وزن",
+        "تعداد",
+        "ارزش /تومان"
             });
             showColumnsEasyCheckList.Location = new System.Drawing.Point(0, 171);
             showColumnsEasyCheckList.Name = "showColumnsEasyCheckList";
