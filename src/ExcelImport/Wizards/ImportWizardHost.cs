@@ -18,7 +18,7 @@ using System.Runtime.CompilerServices;
             {
                 {
                     /*0*/    StringTable.StringTable.GetText(151004), /*1*/ StringTable.StringTable.GetText(150840), /*2*/ StringTable.StringTable.GetText(17034), /*3*/ StringTable.StringTable.GetText(150938), /*4*/ StringTable.StringTable.GetText(152154),
-                    /*5*/    StringTable.StringTable.GetText(154914), /*6*/ StringTable.StringTable.GetText(154928), /*7*/ StringTable.StringTable.GetText(154944), /*8*/ StringTable.StringTable.GetText(152118), /*9*/ StringTable.StringTable.GetText(152128),
+                    /*5*/    StringTable.StringTable.GetText(154914), /*6*/ StringTable.StringTable.GetText(154944), /*7*/ StringTable.StringTable.GetText(16992), /*8*/ StringTable.StringTable.GetText(152118), /*9*/ StringTable.StringTable.GetText(152128),
                     /*10*/   StringTable.StringTable.GetText(16444), /*11*/ StringTable.StringTable.GetText(16910), /*12*/ StringTable.StringTable.GetText(8678), /*13*/ StringTable.StringTable.GetText(8708), /*14*/ StringTable.StringTable.GetText(152172),
                     /*15*/   StringTable.StringTable.GetText(152196), /*16*/ StringTable.StringTable.GetText(152220), /*17*/ StringTable.StringTable.GetText(152240), /*18*/ StringTable.StringTable.GetText(8648), /*19*/ StringTable.StringTable.GetText(152384),
                     /*20*/   StringTable.StringTable.GetText(152142), /*21*/ StringTable.StringTable.GetText(152310), /*22*/ StringTable.StringTable.GetText(154968), /*23*/ StringTable.StringTable.GetText(155008), /*24*/ StringTable.StringTable.GetText(155046),
