@@ -326,7 +326,9 @@ namespace DalroTor.Tests
             Execute("INSERT INTO Customers (CustomerID, CustomerName, Mobile) VALUES (1, 'علی', '09121111111')");
             string insert = "INSERT INTO Buy_Sell (Buy_SellID, ID, SellOrBuy, BillOfLading, CustomerID, ExchangerID, UserCreatorID, CoinID, UserEnterID, Value1, Value2, BuyOrSell1, BuyOrSell2, SellInToman, BuyInToman, FirstValue1, FirstValue2, SumValue1, SumValue2, ThDate1, ThTime1, ContractCode, SumInToman) VALUES (?, ?, ?, 0, 1, 1, 1, ?, 1, ?, ?, 'خرید', '-', 0, 0, 0, 0, ?, 0, ?, ?, ?, ?)";
             Execute(insert, 1, 1, 1, 1, DateTime.Now, "BS-A", 100.0, DateTime.Today, DateTime.Now, "نقدی", -5000000.0);
-            Execute(insert, 2, 2, 2, 2, DateTime.Now, "BS-B", 200.0, DateTime.Today, DateTime.Now, "حواله", -12000000.0);
+            // Both deals share contract code and user but not coin, so the unfiltered report gets
+            // no equivalent row. BS-B's sell/buy flag (1) is not its coin (2).
+            Execute(insert, 2, 2, 1, 2, DateTime.Now, "BS-B", 200.0, DateTime.Today, DateTime.Now, "نقدی", -12000000.0);
             using (var form = new Report.BuySellReportForm())
             {
                 form.Show();
@@ -335,12 +337,16 @@ namespace DalroTor.Tests
                 string both = Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
                 Assert.Contains("BS-A", both);
                 Assert.Contains("BS-B", both);
+                Assert.DoesNotContain("واحد ارز", both);
 
                 Get<ToolStripComboBox>(form, "coinComboBox").SelectedIndex = 2;
                 Call(form, "searchButton_Click");
                 string one = Get<dalrotor::System.Windows.Forms.WebBrowser>(form, "reportBrowser").DocumentText;
                 Assert.Contains("BS-B", one);
                 Assert.DoesNotContain("BS-A", one);
+                // The equivalent row uses coin 2's rate: 60,000 x 200, not coin 1's 10,000,000.
+                Assert.Contains("واحد ارز", one);
+                Assert.DoesNotContain("۱۰,۰۰۰,۰۰۰", one);
             }
         }
 

@@ -324,14 +324,14 @@ namespace DalroTor.Report
                 cmdText1 = cmdText1 + filed[i] + ",";
             }
             cmdText1 = cmdText1.Substring(0, cmdText1.Length - 1);
-            cmdText1 = cmdText1 + ",FirstValue2,FirstValue1,SumValue1, SumValue2,Buy_SellID,ThDate1,ThTime1,ContractCode,SumInToman,UserEnterID,SellOrBuy From (SELECT *,Buy_Sell.UserEnterID FROM Buy_Sell WHERE 1=1" + exchangerFilter2 + customerFilter + userFilter + coinsFilter + ")" + BuildOrderByClause();
+            cmdText1 = cmdText1 + ",FirstValue2,FirstValue1,SumValue1, SumValue2,Buy_SellID,ThDate1,ThTime1,ContractCode,SumInToman,UserEnterID,SellOrBuy,CoinID From (SELECT *,Buy_Sell.UserEnterID FROM Buy_Sell WHERE 1=1" + exchangerFilter2 + customerFilter + userFilter + coinsFilter + ")" + BuildOrderByClause();
             OleDbCommand dbcmd = ValdaLor.Code.Utils.GetDateCmd(cmdText1, "ThDate1", BD1, BD2);
             OleDbDataReader dr = dbcmd.ExecuteReader();
             double SumValue1 = 0d;
             double SumValue2 = 0d;
             // isSame stays true only while every row has the same ContractCode as the first row.
-            // isSameCoin does the same for UserEnterID. Both start true, so an empty result leaves
-            // them true, and the i1 > 0 checks below cover that case.
+            // isSameCoin does the same for UserEnterID and CoinID. Both start true, so an empty
+            // result leaves them true, and the i1 > 0 checks below cover that case.
             bool isSame = true;
             bool isFirstRow = true;
             string tmpCollType = "";
@@ -398,15 +398,15 @@ namespace DalroTor.Report
                     isFirstRow = false;
                 }
                 if (tmpCollType != dr["ContractCode"].ToString()) isSame = false;
-                // SellOrBuy is taken from the first row only. It is later bound as the CoinsID
+                // CoinID is taken from the first row only. It is later bound as the CoinsID
                 // parameter of the Favailable lookup.
                 if (isFirstCoinRow)
                 {
-                    tmpBSCollType = dr["SellOrBuy"].ToString();
+                    tmpBSCollType = dr["CoinID"].ToString();
                     tmpBSSellorBuy = dr["UserEnterID"].ToString();
                     isFirstCoinRow = false;
                 }
-                if (tmpBSSellorBuy != dr["UserEnterID"].ToString()) isSameCoin = false;
+                if (tmpBSSellorBuy != dr["UserEnterID"].ToString() || tmpBSCollType != dr["CoinID"].ToString()) isSameCoin = false;
             }
             dr.Close();
             // The rate lookup runs only when all rows agree on both keys and the currency total is
